@@ -3,7 +3,6 @@ using cmnUiBases.Const;
 using cmnUiBases.MsgModel;
 using cmnUiBases.Cls;
 using cmnUiBases.Model;
-using cmnUiBases.Proc;
 using cmnDataClassBases.Cls;
 using cmnDataClassBases.Model;
 using System.Collections.Generic;

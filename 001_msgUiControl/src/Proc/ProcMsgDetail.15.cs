@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
 using System.Xml.Serialization;
 using cmnDataClassBases.Cls;
-using cmnDataClassBases.Exception;
 using cmnDataClassBases.Extension;
-using cmnDataClassBases.vcl;
 using cmnUiBases.Cls;
 using cmnUiBases.Const;
 using cmnUiBases.Model;
 using cmnUiBases.MsgModel;
-using msgUiControl.MsgUtil;
 
 namespace msgUiControl.Proc
 {

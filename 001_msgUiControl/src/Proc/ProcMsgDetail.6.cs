@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using cmnDataClassBases.Cls;
-using cmnDataClassBases.Const.CmnConst;
+using static cmnDataClassBases.Const.CmnConst;
 using cmnDataClassBases.Extension;
 using cmnUiBases.Cls;
-using cmnUiBases.Const.MessageConst;
+using static cmnUiBases.Const.MessageConst;
 using cmnUiBases.Model;
 using cmnUiBases.MsgModel;
 

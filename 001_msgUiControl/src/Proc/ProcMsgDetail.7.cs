@@ -10,18 +10,7 @@ using cmnUiBases.MsgModel;
 
 namespace msgUiControl.Proc {
     /// <summary>Socket通信が必要な機能のUIプロセスクラスです。</summary>
-    public class ProcMsgDetail {
-        /// <summary>【変数】装置登録情報(キャッシュ)です。</summary>
-        /// <value>装置登録情報(キャッシュ)</value>
-        private List<DeviceRegisterInfoModel> deviceRegisterInfos;
-        /// <summary>【変数】XML変換用のクラスです。</summary>
-		/// <value>XML変換用クラス</value>
-		private XmlConvertCls xmlCls;
-
-        /// <summary>【変数】アプリ起動時情報プロパティです。</summary>
-        /// <value>アプリ起動時情報</value>
-        public StartInfoModel StartInfo { get; }
-
+    public partial class ProcMsgDetail {
         #region 強制終了
         /// <summary>
         /// 受信情報から画面へ渡す引数を作成します。

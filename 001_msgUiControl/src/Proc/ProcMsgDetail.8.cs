@@ -7,13 +7,7 @@ using cmnUiBases.Cls;
 using cmnUiBases.Const;
 using cmnUiBases.Model;
 using cmnUiBases.MsgModel;
-using msgUiControl.Msg;
-using cmnUiBases.Tree;
-using cmnUiBases.Msg;
-using cmnUiBases.Enum;
 
-using msgUiControl.Msg.DataModel;
-using msgUiControl.Msg.Save;
 
 using static cmnUiBases.Const.MessageConst;
 
