@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>アクションプライオリティ情報</summary>
+    public class ActionPriorityModel
+    {
+
+    }
+}

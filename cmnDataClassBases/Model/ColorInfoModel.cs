@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>カラー情報</summary>
+    public class ColorInfoModel
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>カラーモード情報</summary>
+    public class ColorModeModel
+    {
+
+    }
+}

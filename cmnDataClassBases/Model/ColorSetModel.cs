@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>カラーセット情報</summary>
+    public class ColorSetModel
+    {
+
+    }
+}

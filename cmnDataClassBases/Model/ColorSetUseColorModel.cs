@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>カラーセットカラー情報</summary>
+    public class ColorSetUseColorModel
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>カットエリア情報</summary>
+    public class CutAreaModel
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>カットツール情報</summary>
+    public class CutToolModel
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>デバイスプロファイル</summary>
+    public class DeviceProfileModel
+    {
+
+    }
+}

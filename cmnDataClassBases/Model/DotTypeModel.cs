@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>ドットタイプ情報</summary>
+    public class DotTypeModel
+    {
+
+    }
+}

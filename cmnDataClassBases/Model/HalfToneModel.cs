@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>ハーフトーン情報</summary>
+    public class HalfToneModel
+    {
+
+    }
+}

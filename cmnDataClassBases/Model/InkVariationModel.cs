@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>バリエーション情報</summary>
+    public class InkVariationModel
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>入力プロファイル</summary>
+    public class InputProfileModel
+    {
+
+    }
+}

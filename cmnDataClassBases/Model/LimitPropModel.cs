@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>制限値情報</summary>
+    public class LimitPropModel
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>メディアグループ情報</summary>
+    public class MediaGroupModel
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>メディア情報</summary>
+    public class MediaMaterialModel
+    {
+
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace cmnDataClassBases.Model
+{
+    /// <summary>印刷エリア</summary>
+    public class PrintAreaModel
+    {
+        /// <summary>既定データか</summary>
+        public bool IsDefault { get; set; }
+
+        /// <summary>ファイル名</summary>
+        public string FileName { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>印刷条件</summary>
+    public class PrintConditionModel
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>RL機能情報</summary>
+    public class RlFunctionModel
+    {
+
+    }
+}

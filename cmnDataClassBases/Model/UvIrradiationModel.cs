@@ -1,0 +1,8 @@
+namespace cmnDataClassBases.Model
+{
+    /// <summary>UV照射情報</summary>
+    public class UvIrradiationModel
+    {
+
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace cmnUiBases.MsgModel
+{
+    /// <summary>JDF情報削除応答(デバイス色合わせ) 受信変換モデル</summary>
+    [XmlRoot("Data")]
+    public class ReceiveMsgDeleteColorMatchingCnvModel
+    {
+        /// <summary>処理ID</summary>
+        public string UID { get; set; }
+
+        /// <summary>エラー情報</summary>
+        public MsgErrorModel Error { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace cmnUiBases.MsgModel
+{
+    /// <summary>JDF情報削除応答(装置調整) 受信変換モデル</summary>
+    [XmlRoot("Data")]
+    public class ReceiveMsgDeleteDeviceAdjustCnvModel
+    {
+        /// <summary>処理ID</summary>
+        public string UID { get; set; }
+
+        /// <summary>エラー情報</summary>
+        public MsgErrorModel Error { get; set; }
+    }
+}

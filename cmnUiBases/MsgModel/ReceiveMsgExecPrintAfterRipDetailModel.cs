@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace cmnUiBases.MsgModel
+{
+    /// <summary>実行(RIP後印刷)受信のユニークジョブ</summary>
+    public class ReceiveMsgExecPrintAfterRipDetailModel
+    {
+        /// <summary>ユニークジョブID</summary>
+        public string Id { get; set; }
+
+        /// <summary>ジョブ一覧</summary>
+        public List<MsgTagJobModel> Jobs { get; set; }
+    }
+}

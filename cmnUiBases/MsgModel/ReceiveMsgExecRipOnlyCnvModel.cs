@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace cmnUiBases.MsgModel
+{
+    /// <summary>実行(RIPのみ)受信変換モデル</summary>
+    [XmlRoot("Data")]
+    public class ReceiveMsgExecRipOnlyCnvModel
+    {
+        /// <summary>ユニークジョブ一覧</summary>
+        public List<ReceiveMsgExecRipOnlyDetailModel> UniqueJobIds { get; set; }
+
+        /// <summary>エラー情報</summary>
+        public MsgErrorModel Error { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace cmnUiBases.MsgModel
+{
+    /// <summary>条件設定応答(印刷領域) 受信変換モデル</summary>
+    [XmlRoot("Data")]
+    public class ReceiveMsgSavePrintAreaCnvModel
+    {
+        /// <summary>エラー情報</summary>
+        public MsgErrorModel Error { get; set; }
+    }
+}

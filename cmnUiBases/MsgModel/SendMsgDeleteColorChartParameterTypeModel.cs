@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace cmnUiBases.MsgModel
+{
+    /// <summary>JDF情報削除要求(カラーチャート)のパラメータ種別タグ</summary>
+    public class SendMsgDeleteColorChartParameterTypeModel
+    {
+        /// <summary>パラメータ種別ID</summary>
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace cmnUiBases.MsgModel
+{
+    /// <summary>JDF情報削除要求(装置調整)のパラメータ種別タグ</summary>
+    public class SendMsgDeleteDeviceAdjustParameterTypeModel
+    {
+        /// <summary>パラメータ種別ID</summary>
+        public string Value { get; set; }
+    }
+}

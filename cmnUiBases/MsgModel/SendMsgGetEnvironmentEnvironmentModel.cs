@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+using cmnUiBases.Const;
+
+namespace cmnUiBases.MsgModel
+{
+    /// <summary>環境設定情報取得送信の環境情報タグ</summary>
+    public class SendMsgGetEnvironmentEnvironmentModel
+    {
+        /// <summary>応答データ形式ID</summary>
+        public string ResFormat { get; set; }
+
+        /// <summary>応答データ形式区分(ResFormatを読み書き)</summary>
+        [XmlIgnore]
+        public MessageConst.MessageDataFormatKbn ResFormatKbn { get => MessageConst.GetMsgDataFormatKbn(ResFormat); set => ResFormat = MessageConst.Id(value); }
+    }
+}

@@ -1,0 +1,17 @@
+using cmnDataClassBases.Const;
+
+namespace cmnUiBases.MsgModel
+{
+    /// <summary>ジョブ属性変更送信モデル(特色)</summary>
+    public class SendMsgJobAttributeChangeSpecialPlateModel
+    {
+        /// <summary>ジョブ種類</summary>
+        public JobClassConst.JobClass JobClass { get; set; }
+
+        /// <summary>対象ジョブ</summary>
+        public MsgTagJobModel Job { get; set; }
+
+        /// <summary>変更内容</summary>
+        public ContentsOfChangeSpecialPlateModel ContentsOfChange { get; set; }
+    }
+}
