@@ -801,8 +801,8 @@ namespace msgUiControl.Proc
         public SendMessageModel CreateSendMsgModelForcedTerminate()
         {
             SendMessageModel ret = new SendMessageModel();
-            // Forced termination sets only the message kinds, with no device or data payload. This
-            // class builds no parser for its reply.
+            // Forced termination sets only the message kinds, with no device or data payload. Its
+            // reply is parsed by GetParamForcedTerminate.
             ret.ParentMessageKbn = MessageKbn.Kill;
             ret.MessageKbn = MessageKbn.Kill;
 
