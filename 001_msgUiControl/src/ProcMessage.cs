@@ -747,6 +747,7 @@ namespace msgUiControl
                         receiveMsgModel.UsingDevice = false;
                     }
                     break;
+                case MessageConst.MessageKbn.UploadJobsToMWS:
                 case MessageConst.MessageKbn.CheckJobExecution:
                     receiveMsgModel.DeviceName = sendModel.DeviceName;
                     break;

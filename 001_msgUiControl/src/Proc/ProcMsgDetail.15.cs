@@ -146,13 +146,12 @@ namespace msgUiControl.Proc
         /// <returns>送受信用XMLデータ</returns>
         public string CreateDataTagRequestDeviceControl(SendMessageModel sendModel)
         {
-            // The XML declaration is kept (noDeclarationFlg: false), and then the root element is
-            // renamed to Data.
+            // The XML declaration is kept (noDeclarationFlg: false); SubstringDataTag then drops it
+            // and the root element.
             string xmlData = xmlCls.CreateModelToXmlString(sendModel.RequestDeviceControl, noDeclarationFlg: false);
 
-            // The receiving side expects the data part under a Data tag. Without this, the tag
-            // would be named after the model type.
-            xmlData = xmlCls.SubstringDataTag(xmlData); // イベント通知時のデータ部のタグを置換（<RequestDeviceControl> -> <Data>）
+            // Only the root's inner XML is kept; CreateSendMsg puts it between <Data> and </Data>.
+            xmlData = xmlCls.SubstringDataTag(xmlData); // イベント通知時のデータ部のタグを除去
 
             return xmlData;
         }
@@ -395,7 +394,7 @@ namespace msgUiControl.Proc
 
             string xmlData = xmlCls.CreateModelToXmlString(req, noDeclarationFlg: false);
 
-            xmlData = xmlCls.SubstringDataTag(xmlData); // イベント通知時のデータ部のタグを置換（<UploadJobsToMWS> -> <Data>）
+            xmlData = xmlCls.SubstringDataTag(xmlData); // イベント通知時のデータ部のタグを除去
 
             return xmlData;
         }
