@@ -81,9 +81,9 @@ namespace msgUiControl.Proc
             // 出力しないﾌﾟﾛﾊﾟﾃｨを役割が同じプロパティから設定
             cnvSendParam.MediaName.ResFormatKbn = sendModel.ResFormatKbn;
 
-            // The model is serialized without the XML declaration, which the false argument
-            // presumably controls, and the outer element is then stripped. The caller receives
-            // only the inner data fragment to place inside its own message body.
+            // The false argument keeps the XML declaration; SubstringDataTag then drops it with
+            // the outer element. The caller receives only the inner data fragment to place inside
+            // its own message body.
             string root = this.xmlCls.CreateModelToXmlString<SendMsgGetMediaNameCnvModel>(cnvSendParam, false);
 
             // 前後のﾀｸﾞを取り除く
