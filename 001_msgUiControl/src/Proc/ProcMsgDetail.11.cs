@@ -532,7 +532,7 @@ namespace msgUiControl.Proc
 
             MsgTagJobModel job = new MsgTagJobModel()
             {
-                JobId = sendModel.JobId
+                JobId = sendModel.JobIds[0]
             };
 
             data.Job = job;
