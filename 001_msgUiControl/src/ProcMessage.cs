@@ -739,8 +739,8 @@ namespace msgUiControl
                     receiveMsgModel.JobIds = receiveMsgModel.ReceiveJobIds;
                     break;
                 case MessageConst.MessageKbn.CreateHotFolderJob:
-                    // This assumes CreateHotFolderJobModels is populated. When the reply failed to
-                    // parse, the Select runs against the model's default value.
+                    // When the reply was NG or failed to parse, the Select runs against the empty
+                    // list the model starts with.
                     receiveMsgModel.JobIds = receiveMsgModel.CreateHotFolderJobModels.Select(m => m.JobId).ToList();
                     if (receiveMsgModel.Result == MessageConst.MessageResultKbn.NG)
                     {

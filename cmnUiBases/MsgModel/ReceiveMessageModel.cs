@@ -44,7 +44,7 @@ namespace cmnUiBases.MsgModel
         public DefaultPropConst.RipOnlyRipModeKnd ExecRipOnly_RipMode { get; set; }
 
         /// <summary>ホットフォルダジョブ作成結果</summary>
-        public List<ReceiveMsgCreateHotFolderJobModel> CreateHotFolderJobModels { get; set; }
+        public List<ReceiveMsgCreateHotFolderJobModel> CreateHotFolderJobModels { get; set; } = new List<ReceiveMsgCreateHotFolderJobModel>();
 
         /// <summary>お気に入り情報リスト</summary>
         public List<FavoriteModel> Favorites { get; set; }
