@@ -13,5 +13,7 @@ namespace cmnUiBases.Const
         SHADE_PLATE,
         /// <summary>テクスチャメーカー</summary>
         TEXTURE_MAKER,
+        /// <summary>モノカラー(別名、要求側JobClassConst.JobClassの名前)</summary>
+        SINGLE_COLOR = MONOCOLOR,
     }
 }

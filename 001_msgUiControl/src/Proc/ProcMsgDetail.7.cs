@@ -188,7 +188,7 @@ namespace msgUiControl.Proc {
 
             // The cache is updated only when the result is success, and it is created on first use
             // so a save can populate it before any other call has filled it.
-            if(result.Result == MessageConst.MessageResultKbn.SUCCESS) {
+            if(msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.SUCCESS) {
                 if (this.deviceRegisterInfos == null) {
                     this.deviceRegisterInfos = new List<DeviceRegisterInfoModel>();
                 }

@@ -92,8 +92,8 @@ namespace msgUiControl.Proc
                         if(jobModel != null)
                         {
                             // Matches a device by exact DeviceName, and the first match wins when
-                            // names repeat. The list can be null, because this class never fills
-                            // it.
+                            // names repeat. The list is null until a device registration reply
+                            // fills it.
                             var deviceInf = this.deviceRegisterInfos?.Find(m => m.DeviceName == jobModel.Job.DeviceName);
                             // Builds the job folder as JobRootDirectory\DeviceNo\JobId, resolved
                             // to an absolute path. If no registered device matches the job's
