@@ -132,7 +132,7 @@ namespace msgUiControl.Proc {
                 recModel.UniqueJobId = tagModel.UniqueJobId.Key;
             }
             if (tagModel.Job != null) {
-                recModel.ReceiveJobId = tagModel.Job.JobId;
+                recModel.ReceiveJobIds.Add(tagModel.Job.JobId);
             }
             recModel.Error = tagModel.Error;
 
@@ -154,7 +154,7 @@ namespace msgUiControl.Proc {
                     DeviceName = recModel.DeviceName,
                     ParentMessageKbn = recModel.ParentMessageKbn,
                     MessageKbn = MessageConst.MessageKbn.progressInfo,
-                    JobIds = recModel.JobIds
+                    UniqueJobIds = recModel.JobIds
                 });
             }
             return ret;

@@ -299,14 +299,12 @@ namespace msgUiControl.Proc
                     {
                         if (colOrder.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML_DATA_STRING)
                         {
-                            // The list is assigned, not appended, on each pass. The result
-                            // therefore holds only the orders from the last entry processed, and
-                            // no defaults-first sort is applied, only Order.
-                            colOrders = this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.ColorCollectionOrderRootModel>(colOrder.Value).ColorCollectionOrders;
+                            // No defaults-first sort is applied, only Order.
+                            colOrders.AddRange(this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.ColorCollectionOrderRootModel>(colOrder.Value).ColorCollectionOrders);
                         }
                         else
                         {
-                            colOrders = this.xmlCls.GetReadFileXmlDataToModel<cmnDataClassBases.Model.ColorCollectionOrderRootModel>(colOrder.Value).ColorCollectionOrders;
+                            colOrders.AddRange(this.xmlCls.GetReadFileXmlDataToModel<cmnDataClassBases.Model.ColorCollectionOrderRootModel>(colOrder.Value).ColorCollectionOrders);
                         }
                     }
                 }

@@ -454,9 +454,7 @@ namespace msgUiControl.Proc
                     }
                     else
                     {
-                        // This checks SizeId.SizeId, not SizeId itself, so a missing SizeId block
-                        // throws here. The file branch below checks the block instead.
-                        if(modelCutterInfoVersion.SizeId.SizeId is not null)
+                        if(modelCutterInfoVersion.SizeId is not null)
                         {
                             cdTag = modelCutterInfoVersion.SizeId.CutArea;
                             cdTag.ResFormatKbn = MessageConst.MessageDataFormatKbn.Cdata;
