@@ -438,10 +438,10 @@ namespace cmnUiBases.Const
         /// <summary>バリアブル区分</summary>
         public enum VariableKbn
         {
+            /// <summary>ジョブ毎のバリアブルデータ印刷(既定値: 種別を指定しない要求はこちら)</summary>
+            VariableDataPrinting = 0,
             /// <summary>テンプレート</summary>
-            NORMAL = 0,
-            /// <summary>ジョブ毎のバリアブルデータ印刷</summary>
-            VariableDataPrinting = 1,
+            NORMAL = 1,
             /// <summary>バリアブルデータ印刷(別名)</summary>
             IMAGE = VariableDataPrinting,
             /// <summary>バリアブルデータ印刷(別名)</summary>

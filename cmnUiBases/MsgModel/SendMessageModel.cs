@@ -24,8 +24,8 @@ namespace cmnUiBases.MsgModel
         /// <summary>ジョブIDリスト</summary>
         public List<string> JobIds { get; set; }
 
-        /// <summary>デバイス使用中フラグ</summary>
-        public bool UsingDevice { get; set; }
+        /// <summary>装置を使用する要求か(使用しない要求の作成側がfalseにする)</summary>
+        public bool UsingDevice { get; set; } = true;
 
         /// <summary>モデル情報取得情報</summary>
         public SendMsgGetModelInfoModel ModelInfo { get; set; }

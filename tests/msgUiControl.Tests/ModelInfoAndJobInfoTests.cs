@@ -222,7 +222,7 @@ namespace msgUiControl.Tests
                 PT.ColorCollectionOrder => W("Devices/ReceiveMsgGetColorCollectionOrderDeviceModel/ColorCollectionOrders/MsgTagColorCollectionOrderModel", I(Orders(1))),
                 PT.ColorCollection or PT.ColorCollectionAdjust => Dev("ColorCollection"),
                 PT.ColorReplace => W("ColorReplaces/MsgTagColorReplaceModel", "<JobId>X1</JobId>" + I("<ColorReplaceModel/>")),
-                PT.VariableTemplate => W("VariablePrintings/MsgTagVariableTemplateModel", I(N("VariableDataInfoModel", "VariableTemplate", "X1"))),
+                PT.VariableTemplate => W("VariablePrintings/MsgTagVariableDataPrintingModell", "<JobId>X1</JobId>" + W("VariableData", I(N("VariableDataInfoModel", "VariableTemplate", "X1")))),
                 PT.ColorMatching => W("Devices/ReceiveMsgGetColorMatchingDevicesModel", D + W("ColorMatchings/MsgTagColorMatchingModel", I(N("ColorMatchingModel", "FileName", "X1")))),
                 PT.CalibrationList => W("CalibrationDeviceDatas/MsgTagCalibrationInfoModel", D + W("CalibrationDeviceProfiles/MsgTagCalibrationDeviceProfileModel",
                     "<DeviceProfileName>X1</DeviceProfileName>" + W("CalibrationDetails/MsgTagCalibrationDetailModel/StandardNo", "1"))),
@@ -261,7 +261,7 @@ namespace msgUiControl.Tests
         [InlineData(PT.InkHistory, R + "7", S0, "<DeviceName /><InkSetCode />" + S0,
             "<DeviceName /><InkSetCode />" + S0 + "<ColorCollections><MsgTagColorCollectionModel>" + F + "</MsgTagColorCollectionModel></ColorCollections>")]
         [InlineData(PT.JobMemory, R + "9", "", D, "<ColorReplaces><MsgTagColorReplaceModel>" + J + "</MsgTagColorReplaceModel></ColorReplaces>")]
-        [InlineData(PT.TrimTemplate, R + "10", "<VariableTemplateType>0</VariableTemplateType>", "<VariableTemplateType>0</VariableTemplateType>", null)]
+        [InlineData(PT.TrimTemplate, R + "10", "", D, "<VariableDataPrintings><MsgTagVariableDataPrintingModell><JobId>J1</JobId></MsgTagVariableDataPrintingModell></VariableDataPrintings>")]
         [InlineData(PT.PrintFile, R + "11", "", D, D + "<ColorMatchings><MsgTagColorMatchingModel>" + F + "</MsgTagColorMatchingModel></ColorMatchings>")]
         [InlineData(PT.CorrectionTable, "<Value>13", "", D, D + "<DeviceProfiles><MsgTagCalibrationModel><DeviceProfileName>PN</DeviceProfileName></MsgTagCalibrationModel></DeviceProfiles>")]
         [InlineData(PT.OptiScoutAllPattern, R + "14", "", "", "<OptiScoutCutConditions><MsgTagOptiScoutCutConditionModel>" + F + "</MsgTagOptiScoutCutConditionModel></OptiScoutCutConditions>")]
@@ -273,8 +273,6 @@ namespace msgUiControl.Tests
             unit.Reply(MK.GetJobInfo, JobInfoReply(unit, kind, false));
             foreach (var (acq, tail) in new[] { (AcquisitionKbn.all, all), (AcquisitionKbn.by_filename, byFileName), (AcquisitionKbn.by_inkName, byInkName) })
             {
-                if (tail == null)
-                    continue;
                 var r = unit.Send(unit.Detail.CreateSendMsgModelGetJobInfo(Mng(acq), kind));
                 Assert.Equal("<Acquisition>" + (int)acq + "</Acquisition><ParameterType>" + type + "</Value></ParameterType>" + tail, unit.LastData(MK.GetJobInfo));
                 Assert.Equal(MessageResultKbn.OK, r.Result);
@@ -309,24 +307,24 @@ namespace msgUiControl.Tests
         }
 
         [Theory]
-        [InlineData(18, Ink)]
-        [InlineData(1, S0)]
-        public void JobInfoForColorChartSendsTheSpectralFieldsOnlyForColourSpace18(int colorSpace, string fields)
+        [InlineData(18, AcquisitionKbn.all, Ink)]
+        [InlineData(1, AcquisitionKbn.by_filename, S0 + "<ColorCharts><MsgTagColorChartModel><FileName>c1.xml</FileName></MsgTagColorChartModel></ColorCharts>")]
+        public void JobInfoForColorChartSendsTheSpectralFieldsOnlyForColourSpace18(int colorSpace, AcquisitionKbn acq, string fields)
         {
             using var unit = new UnitHarness();
             unit.Reply(MK.GetJobInfo, W("ColorCharts/MsgTagColorChartModel", It(unit, false, N("ColorChartModel", "FileName", "X1"))) + "<ColorSpace>18</ColorSpace><DeviceName>P9</DeviceName>");
-            var arg = new MsgArgGetJobInfo { Acquisition = AcquisitionKbn.all, ColorSpace = colorSpace };
+            var arg = new MsgArgGetJobInfo { Acquisition = acq, ColorSpace = colorSpace, FileNames = L("c1.xml") };
 
             var r = unit.Send(unit.Detail.CreateSendMsgModelGetJobInfoForColorChart(arg, colorSpace == 18 ? Mng() : null));
 
-            Assert.Equal("<Acquisition>0</Acquisition><ParameterType>" + R + "12</Value></ParameterType><ColorSpace>" + colorSpace + "</ColorSpace>" + fields,
+            Assert.Equal("<Acquisition>" + (int)acq + "</Acquisition><ParameterType>" + R + "12</Value></ParameterType><ColorSpace>" + colorSpace + "</ColorSpace>" + fields,
                 unit.LastData(MK.GetJobInfo));
             Assert.Equal("X1 18 P9", $"{Join(r.ColorCharts, m => m.FileName)} {r.ColorSpace} {r.DeviceName}");
         }
 
         [Theory]
         [InlineData(VariableKbn.NORMAL, AcquisitionKbn.by_filename,
-            "<VariableTemplateType>0</VariableTemplateType><VariableTemplates><MsgTagVariableTemplateModel><TemplateName>t1</TemplateName></MsgTagVariableTemplateModel></VariableTemplates>", "X1  ")]
+            "<VariableTemplateType>1</VariableTemplateType><VariableTemplates><MsgTagVariableTemplateModel><TemplateName>t1</TemplateName></MsgTagVariableTemplateModel></VariableTemplates>", "X1  ")]
         [InlineData(VariableKbn.VariableDataPrinting, AcquisitionKbn.all, "", "X1 J1 /d.csv")]
         public void JobInfoForVariableTemplateTakesTheTemplateOrThePerJobBranch(VariableKbn type, AcquisitionKbn acq, string tail, string expected)
         {

@@ -536,6 +536,7 @@ namespace msgUiControl.Proc {
             tagModel.ParameterType = MessageConst.ParameterTypeKbn.ColorChart;
             tagModel.Acquisition = argInfo.Acquisition;
             tagModel.ColorSpace = argInfo.ColorSpace;
+            tagModel.FileNames = argInfo.FileNames;
             tagModel.ResFormat = startInfo.UnitUi.MsgDataFormat;
             //分光色の場合、分光IF専用パラメータが必要
             if (tagModel.ColorSpace == 18) {
