@@ -69,8 +69,7 @@ namespace msgUiControl.Proc
                     this.SetReceiveModelColorReplaces(receiveMsgModel, msgModel);
                     break;
                 case MessageConst.ParameterTypeKbn.VARIABLE:
-                    // Any template type other than IMAGE, including an unset one, is handled as
-                    // NORMAL.
+                    // Any template type other than IMAGE (the default) is handled as NORMAL.
                     if (getJobInfo.VariableTemplateType == MessageConst.VariableKbn.IMAGE)
                     {
                         this.SetReceiveModelVariable(receiveMsgModel, msgModel, MessageConst.VariableKbn.IMAGE);
