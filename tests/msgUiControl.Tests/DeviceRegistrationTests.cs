@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Security;
 using cmnDataClassBases.Const;
 using cmnDataClassBases.Model;
@@ -10,7 +10,9 @@ using cmnUiBases.Model;
 using cmnUiBases.MsgModel;
 using msgUiControl.Proc;
 using Xunit;
+using static cmnDataClassBases.Const.JobClassConst;
 using Fmt = cmnUiBases.Const.MessageConst.MessageDataFormatKbn;
+using Inf = cmnDataClassBases.Const.OutPortConst.InterFaceKbn;
 using Kbn = cmnUiBases.Const.MessageConst.MessageKbn;
 using Res = cmnUiBases.Const.MessageConst.MessageResultKbn;
 
@@ -35,10 +37,7 @@ namespace msgUiControl.Tests
         private static string Devices(UnitHarness unit, Fmt fmt, params string[] devs) =>
             "<DeviceRegisterInfos>" + string.Concat(devs.Select(d => Tag(unit, Item, fmt, d))) + "</DeviceRegisterInfos>";
 
-        private static List<DeviceRegisterInfoModel> Cache(UnitHarness unit) =>
-            (List<DeviceRegisterInfoModel>)typeof(ProcMsgDetail).GetField("deviceRegisterInfos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(unit.Detail);
-
-        private static string Names(IEnumerable<DeviceRegisterInfoModel> devs) => devs == null ? null : string.Join(",", devs.Select(d => d.DeviceName + ":" + d.DeviceNo));
+        private static string Names(IEnumerable<DeviceRegisterInfoModel> devs) => string.Join(",", devs.Select(d => d.DeviceName + ":" + d.DeviceNo));
 
         private static void Seed(UnitHarness unit, params string[] devs)
         {
@@ -47,21 +46,30 @@ namespace msgUiControl.Tests
         }
 
         private static ModelManagementModel Mng(MsgArgInfoModel arg = null) =>
-            new ModelManagementModel { DeviceRegisterInfo = new DeviceRegisterInfoModel { DeviceName = "P1" }, MsgArgInfo = arg };
+            new() { DeviceRegisterInfo = new() { DeviceName = "P1" }, MsgArgInfo = arg };
 
-        private static SendMsgSaveDeviceRegisterInfoModel SaveArg() => new SendMsgSaveDeviceRegisterInfoModel
+        /// <summary>Asserts per "device:DeviceNo" job X1's JobPath from the device cache, /j/DeviceNo/X1, or for NG a failed reply.</summary>
+        private static void Jobs(UnitHarness unit, params string[] devs)
         {
-            ResFormat = Fmt.Cdata, DeviceId = "D-01", DeviceName = "P1", InterFaceKbn = (OutPortConst.InterFaceKbn)2,
-            CutterDiviceId = "C-01", CutterInterFaceKbn = (OutPortConst.InterFaceKbn)3, CutterSizeId = "S4",
+            unit.Reply(Kbn.SaveEnvironment, "");
+            unit.Send(unit.Detail.CreateSendMsgModelSaveEnvironment(new() { JobRootDirectory = "/j" }));
+            foreach (var d in devs.Select(d => d.Split(':')))
+                Assert.Contains(d[1] == "NG" ? "Receive Data Format Error" : Path.GetFullPath($"/j/{d[1]}/X1"), unit.JobPath(d[0]));
+        }
+
+        private static SendMsgSaveDeviceRegisterInfoModel SaveArg() => new()
+        {
+            ResFormat = Fmt.Cdata, DeviceId = "D-01", DeviceName = "P1", InterFaceKbn = (Inf)2,
+            CutterDiviceId = "C-01", CutterInterFaceKbn = (Inf)3, CutterSizeId = "S4",
         };
 
         private static SendMessageModel Build(UnitHarness unit, Kbn kind) => kind switch
         {
             Kbn.SaveDeviceRegisterInfo => unit.Detail.CreateSendMsgModelSaveDeviceRegisterInfo(SaveArg()),
             Kbn.SaveCutterDeviceRegisterInfo => unit.Detail.CreateSendMsgModelSaveCutterDeviceRegisterInfo(SaveArg()),
-            Kbn.DeleteDeviceRegisterInfo => unit.Detail.CreateSendMsgModelDeleteDeviceRegisterInfo(new SendMsgDeleteDeviceRegisterInfoModel { DeviceName = "P1" }),
+            Kbn.DeleteDeviceRegisterInfo => unit.Detail.CreateSendMsgModelDeleteDeviceRegisterInfo(new() { DeviceName = "P1" }),
             Kbn.GetDeviceRegisterInfo => unit.Detail.CreateSendMsgModelDeviceRegisterInfo(),
-            Kbn.GetConnectionDeviceInfo => unit.Detail.CreateSendMsgModelGetConnectionDeviceInfo(new SendMsgGetConnectionDeviceInfoModel { Address = "10.0.0.5" }),
+            Kbn.GetConnectionDeviceInfo => unit.Detail.CreateSendMsgModelGetConnectionDeviceInfo(new() { Address = "10.0.0.5" }),
             _ => unit.Detail.CreateSendMsgModelGetDeviceStatus(Mng()),
         };
 
@@ -79,7 +87,7 @@ namespace msgUiControl.Tests
             Assert.Equal(Res.OK, reply.Result);
             Assert.Null(reply.Error);
             Assert.Equal("P1:3", Names(reply.DeviceRegisterInfos));
-            Assert.Equal("P1:3", Names(Cache(unit)));
+            Jobs(unit, "P1:3");
         }
 
         [Theory]
@@ -94,12 +102,12 @@ namespace msgUiControl.Tests
             var reply = unit.Send(Build(unit, Kbn.SaveDeviceRegisterInfo));
 
             Assert.Equal("P1:9", Names(reply.DeviceRegisterInfos));
-            Assert.Equal("P2:2,P1:9", Names(Cache(unit)));
+            Jobs(unit, "P2:2", "P1:9");
         }
 
         [Theory]
         [InlineData(true, "P2:2")]
-        [InlineData(false, null)]
+        [InlineData(false, "P2:NG")]
         public void DeleteDeviceRegistrationSendsTheNameAndDropsItFromTheCache(bool seeded, string left)
         {
             using var unit = new UnitHarness();
@@ -112,7 +120,7 @@ namespace msgUiControl.Tests
             Assert.Equal(Res.OK, reply.Result);
             Assert.Null(reply.Error);
             Assert.Equal("P1", reply.DeviceName);
-            Assert.Equal(left, Names(Cache(unit)));
+            Jobs(unit, "P1:NG", left);
         }
 
         [Theory]
@@ -122,14 +130,14 @@ namespace msgUiControl.Tests
         {
             using var unit = new UnitHarness(fmt);
             Seed(unit, Dev("OLD", "5"));
-            unit.Reply(Kbn.GetDeviceRegisterInfo, Devices(unit, fmt, Dev("P10", "10"), Dev("P9", "9")));
+            unit.Reply(Kbn.GetDeviceRegisterInfo, Devices(unit, fmt, Dev("P10", "10"), Dev("P9", "9"), Dev("P10", "1")));
 
             var reply = unit.Send(Build(unit, Kbn.GetDeviceRegisterInfo));
 
             Assert.Equal($"<DeviceRegisterInfo><ResFormat>{MessageConst.Id(fmt)}</ResFormat></DeviceRegisterInfo>", unit.LastData(Kbn.GetDeviceRegisterInfo));
             Assert.Equal(Res.OK, reply.Result);
-            Assert.Equal("P9:9,P10:10", Names(reply.DeviceRegisterInfos));
-            Assert.Equal("P10:10,P9:9", Names(Cache(unit)));
+            Assert.Equal("P10:1,P9:9,P10:10", Names(reply.DeviceRegisterInfos));
+            Jobs(unit, "OLD:NG", "P10:10", "P9:9"); // arrival order: first P10 wins
         }
 
         [Theory]
@@ -145,19 +153,19 @@ namespace msgUiControl.Tests
 
             Assert.Equal(Res.OK, reply.Result);
             Assert.Null(reply.DeviceRegisterInfos);
-            Assert.Equal("P1:1", Names(Cache(unit)));
+            Jobs(unit, "P1:1");
         }
 
         [Theory]
-        [InlineData(OutPortConst.InterFaceKbn.UNDEFINED, "")]
-        [InlineData((OutPortConst.InterFaceKbn)2, "<Interface>2</Interface>")]
-        public void ConnectionDeviceInfoSendsTheInterfaceOnlyWhenDefined(OutPortConst.InterFaceKbn inf, string infTag)
+        [InlineData(Inf.UNDEFINED, "")]
+        [InlineData((Inf)2, "<Interface>2</Interface>")]
+        public void ConnectionDeviceInfoSendsTheInterfaceOnlyWhenDefined(Inf inf, string infTag)
         {
             using var unit = new UnitHarness();
             unit.Reply(Kbn.GetConnectionDeviceInfo, "<ConnectionDeviceInfo><Value><![CDATA[<ConnectionDeviceInfoModel><Devices><ConnectionDeviceModel /><ConnectionDeviceModel />" +
                 "</Devices><CutDevices><ConnectionCutterDeviceModel /></CutDevices></ConnectionDeviceInfoModel>]]></Value></ConnectionDeviceInfo>");
 
-            var reply = unit.Send(unit.Detail.CreateSendMsgModelGetConnectionDeviceInfo(new SendMsgGetConnectionDeviceInfoModel { Address = "10.0.0.5", Interface = inf }));
+            var reply = unit.Send(unit.Detail.CreateSendMsgModelGetConnectionDeviceInfo(new() { Address = "10.0.0.5", Interface = inf }));
 
             Assert.Equal($"<ConnectionDeviceInfo><ResFormat /><Address>10.0.0.5</Address>{infTag}</ConnectionDeviceInfo>", unit.LastData(Kbn.GetConnectionDeviceInfo));
             Assert.Equal(Res.OK, reply.Result);
@@ -205,7 +213,7 @@ namespace msgUiControl.Tests
             Assert.Empty(reply.DeviceRegisterInfos ?? new List<DeviceRegisterInfoModel>());
             Assert.Empty(reply.ConnectionDeviceInfos ?? new List<ConnectionDeviceModel>());
             Assert.Null(reply.DeviceStatus);
-            Assert.Equal("P1:1", Names(Cache(unit)));
+            Jobs(unit, "P1:1", "P2:NG");
         }
 
         private static void HotFolder(Kbn kind, bool mngOverload, Func<ProcMsgDetail, ModelManagementModel, SendMessageModel> byMng,
@@ -244,12 +252,12 @@ namespace msgUiControl.Tests
         private const string Mono = "<MonoColorReplacementSrcColor>Red</MonoColorReplacementSrcColor><MonoColorReplacementInkCodes><int>3</int><int>5</int></MonoColorReplacementInkCodes>";
 
         [Theory]
-        [InlineData(JobClassConst.JobClass.FULL_COLOR, "<ContentsOfChange>" + Uv + "</ContentsOfChange>")]
-        [InlineData(JobClassConst.JobClass.SINGLE_COLOR, "<ContentsOfChange>" + Mono + Uv + "</ContentsOfChange>")]
-        [InlineData(JobClassConst.JobClass.SPECIAL, "<ContentsOfChange><ColorCode>W</ColorCode><SpecialColorCompositionDensities>80</SpecialColorCompositionDensities>" + Uv + "</ContentsOfChange>")]
-        [InlineData(JobClassConst.JobClass.SHADE_PLATE, "<FeedNo>1</FeedNo>")]
-        [InlineData(JobClassConst.JobClass.TEXTURE_MAKER, "<ContentsOfChange><TextureMaker><TextureMode>T1</TextureMode></TextureMaker></ContentsOfChange>")]
-        public void JobAttributeChangeSendsEachJobClassAndReadsTheNotice(JobClassConst.JobClass cls, string contents)
+        [InlineData(JobClass.FULL_COLOR, "<ContentsOfChange>" + Uv + "</ContentsOfChange>")]
+        [InlineData(JobClass.SINGLE_COLOR, "<ContentsOfChange>" + Mono + Uv + "</ContentsOfChange>")]
+        [InlineData(JobClass.SPECIAL, "<ContentsOfChange><ColorCode>W</ColorCode><SpecialColorCompositionDensities>80</SpecialColorCompositionDensities>" + Uv + "</ContentsOfChange>")]
+        [InlineData(JobClass.SHADE_PLATE, "<FeedNo>1</FeedNo>")]
+        [InlineData(JobClass.TEXTURE_MAKER, "<ContentsOfChange><TextureMaker><TextureMode>T1</TextureMode></TextureMaker></ContentsOfChange>")]
+        public void JobAttributeChangeSendsEachJobClassAndReadsTheNotice(JobClass cls, string contents)
         {
             using var unit = new UnitHarness();
             unit.Reply(Kbn.JobAttributeChange, $"<Jobs><MsgTagJobModel><JobId>J1</JobId></MsgTagJobModel></Jobs><JobClass>{cls}</JobClass><ContentsOfChange>{Mono}{Uv}</ContentsOfChange>");
@@ -272,7 +280,7 @@ namespace msgUiControl.Tests
             Assert.Equal("J1", Assert.Single(notice.Jobs).JobId);
             Assert.Equal((int)cls, (int)notice.JobClass);
             Assert.Equal("G2", notice.ContentsOfChange.UvMode.UvGloss);
-            bool mono = cls == JobClassConst.JobClass.SINGLE_COLOR;
+            bool mono = cls == JobClass.SINGLE_COLOR;
             Assert.Equal(mono ? "Red" : null, notice.ContentsOfChange.MonoColorReplacementSrcColor);
             Assert.Equal(mono ? new List<int> { 3, 5 } : null, notice.ContentsOfChange.MonoColorReplacementInkCodes);
         }

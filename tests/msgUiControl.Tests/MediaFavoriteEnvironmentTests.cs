@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Security;
 using cmnDataClassBases.Model;
 using cmnUiBases.Const;
@@ -10,6 +9,7 @@ using cmnUiBases.MsgModel;
 using msgUiControl.Proc;
 using Xunit;
 using K = cmnUiBases.Const.MessageConst.MessageKbn;
+using R = cmnUiBases.Const.MessageConst.MessageResultKbn;
 
 namespace msgUiControl.Tests
 {
@@ -58,10 +58,10 @@ namespace msgUiControl.Tests
             JobParam = new JobParameterModel { JobPath = "/jobs/J1", Job = new JobParameterJobModel { JobId = "J1", DeviceName = "P1" } },
         };
 
-        private static ModelManagementModel Mng() => new ModelManagementModel
+        private static ModelManagementModel Mng() => new()
         {
-            DeviceRegisterInfo = new DeviceRegisterInfoModel { DeviceName = "P1" },
-            MsgArgInfo = new MsgArgInfoModel
+            DeviceRegisterInfo = new() { DeviceName = "P1" },
+            MsgArgInfo = new()
             {
                 SaveParam = new MsgArgSaveParam { DeviceSetup = new DeviceSetupModel { DeviceName = "P1" }, favorite = Favorite() },
                 DeleteParam = new MsgArgDeleteParam { favorite = Favorite() },
@@ -78,7 +78,7 @@ namespace msgUiControl.Tests
             K.SaveFavoriteInfo => d.CreateSendMsgModelSaveFavoriteInfo(Mng()),
             K.DelFavoriteInfo => d.CreateSendMsgModelDelFavoriteInfo(Mng()),
             K.GetEnvironment => d.CreateSendMsgModelGetEnvironment(),
-            _ => d.CreateSendMsgModelSaveEnvironment(new EnvironmentModel { JobRootDirectory = "/jobs/new" }),
+            _ => d.CreateSendMsgModelSaveEnvironment(new() { JobRootDirectory = "/jobs/new" }),
         };
 
         /// <summary>What the parser of a kind reads from the reply's payload.</summary>
@@ -96,13 +96,18 @@ namespace msgUiControl.Tests
         private static void AssertOk(ReceiveMessageModel reply, K kind)
         {
             Assert.Null(reply.Error);
-            Assert.Equal(MessageConst.MessageResultKbn.OK, reply.Result);
+            Assert.Equal(R.OK, reply.Result);
             Assert.Equal(MessageConst.Id(kind), reply.ProcId);
             Assert.Equal(kind, reply.MessageKbn);
         }
 
-        private static EnvironmentModel Cached(UnitHarness unit) => (EnvironmentModel)typeof(ProcMsgDetail)
-            .GetField("environment", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(unit.Detail);
+        /// <summary>Job X1's JobPath on device P1, saved as DeviceNo 7: under the cached environment's JobRootDirectory.</summary>
+        private static string JobPath(UnitHarness unit)
+        {
+            unit.Reply(K.SaveDeviceRegisterInfo, "<DeviceRegisterInfo>" + Tag(unit, true, "<DeviceRegisterInfoModel><DeviceName>P1</DeviceName><DeviceNo>7</DeviceNo></DeviceRegisterInfoModel>") + "</DeviceRegisterInfo>");
+            unit.Send(unit.Detail.CreateSendMsgModelSaveDeviceRegisterInfo(new()));
+            return unit.JobPath("P1");
+        }
 
         [Theory, InlineData(true), InlineData(false)]
         public void MediaNamesComeInlineOrFromAFile(bool inline)
@@ -259,12 +264,12 @@ namespace msgUiControl.Tests
             using var unit = Unit(true);
             unit.Reply(K.SaveEnvironment, "");
 
-            var reply = unit.Send(unit.Detail.CreateSendMsgModelSaveEnvironment(new EnvironmentModel { JobRootDirectory = "/jobs/new" }));
+            var reply = unit.Send(unit.Detail.CreateSendMsgModelSaveEnvironment(new() { JobRootDirectory = "/jobs/new" }));
 
             Assert.Equal("<Environment><DataFormat>1</DataFormat><Value>" + SecurityElement.Escape(EnvXml("/jobs/new")) + "</Value></Environment>",
                 unit.LastData(K.SaveEnvironment));
             AssertOk(reply, K.SaveEnvironment);
-            Assert.Equal("/jobs/new", Cached(unit).JobRootDirectory);
+            Assert.Equal(Path.GetFullPath("/jobs/new/7/X1"), JobPath(unit));
         }
 
         [Theory]
@@ -274,20 +279,20 @@ namespace msgUiControl.Tests
         public void NgReplyCarriesTheReplysErrorAndNoPayload(K kind)
         {
             using var unit = Unit(true);
-            unit.Reply(kind, Err, MessageConst.MessageResultKbn.NG);
+            unit.Reply(kind, Err, R.NG);
 
             var reply = unit.Send(Request(unit.Detail, kind));
 
-            Assert.Equal(MessageConst.MessageResultKbn.NG, reply.Result);
+            Assert.Equal(R.NG, reply.Result);
             Assert.Equal(("E7", "7", "refused"), (reply.Error.Id, reply.Error.ErrorCd, reply.Error.Detail));
             Assert.Null(Payload(reply, kind));
         }
 
         [Theory]
-        [InlineData(K.GetMediaName, MessageConst.MessageResultKbn.OK), InlineData(K.GetRemarksFixedInfo, MessageConst.MessageResultKbn.OK)]
-        [InlineData(K.GetEnvironment, MessageConst.MessageResultKbn.OK), InlineData(K.GetFavoriteInfo, MessageConst.MessageResultKbn.OK)]
-        [InlineData(K.GetDeviceSetup, MessageConst.MessageResultKbn.NG)]
-        public void MissingPayloadFileLeavesThePayloadEmpty(K kind, MessageConst.MessageResultKbn result)
+        [InlineData(K.GetMediaName, R.OK), InlineData(K.GetRemarksFixedInfo, R.OK)]
+        [InlineData(K.GetEnvironment, R.OK), InlineData(K.GetFavoriteInfo, R.OK)]
+        [InlineData(K.GetDeviceSetup, R.NG)]
+        public void MissingPayloadFileLeavesThePayloadEmpty(K kind, R result)
         {
             using var unit = Unit(true);
             unit.Reply(kind, Data(kind, MissingFile(unit)));
@@ -304,13 +309,13 @@ namespace msgUiControl.Tests
             using var unit = Unit(true);
             unit.Reply(K.GetEnvironment, Data(K.GetEnvironment, Tag(unit, true, EnvXml("/jobs/a"))));
             unit.Send(unit.Detail.CreateSendMsgModelGetEnvironment());
-            unit.Reply(K.GetEnvironment, Err, MessageConst.MessageResultKbn.NG);
-            unit.Reply(K.SaveEnvironment, Err, MessageConst.MessageResultKbn.NG);
+            unit.Reply(K.GetEnvironment, Err, R.NG);
+            unit.Reply(K.SaveEnvironment, Err, R.NG);
 
             unit.Send(unit.Detail.CreateSendMsgModelGetEnvironment());
-            unit.Send(unit.Detail.CreateSendMsgModelSaveEnvironment(new EnvironmentModel { JobRootDirectory = "/jobs/b" }));
+            unit.Send(unit.Detail.CreateSendMsgModelSaveEnvironment(new() { JobRootDirectory = "/jobs/b" }));
 
-            Assert.Equal("/jobs/a", Cached(unit).JobRootDirectory);
+            Assert.Equal(Path.GetFullPath("/jobs/a/7/X1"), JobPath(unit));
         }
     }
 }

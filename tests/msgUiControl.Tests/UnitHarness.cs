@@ -99,6 +99,15 @@ namespace msgUiControl.Tests
             return Server.RequestFiles(MessageConst.Id(kbn)).Length;
         }
 
+        /// <summary>Sends a job information request whose reply holds job X1 on a device; returns the JobPath the library gives it from
+        /// its environment and device caches, or the reply's error detail when that fails.</summary>
+        public string JobPath(string device)
+        {
+            Reply(MessageConst.MessageKbn.GetJobInfo, "<Jobs><MsgTagJobModel><DataFormat>1</DataFormat><Value>{\"Job\":{\"JobId\":\"X1\",\"DeviceName\":\"" + device + "\"}}</Value></MsgTagJobModel></Jobs>");
+            var reply = Send(Detail.CreateSendMsgModelGetJobInfo(new() { DeviceRegisterInfo = new(), MsgArgInfo = new() { GetJobInfo = new() } }, MessageConst.ParameterTypeKbn.Job));
+            return reply.Error?.Detail ?? reply.Jobs.Single().JobPath;
+        }
+
         public void Dispose()
         {
             Server.Dispose();
