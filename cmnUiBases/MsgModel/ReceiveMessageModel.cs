@@ -112,9 +112,6 @@ namespace cmnUiBases.MsgModel
         /// <summary>カットツール情報</summary>
         public CutToolModel CutTool { get; set; }
 
-        /// <summary>受信したジョブID</summary>
-        public string ReceiveJobId { get; set; }
-
         /// <summary>ユニークジョブID</summary>
         public string UniqueJobId { get; set; }
 
