@@ -282,6 +282,21 @@ namespace msgUiControl.Tests
             }
         }
 
+        [Fact]
+        public void ColourMatchingJobInfoWithAllNamesNoDeviceAndKeepsTheUiDevicesEntries()
+        {
+            using var unit = new UnitHarness();
+            string Cm(bool file, string name) => W("MsgTagColorMatchingModel", It(unit, file, N("ColorMatchingModel", "FileName", name)));
+            string Dev(string device, params string[] entries) => W("ReceiveMsgGetColorMatchingDevicesModel", "<DeviceName>" + device + "</DeviceName>" + W("ColorMatchings", string.Concat(entries)));
+            unit.Reply(MK.GetJobInfo, W("Devices", Dev("P2", Cm(false, "b1")) + Dev("P1", Cm(true, "a2"), Cm(false, "a1"))));
+
+            var r = unit.Send(unit.Detail.CreateSendMsgModelGetJobInfo(Mng(AcquisitionKbn.all), PT.PrintFile));
+
+            Assert.DoesNotContain("DeviceName", unit.LastData(MK.GetJobInfo));
+            Assert.Equal(MessageResultKbn.OK, r.Result);
+            Assert.Equal("a1,a2", Join(r.ColorMatchings, m => m.FileName));
+        }
+
         [Theory]
         [InlineData(PT.Job)]
         [InlineData(PT.PrintArea)]

@@ -444,6 +444,8 @@ namespace msgUiControl.Proc {
                 case MessageConst.ParameterTypeKbn.PrintFile: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
+                            // Not sent for all, but the reader keeps this device's colour matchings.
+                            tagModel.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
                             break;
                         }
                         case MessageConst.AcquisitionKbn.by_inkName: {
