@@ -132,6 +132,61 @@ namespace msgUiControl.Tests
             Assert.Equal(variable, reply.Target.VariableTemplateType);
         }
 
+        /// <summary>Kinds whose reply carries nothing but Error: an OK reply with an empty data part, written in each of its forms.</summary>
+        [Theory]
+        [InlineData("Terminate", ParameterTypeKbn.Job, "<Data></Data>")]
+        [InlineData("ForcedTerminate", ParameterTypeKbn.Job, "<Data />")]
+        [InlineData("CreateHotFolderPrinter", ParameterTypeKbn.Job, "")]
+        [InlineData("CreateHotFolderPrinterModel", ParameterTypeKbn.Job, "<Data></Data>")]
+        [InlineData("DelHotFolder", ParameterTypeKbn.Job, "<Data />")]
+        [InlineData("DelHotFolderModel", ParameterTypeKbn.Job, "")]
+        [InlineData("SaveDeviceSetup", ParameterTypeKbn.Job, "<Data></Data>")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.PrintArea, "<Data />")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.DeviceAdjust, "")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.Jig, "<Data></Data>")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.ColorAdjust, "<Data />")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.ColorCollectionOrder, "")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.ColorCollectionXmlToElm, "<Data></Data>")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.ColorCollectionXmlToDvc, "<Data />")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.VariableTemplate, "")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.ColorMatching, "<Data></Data>")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.OptiScoutCutCondition, "<Data />")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.MultipleMediaPrintSize, "")]
+        [InlineData("SpecifyExecOrder", ParameterTypeKbn.Job, "<Data></Data>")]
+        [InlineData("UploadJobsToMWS", ParameterTypeKbn.Job, "<Data />")]
+        public void AnOkReplyWithAnEmptyDataPartIsOkWithNoError(string builder, ParameterTypeKbn kind, string dataPart)
+        {
+            using var unit = new UnitHarness();
+            var mng = Mng();
+            mng.MsgArgInfo.SaveParam.VariableTemplateType = VariableKbn.NORMAL;
+            mng.MsgArgInfo.SaveParam.DeviceSetup = new DeviceSetupModel { DeviceName = "P1" };
+            mng.MsgArgInfo.HotFolderCreateRemove = new MsgArgHotFolderCreateRemove { FavoriteName = "Fav", DeviceName = "HP1" };
+            mng.UploadToMWSJobs = new List<string> { "J1" };
+            var d = unit.Detail;
+            var send = builder switch
+            {
+                "Terminate" => d.CreateSendMsgModelTerminate(),
+                "ForcedTerminate" => d.CreateSendMsgModelForcedTerminate(),
+                "CreateHotFolderPrinter" => d.CreateSendMsgModelCreateHotFolderPrinter(mng),
+                "CreateHotFolderPrinterModel" => d.CreateSendMsgModelCreateHotFolderPrinter(new SendMsgCreateHotFolderPrinterModel { FavoriteName = "Fav", DeviceName = "HP1" }),
+                "DelHotFolder" => d.CreateSendMsgModelDelHotFolderPrinter(mng),
+                "DelHotFolderModel" => d.CreateSendMsgModelDelHotFolderPrinter(new SendMsgDelHotFolderPrinterModel { FavoriteName = "Fav", DeviceName = "HP1" }),
+                "SaveDeviceSetup" => d.CreateSendMsgModelSaveDeviceSetup(mng),
+                "SaveJobCondition" => d.CreateSendMsgModelSaveJobCondition(mng, kind),
+                "SpecifyExecOrder" => d.CreateSendMsgModelSpecifyExecOrder(mng),
+                _ => d.CreateSendMsgModelUploadJobsToMWS(mng),
+            };
+            unit.Reply(send.MessageKbn, "");
+            string replyFile = Path.Combine(unit.ReplyDir, Id(send.MessageKbn) + ".xml");
+            File.WriteAllText(replyFile, File.ReadAllText(replyFile).Replace("<Data></Data>", dataPart));
+
+            var reply = unit.Send(send);
+
+            Assert.Equal(1, unit.RequestCount(send.MessageKbn));
+            Assert.Equal(MessageResultKbn.OK, reply.Result);
+            Assert.Null(reply.Error);
+        }
+
         [Fact]
         public void SavedJobsComeBackWithTheirJobPathAndTheReplysColourReplaces()
         {

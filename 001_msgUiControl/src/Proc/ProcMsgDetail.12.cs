@@ -451,7 +451,7 @@ namespace msgUiControl.Proc
             // so callers must check Error themselves.
             var retInfo = xmlCls.GetXmlDataToModel<ReceiveMsgDelHotFolderPrinterCnvModel>(msgModel.Data);
             retModel.RemoveHotFolder = retInfo;
-            retModel.Error = retInfo.Error;
+            retModel.Error = retInfo?.Error;
             return retModel;
         }
 

@@ -297,7 +297,7 @@ namespace msgUiControl.Proc
                 msgModel.Data);
 
             // ｴﾗｰ情報設定
-            retParam.Error = cnvReceiveParam.Error;
+            retParam.Error = cnvReceiveParam?.Error;
 
             return retParam;
         }

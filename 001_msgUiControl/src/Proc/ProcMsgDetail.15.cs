@@ -408,6 +408,13 @@ namespace msgUiControl.Proc
         {
             ReceiveMessageModel rcvModel = new ReceiveMessageModel();
 
+            // As in GetPrintJobResume, an empty data part (no error jobs, no groups, no error) is
+            // read as a normal reply with nothing to report.
+            if (string.IsNullOrEmpty(msgModel.Data))
+            {
+                return rcvModel;
+            }
+
             // MWS登録情報出力(6103)
             var recvModel = xmlCls.GetXmlDataToModel<ReceiveMsgUploadJobsToMWS>(msgModel.Data);
 

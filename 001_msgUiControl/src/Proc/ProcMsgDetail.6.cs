@@ -785,7 +785,7 @@ namespace msgUiControl.Proc
             ReceiveMsgTerminateCnvModel cnvModel = xmlCls.GetXmlDataToModel<ReceiveMsgTerminateCnvModel>(msgModel.Data);
             // Terminate copies the data message's error without checking the header result, unlike
             // the job queue operations.
-            ret.Error = cnvModel.Error;
+            ret.Error = cnvModel?.Error;
 
             return ret;
         }

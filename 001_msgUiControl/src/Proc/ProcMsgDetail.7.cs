@@ -21,7 +21,7 @@ namespace msgUiControl.Proc {
             ReceiveMessageModel result = new ReceiveMessageModel();
             // Only the error is passed on from a forced terminate reply.
             ReceiveMsgForcedTerminateCnvModel cnvModel = xmlCls.GetXmlDataToModel<ReceiveMsgForcedTerminateCnvModel>(msgModel.Data);
-            result.Error = cnvModel.Error;
+            result.Error = cnvModel?.Error;
 
             return result;
         }
@@ -411,7 +411,7 @@ namespace msgUiControl.Proc {
 
             // The whole converted reply is handed to the screen together with its error.
             result.CreataeHotFolder = cnvModel;
-            result.Error = cnvModel.Error;
+            result.Error = cnvModel?.Error;
             return result;
         }
         #endregion

@@ -98,21 +98,21 @@ namespace msgUiControl.Proc
 					ReceiveMsgSavePrintAreaCnvModel savePrintArea
 						= xmlCls.GetXmlDataToModel<ReceiveMsgSavePrintAreaCnvModel>(msgModel.Data);
 					receiveMessageModel.Target.PrintArea = sendModel.SaveJob.Target.PrintArea;
-					receiveMessageModel.Error = savePrintArea.Error;
+					receiveMessageModel.Error = savePrintArea?.Error;
 					break;
 				
 				case ParameterTypeKbn.DeviceAdjust:
 					ReceiveMsgSaveDeviceAdjustCnvModel saveDeviceAdjust
 						= xmlCls.GetXmlDataToModel<ReceiveMsgSaveDeviceAdjustCnvModel>(msgModel.Data);
 					receiveMessageModel.Target.DeviceAdjust = sendModel.SaveJob.Target.DeviceAdjust;
-					receiveMessageModel.Error = saveDeviceAdjust.Error;
+					receiveMessageModel.Error = saveDeviceAdjust?.Error;
 					break;
 				
 				case ParameterTypeKbn.Jig:
 					ReceiveMsgSaveJigCnvModel saveJig
 						= xmlCls.GetXmlDataToModel<ReceiveMsgSaveJigCnvModel>(msgModel.Data);
 					receiveMessageModel.Target.Jig = sendModel.SaveJob.Target.Jig;
-					receiveMessageModel.Error = saveJig.Error;
+					receiveMessageModel.Error = saveJig?.Error;
 					break;
 				
 
@@ -120,14 +120,14 @@ namespace msgUiControl.Proc
 					ReceiveMsgSaveColorAdjustCnvModel saveColorAdjust
 						= xmlCls.GetXmlDataToModel<ReceiveMsgSaveColorAdjustCnvModel>(msgModel.Data);
 					receiveMessageModel.Target.ColorAdjust = sendModel.SaveJob.Target.ColorAdjust;
-					receiveMessageModel.Error = saveColorAdjust.Error;
+					receiveMessageModel.Error = saveColorAdjust?.Error;
 					break;
 				
 				case ParameterTypeKbn.ColorCollectionOrder:
 					ReceiveMsgSaveColorCollectionOrderCnvModel saveColorCollectionOrder
 						= xmlCls.GetXmlDataToModel<ReceiveMsgSaveColorCollectionOrderCnvModel>(msgModel.Data);
 					receiveMessageModel.Target.ColorCollectionOrder = sendModel.SaveJob.Target.ColorCollectionOrder;
-					receiveMessageModel.Error = saveColorCollectionOrder.Error;
+					receiveMessageModel.Error = saveColorCollectionOrder?.Error;
 					break;
 			
 				// Both color collection kinds share one reply model and hand back the
@@ -137,7 +137,7 @@ namespace msgUiControl.Proc
 					ReceiveMsgSaveColorCollectionCnvModel saveColorCollection
 						= xmlCls.GetXmlDataToModel<ReceiveMsgSaveColorCollectionCnvModel>(msgModel.Data);
 					receiveMessageModel.Target.ColorCollection = sendModel.SaveJob.Target.ColorCollection;
-					receiveMessageModel.Error = saveColorCollection.Error;
+					receiveMessageModel.Error = saveColorCollection?.Error;
 					break;
 				
 				case ParameterTypeKbn.ColorReplace:
@@ -161,7 +161,7 @@ namespace msgUiControl.Proc
 						ReceiveMsgSaveVariableTemplateCnvModel saveVariableTemplate
 							= xmlCls.GetXmlDataToModel<ReceiveMsgSaveVariableTemplateCnvModel>(msgModel.Data);
 						receiveMessageModel.Target.VariableDataInfo = sendModel.SaveJob.Target.VariableDataInfo;
-						receiveMessageModel.Error = saveVariableTemplate.Error;
+						receiveMessageModel.Error = saveVariableTemplate?.Error;
 					}
 					else
 					{
@@ -182,7 +182,7 @@ namespace msgUiControl.Proc
 					ReceiveMsgSaveColorMatchingCnvModel saveColorMatching
 						= xmlCls.GetXmlDataToModel<ReceiveMsgSaveColorMatchingCnvModel>(msgModel.Data);
 					receiveMessageModel.Target.ColorMatching = sendModel.SaveJob.Target.ColorMatching;
-					receiveMessageModel.Error = saveColorMatching.Error;
+					receiveMessageModel.Error = saveColorMatching?.Error;
 					break;
 				
 				case ParameterTypeKbn.ColorChart:
@@ -201,7 +201,7 @@ namespace msgUiControl.Proc
 					ReceiveMsgSaveOptiScoutCutConditionCnvModel saveOptiScoutCutCondition
 						= xmlCls.GetXmlDataToModel<ReceiveMsgSaveOptiScoutCutConditionCnvModel>(msgModel.Data);
 					receiveMessageModel.Target.OptiScoutCutCondition = sendModel.SaveJob.Target.OptiScoutCutCondition;
-					receiveMessageModel.Error = saveOptiScoutCutCondition.Error;
+					receiveMessageModel.Error = saveOptiScoutCutCondition?.Error;
 					break;
 				
 				case ParameterTypeKbn.MultipleMediaPrintSize:
@@ -210,7 +210,7 @@ namespace msgUiControl.Proc
 						= xmlCls.GetXmlDataToModel<ReceiveMsgMultipleMediaPrintSizeCnvModel>(msgModel.Data);
 					// The sent print size is returned as a one-element list.
 					receiveMessageModel.MultipleMediaSizeModels = new List<MultipleMediaSizeModel>{ sendModel.SaveJob.Target.MultipleMediaSize };
-					receiveMessageModel.Error = saveMultipleMediaPrintSize.Error;
+					receiveMessageModel.Error = saveMultipleMediaPrintSize?.Error;
 					break;
 			}
 			return receiveMessageModel;
@@ -278,7 +278,7 @@ namespace msgUiControl.Proc
 				= xmlCls.GetXmlDataToModel<ReceiveMsgSpecifyExecOrderCnvModel>(msgModel.Data);
 
 			receiveMessageModel.SpecifyExecOrder = specifyExecOrder;
-			receiveMessageModel.Error = specifyExecOrder.Error;
+			receiveMessageModel.Error = specifyExecOrder?.Error;
 
 			return receiveMessageModel;
 		}
