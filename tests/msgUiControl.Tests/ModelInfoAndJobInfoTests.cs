@@ -205,6 +205,9 @@ namespace msgUiControl.Tests
             r = unit.Send(unit.Detail.CreateSendMsgModelGetProgress("P1", MK.CreateJobFix, L("U1", "U2")));
             Assert.Equal(Uniq("U1", "U2"), unit.LastData(MK.GetProgress));
             Assert.Equal("U1,U2 U1,U2 P1 CreateJobFix", $"{string.Join(",", r.UniqueJobIds)} {Join(r.Progresses, p => p.JobId)} {r.DeviceName} {r.ParentMessageKbn}");
+
+            var two = unit.Detail.CreateSendMsgModelGetProgress(new ReceiveMessageModel { ReceiveJobIds = L("J1", "J2"), JobIds = L("J1", "J2") });
+            Assert.Equal("J1|J2", string.Join("|", two.Select(s => string.Join(",", s.UniqueJobIds))));
         }
 
         /// <summary>A job-info reply for a kind, each entry keyed X1 (order 1 for the colour-collection order).</summary>

@@ -146,15 +146,14 @@ namespace msgUiControl.Proc {
         /// <returns></returns>
         public List<SendMessageModel> CreateSendMsgModelGetProgress(ReceiveMessageModel recModel) {
             var ret = new List<SendMessageModel>();
-            // One message is added per entry in ReceiveJobIds. Each one carries the whole
-            // recModel.JobIds rather than the current id. An empty ReceiveJobIds gives an empty
-            // list.
+            // One message is added per entry in ReceiveJobIds, each carrying that id. An empty
+            // ReceiveJobIds gives an empty list.
             foreach (var id in recModel.ReceiveJobIds) {
                 ret.Add(new SendMessageModel() {
                     DeviceName = recModel.DeviceName,
                     ParentMessageKbn = recModel.ParentMessageKbn,
                     MessageKbn = MessageConst.MessageKbn.progressInfo,
-                    UniqueJobIds = recModel.JobIds
+                    UniqueJobIds = new List<string>() { id }
                 });
             }
             return ret;
