@@ -167,14 +167,15 @@ namespace msgUiControl.Tests
         }
 
         [Fact]
-        public void CompositeJobBeforeTheCachesAreFilledGivesAFormatError()
+        public void CompositeJobBeforeTheCachesAreFilledComesBackWithoutAJobPath()
         {
             using var unit = new UnitHarness();
 
             var reply = Run(unit, MessageKbn.JobComposite, CompositeReply(0));
 
-            Assert.Equal(MessageResultKbn.NG, reply.Result);
-            Assert.Contains("Receive Data Format Error : JobComposite", reply.Error.Detail);
+            Assert.Equal(MessageResultKbn.OK, reply.Result);
+            Assert.Null(reply.Error);
+            Assert.Null(Assert.Single(reply.Jobs).JobPath);
         }
 
         [Fact]

@@ -48,13 +48,13 @@ namespace msgUiControl.Tests
         private static ModelManagementModel Mng(MsgArgInfoModel arg = null) =>
             new() { DeviceRegisterInfo = new() { DeviceName = "P1" }, MsgArgInfo = arg };
 
-        /// <summary>Asserts per "device:DeviceNo" job X1's JobPath from the device cache, /j/DeviceNo/X1, or for NG a failed reply.</summary>
+        /// <summary>Asserts per "device:DeviceNo" job X1's JobPath from the device cache, /j/DeviceNo/X1, or for NG none (the device is not cached).</summary>
         private static void Jobs(UnitHarness unit, params string[] devs)
         {
             unit.Reply(Kbn.SaveEnvironment, "");
             unit.Send(unit.Detail.CreateSendMsgModelSaveEnvironment(new() { JobRootDirectory = "/j" }));
             foreach (var d in devs.Select(d => d.Split(':')))
-                Assert.Contains(d[1] == "NG" ? "Receive Data Format Error" : Path.GetFullPath($"/j/{d[1]}/X1"), unit.JobPath(d[0]));
+                Assert.Equal(d[1] == "NG" ? null : Path.GetFullPath($"/j/{d[1]}/X1"), unit.JobPath(d[0]));
         }
 
         private static SendMsgSaveDeviceRegisterInfoModel SaveArg() => new()

@@ -187,14 +187,16 @@ namespace msgUiControl.Tests
             Assert.Null(reply.Error);
         }
 
-        [Fact]
-        public void SavedJobsComeBackWithTheirJobPathAndTheReplysColourReplaces()
+        [Theory]
+        [InlineData("P1", true)]
+        [InlineData("P9", false)]
+        public void SavedJobsComeBackWithTheirJobPathAndTheReplysColourReplaces(string device, bool registered)
         {
             using var unit = new UnitHarness();
             Prime(unit);
             var mng = Mng();
             unit.Reply(MessageKbn.SaveJobCondition,
-                Tag("Jobs", JobTag("J1", null, null) + JobTag("J2", "1", Json("J2"))) +
+                Tag("Jobs", JobTag("J1", null, null) + JobTag("J2", "1", Json("J2").Replace("P1", device))) +
                 Tag("ColorReplaces", Tag("MsgTagColorReplaceModel", Tag("JobId", "J2") + Tag("DataFormat", "1") +
                     Tag("Value", "<![CDATA[<ColorReplaceModel><JobId>OTHER</JobId></ColorReplaceModel>]]>"))));
 
@@ -205,7 +207,7 @@ namespace msgUiControl.Tests
             Assert.Same(mng.MsgArgInfo.SaveParam.Jobs[0], reply.Jobs[0]);
             Assert.Null(reply.Jobs[0].JobPath);
             Assert.Equal("J2", reply.Jobs[1].Job.JobId);
-            Assert.Equal(JobPath("J2"), reply.Jobs[1].JobPath);
+            Assert.Equal(registered ? JobPath("J2") : null, reply.Jobs[1].JobPath);
             Assert.Equal("J2", Assert.Single(reply.ColorReplaces).JobId);
         }
 

@@ -59,7 +59,10 @@ namespace msgUiControl.Proc
 									int updIndex = receiveMessageModel.Jobs.FindIndex(m => m.Job.JobId == jobTag.JobId);
 									DeviceRegisterInfoModel register = deviceRegisterInfos?.Find(m => m.DeviceName == updJob.Job.DeviceName);
 									//ジョブ情報更新
-									updJob.JobPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(environment.JobRootDirectory, register.DeviceNo, updJob.Job.JobId));
+									if (register != null)
+									{
+										updJob.JobPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(environment.JobRootDirectory, register.DeviceNo, updJob.Job.JobId));
+									}
 									receiveMessageModel.Jobs[updIndex] = updJob;
 								}
 							}

@@ -97,9 +97,12 @@ namespace msgUiControl.Proc
                             var deviceInf = this.deviceRegisterInfos?.Find(m => m.DeviceName == jobModel.Job.DeviceName);
                             // Builds the job folder as JobRootDirectory\DeviceNo\JobId, resolved
                             // to an absolute path. If no registered device matches the job's
-                            // DeviceName, or deviceRegisterInfos is null, deviceInf is null and
-                            // this line throws.
-                            jobModel.JobPath = Path.GetFullPath(Path.Combine(this.environment.JobRootDirectory, deviceInf.DeviceNo, jobModel.Job.JobId));
+                            // DeviceName, or deviceRegisterInfos is null, JobPath is left as the
+                            // job text gave it.
+                            if(deviceInf != null)
+                            {
+                                jobModel.JobPath = Path.GetFullPath(Path.Combine(this.environment.JobRootDirectory, deviceInf.DeviceNo, jobModel.Job.JobId));
+                            }
 
                             jobModels.Add(jobModel);
                         }
