@@ -77,14 +77,16 @@ namespace msgUiControl.Tests
         }
 
         [Theory]
-        [InlineData(false, false)]
-        [InlineData(true, false)]
-        [InlineData(false, true)]
-        [InlineData(true, true)]
-        public void ModelInfoReadsThePublicTagsOrTheInternalBlockInlineOrFromFiles(bool isSetInternal, bool file)
+        [InlineData(false, false, true)]
+        [InlineData(true, false, true)]
+        [InlineData(false, true, true)]
+        [InlineData(true, true, true)]
+        [InlineData(false, true, false)]
+        [InlineData(true, true, false)]
+        public void ModelInfoReadsThePublicTagsOrTheInternalBlockInlineOrFromFiles(bool isSetInternal, bool file, bool optional)
         {
             using var unit = new UnitHarness();
-            string T(string tag, string xml) => W(tag + "/Value", Pay(unit, file, xml));
+            string T(string tag, string xml) => optional || tag is not ("SpecialPrint" or "UvIrradiationForUi" or "ColorActionDefault") ? W(tag + "/Value", Pay(unit, file, xml)) : "";
             string E(string tag) => T(tag, "<" + tag + "Model/>");
             string Codes(string tag, string model, string ink, string sp) => T(tag, "<" + model + "/>") + "<InkSetCode>" + ink + "</InkSetCode><SpecialSetCode>" + sp + "</SpecialSetCode>";
             unit.Reply(MK.GetModelInfo, W("ModelInfo", "<DataFormat>" + (file ? "0" : "1") + "</DataFormat>" + W("ModelInfoVersion",
@@ -100,7 +102,7 @@ namespace msgUiControl.Tests
             Assert.Equal("<ModelInfo><ResFormat>1</ResFormat><ModelInfoId>M1</ModelInfoId><Version>V1</Version>" + (isSetInternal ? "<InternalCode>C1</InternalCode>" : "") + "</ModelInfo>",
                 unit.LastData(MK.GetModelInfo));
             Assert.Equal(MessageResultKbn.OK, r.Result);
-            Assert.Equal(isSetInternal ? "----xxxxxx" : "xxxx------", Flags(r.UvIrradiation, r.SpecialPrint, r.EdgeOptimizerDefault, r.UseSpecialColorStagaHead,
+            Assert.Equal(isSetInternal ? (optional ? "----xxxxxx" : "----xxxx--") : (optional ? "xxxx------" : "x-xx------"), Flags(r.UvIrradiation, r.SpecialPrint, r.EdgeOptimizerDefault, r.UseSpecialColorStagaHead,
                 r.ExchangeColorCode, r.DeviceFunction, r.RlFunction, r.PrintConditions?.Count == 2 ? r : null, r.UvIrradiationForUis?.Single(), r.ColorActionDefaults?.Single()));
             if (isSetInternal && !file)
             {

@@ -361,24 +361,23 @@ namespace msgUiControl.Proc
                 {
                     if(string.IsNullOrEmpty(internalCode))
                     {
-                        // Unlike the Cdata branch, the tag objects here are not null-checked. Only
-                        // their Value is checked for emptiness.
-                        var value = modelInfoVersion.UvIrradiation.Value;
+                        // As in the Cdata branch, a missing or empty tag leaves the property unset.
+                        var value = modelInfoVersion.UvIrradiation?.Value;
                         if(!string.IsNullOrEmpty(value))
                         {
                             retModel.UvIrradiation = this.xmlCls.GetReadFileXmlDataToModel<UvIrradiationModel>(value);
                         }
-                        value = modelInfoVersion.SpecialPrint.Value;
+                        value = modelInfoVersion.SpecialPrint?.Value;
                         if(!string.IsNullOrEmpty(value))
                         {
                             retModel.SpecialPrint = this.xmlCls.GetReadFileXmlDataToModel<SpecialPrintModel>(value);
                         }
-                        value = modelInfoVersion.EdgeOptimizerDefault.Value;
+                        value = modelInfoVersion.EdgeOptimizerDefault?.Value;
                         if(!string.IsNullOrEmpty(value))
                         {
                             retModel.EdgeOptimizerDefault = this.xmlCls.GetReadFileXmlDataToModel<EdgeOptimizerDefaultModel>(value);
                         }
-                        value = modelInfoVersion.UseSpecialColorStagaHead.Value;
+                        value = modelInfoVersion.UseSpecialColorStagaHead?.Value;
                         if(!string.IsNullOrEmpty(value))
                         {
                             retModel.UseSpecialColorStagaHead = this.xmlCls.GetReadFileXmlDataToModel<UseSpecialColorStagaHeadModel>(value);
@@ -402,12 +401,12 @@ namespace msgUiControl.Proc
                             value = modelInfoVersion.Internal.RlFunction.Value;
                             retModel.RlFunction = this.xmlCls.GetReadFileXmlDataToModel<RlFunctionModel>(value);
 
-                            value = modelInfoVersion.Internal.UvIrradiationForUi.Value;
+                            value = modelInfoVersion.Internal.UvIrradiationForUi?.Value;
                             if(!string.IsNullOrEmpty(value))
                             {
                                 retModel.UvIrradiationForUis = this.xmlCls.GetReadFileXmlDataToModel<UvIrradiationForUiRootModel>(value)?.UvIrradiationForUis;
                             }
-                            value = modelInfoVersion.Internal.ColorActionDefault.Value;
+                            value = modelInfoVersion.Internal.ColorActionDefault?.Value;
                             if(!string.IsNullOrEmpty(value))
                             {
                                 retModel.ColorActionDefaults = this.xmlCls.GetReadFileXmlDataToModel<ColorActionDefaultRootModel>(value)?.ColorActionDefaults;
