@@ -268,7 +268,7 @@ namespace msgUiControl.Tests
         [InlineData(PT.JobMemory, R + "9", "", D, "<ColorReplaces><MsgTagColorReplaceModel>" + J + "</MsgTagColorReplaceModel></ColorReplaces>")]
         [InlineData(PT.TrimTemplate, R + "10", "", D, "<VariableDataPrintings><MsgTagVariableDataPrintingModell><JobId>J1</JobId></MsgTagVariableDataPrintingModell></VariableDataPrintings>")]
         [InlineData(PT.PrintFile, R + "11", "", D, D + "<ColorMatchings><MsgTagColorMatchingModel>" + F + "</MsgTagColorMatchingModel></ColorMatchings>")]
-        [InlineData(PT.CorrectionTable, "<Value>13", "", D, D + "<DeviceProfiles><MsgTagCalibrationModel><DeviceProfileName>PN</DeviceProfileName></MsgTagCalibrationModel></DeviceProfiles>")]
+        [InlineData(PT.CorrectionTable, R + "13", "", D, D + "<DeviceProfiles><MsgTagCalibrationModel><DeviceProfileName>PN</DeviceProfileName></MsgTagCalibrationModel></DeviceProfiles>")]
         [InlineData(PT.OptiScoutAllPattern, R + "14", "", "", "<OptiScoutCutConditions><MsgTagOptiScoutCutConditionModel>" + F + "</MsgTagOptiScoutCutConditionModel></OptiScoutCutConditions>")]
         [InlineData(PT.Cutter, R + "15", "", D, "<MultipleMediaSizeParamModels><MsgTagMultipleMediaSizeParamModel>" + J + "</MsgTagMultipleMediaSizeParamModel></MultipleMediaSizeParamModels>")]
         public void JobInfoOfEachKindGoesOutPerAcquisitionAndComesBackParsed(PT kind, string type, string all, string byInkName, string byFileName)

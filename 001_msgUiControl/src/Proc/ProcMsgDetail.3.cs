@@ -647,8 +647,7 @@ namespace msgUiControl.Proc
                     {
                         SendMsgGetCalibrationCnvModel cnvData = new SendMsgGetCalibrationCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
-                        // This is the only request type that never sets ParameterType.ResFormat,
-                        // so data.ResFormat is ignored for calibration lists.
+                        cnvData.ParameterType.ResFormat = data.ResFormat.GetKbnId();
                         cnvData.ParameterType.Value = data.ParameterType.GetKbnId();
 
                         // 指定方にて分岐
