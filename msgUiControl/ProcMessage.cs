@@ -930,7 +930,7 @@ namespace msgUiControl
                             receiveMsgModel.DeviceName = sendMsgModel.DeviceName;
                             // The colour space is only copied for preview-setting targets, since
                             // ColorChart is read only in that case.
-                            if (sendMsgModel.DeleteJob.Target.ParameterType == MessageConst.ParameterTypeKbn.PREVIEW_SETTING)
+                            if (sendMsgModel.DeleteJob.Target.ParameterType == MessageConst.ParameterTypeKbn.ColorChart)
                             {
                                 receiveMsgModel.ColorSpace = sendMsgModel.DeleteJob.Target.ColorChart.ColorSpace;
                             }

@@ -4,7 +4,7 @@ using cmnDataClassBases.Extension;
 
 namespace cmnUiBases.Const
 {
-    /// <summary>メッセージ定数。区分のIDは区分の値から決まり、別名の区分は同じIDになる。</summary>
+    /// <summary>メッセージ定数。区分のIDは区分の値から決まる。</summary>
     public static class MessageConst
     {
         /// <summary>データ部開始タグ</summary>
@@ -20,32 +20,18 @@ namespace cmnUiBases.Const
             GetModelInfo = 0x00010001,
             /// <summary>カッターモデル情報取得</summary>
             GetCutterModelInfo = 0x00010002,
-            /// <summary>カッターモデル情報取得(別名)</summary>
-            GetModelCutterInfo = GetCutterModelInfo,
             /// <summary>ジョブ作成(画像ファイル)</summary>
             CreateJobFile = 0x00020001,
-            /// <summary>ジョブ作成(画像ファイル)(別名)</summary>
-            CreateJobUi = CreateJobFile,
             /// <summary>ジョブ作成(治具PDF)</summary>
             CreateJobFix = 0x00020011,
-            /// <summary>ジョブ作成(治具PDF)(別名)</summary>
-            CreateJobJigOutLine = CreateJobFix,
             /// <summary>ジョブ作成(ジョブデータのみ)</summary>
             CreateJobData = 0x00020012,
-            /// <summary>ジョブ作成(ジョブデータのみ)(別名)</summary>
-            CreateJobCutOrgAdjust = CreateJobData,
             /// <summary>ジョブ作成(カラーチャート)</summary>
             CreateJobJdf = 0x00020013,
-            /// <summary>ジョブ作成(カラーチャート)(別名)</summary>
-            createJobXml = CreateJobJdf,
             /// <summary>進捗</summary>
             GetProgress = 0x00020014,
-            /// <summary>進捗(別名)</summary>
-            progressInfo = GetProgress,
             /// <summary>ジョブ情報取得</summary>
             GetJobInfo = 0x00020002,
-            /// <summary>ジョブ情報取得(別名)</summary>
-            getJobInfo = GetJobInfo,
             /// <summary>ジョブ配置</summary>
             JobArrange = 0x00020015,
             /// <summary>ジョブ配置解除</summary>
@@ -74,56 +60,30 @@ namespace cmnUiBases.Const
             Terminate = 0x00000001,
             /// <summary>強制終了</summary>
             ForcedTerminate = 0x00000002,
-            /// <summary>強制終了(別名)</summary>
-            Kill = ForcedTerminate,
             /// <summary>接続装置情報取得</summary>
             GetConnectionDeviceInfo = 0x00040001,
-            /// <summary>接続装置情報取得(別名)</summary>
-            GET_CONNECTION_DEVICE_INFO = GetConnectionDeviceInfo,
             /// <summary>装置状態取得</summary>
             GetDeviceStatus = 0x00040002,
-            /// <summary>装置状態取得(別名)</summary>
-            GET_DEVICE_STATUS = GetDeviceStatus,
             /// <summary>装置登録情報保存</summary>
             SaveDeviceRegisterInfo = 0x00040003,
-            /// <summary>装置登録情報保存(別名)</summary>
-            SAVE_DEVICE_REGISTER_INFO = SaveDeviceRegisterInfo,
             /// <summary>カッター装置登録情報保存</summary>
             SaveCutterDeviceRegisterInfo = 0x00040004,
-            /// <summary>カッター装置登録情報保存(別名)</summary>
-            SAVE_CUTTER_DEVICE_REGISTER_INFO = SaveCutterDeviceRegisterInfo,
             /// <summary>装置登録情報削除</summary>
             DeleteDeviceRegisterInfo = 0x00040005,
-            /// <summary>装置登録情報削除(別名)</summary>
-            DELETE_DEVICE_REGISTER_INFO = DeleteDeviceRegisterInfo,
             /// <summary>ホットフォルダプリンター作成</summary>
             CreateHotFolderPrinter = 0x00040006,
-            /// <summary>ホットフォルダプリンター作成(別名)</summary>
-            CREATE_HOT_FOLDER_PRINTER = CreateHotFolderPrinter,
             /// <summary>ジョブ属性変更</summary>
             JobAttributeChange = 0x00020004,
-            /// <summary>ジョブ属性変更(別名)</summary>
-            CHANGE_JOB_INFO = JobAttributeChange,
             /// <summary>ジョブ条件保存</summary>
             SaveJobCondition = 0x00020005,
-            /// <summary>ジョブ条件保存(別名)</summary>
-            SAVE_JOB_CONDITION = SaveJobCondition,
             /// <summary>ジョブキュー削除</summary>
             DeleteJobQueue = 0x00030004,
-            /// <summary>ジョブキュー削除(別名)</summary>
-            JobQueueDeleteRequest = DeleteJobQueue,
             /// <summary>実行順指定</summary>
             SpecifyExecOrder = 0x00030005,
-            /// <summary>実行順指定(別名)</summary>
-            SpecifyExecOrderRequest = SpecifyExecOrder,
             /// <summary>ジョブ複製</summary>
             CopyJob = 0x00020006,
-            /// <summary>ジョブ複製(別名)</summary>
-            DuplicationRequest = CopyJob,
             /// <summary>ジョブ削除</summary>
             DeleteJob = 0x00020003,
-            /// <summary>ジョブ削除(別名)</summary>
-            JdfDeleteRequest = DeleteJob,
             /// <summary>ジョブバックアップ</summary>
             BackupJob = 0x00020008,
             /// <summary>ジョブリストア</summary>
@@ -142,8 +102,6 @@ namespace cmnUiBases.Const
             GetDeviceProfile = 0x00050003,
             /// <summary>ホットフォルダ削除</summary>
             DelHotFolder = 0x00040008,
-            /// <summary>ホットフォルダ削除(別名)</summary>
-            DelHotFolderPrinter = DelHotFolder,
             /// <summary>入力プロファイル取得</summary>
             GetInputProfile = 0x00050004,
             /// <summary>特色版作成</summary>
@@ -170,56 +128,30 @@ namespace cmnUiBases.Const
             GetEnvironment = 0x00060004,
             /// <summary>環境情報保存</summary>
             SaveEnvironment = 0x00060005,
-            /// <summary>環境情報保存(別名)</summary>
-            SendSaveEnvironment = SaveEnvironment,
             /// <summary>処理状態取得</summary>
             GetProcessingState = 0x0007000A,
-            /// <summary>処理状態取得(別名)</summary>
-            SendGetProcessingState = GetProcessingState,
             /// <summary>制限値取得</summary>
             GetLimit = 0x00060006,
-            /// <summary>制限値取得(別名)</summary>
-            SendGetLimit = GetLimit,
             /// <summary>作業フォルダ保存</summary>
             SaveWorkFolder = 0x00060007,
-            /// <summary>作業フォルダ保存(別名)</summary>
-            SendSaveWorkFolder = SaveWorkFolder,
             /// <summary>ホットフォルダジョブ作成</summary>
             CreateHotFolderJob = 0x0002000D,
-            /// <summary>ホットフォルダジョブ作成(別名)</summary>
-            SendCreateHotFolderJob = CreateHotFolderJob,
             /// <summary>ジョブ実行確認</summary>
             CheckJobExecution = 0x0007000B,
-            /// <summary>ジョブ実行確認(別名)</summary>
-            SendJobExecution = CheckJobExecution,
             /// <summary>PDF作成</summary>
             CreatePdf = 0x0002000E,
-            /// <summary>PDF作成(別名)</summary>
-            SendCreatePdf = CreatePdf,
             /// <summary>デバイス制御要求通知(7101)</summary>
             RequestDeviceControl = 0x00007101,
-            /// <summary>デバイス制御要求通知(別名)</summary>
-            Kind7101 = RequestDeviceControl,
             /// <summary>印刷ジョブ再開通知(7131)</summary>
             PrintJobResume = 0x00007131,
-            /// <summary>印刷ジョブ再開通知(別名)</summary>
-            Kind7131 = PrintJobResume,
             /// <summary>MWS操作履歴出力(6101)</summary>
             UploadDevicesToMWS = 0x00006101,
-            /// <summary>MWS操作履歴出力(別名)</summary>
-            Kind6101 = UploadDevicesToMWS,
             /// <summary>MWS登録情報出力(6103)</summary>
             UploadJobsToMWS = 0x00006103,
-            /// <summary>MWS登録情報出力(別名)</summary>
-            Kind6103 = UploadJobsToMWS,
             /// <summary>ジョブグルーピング実行指示(6105)</summary>
             JobGrouping = 0x00006105,
-            /// <summary>ジョブグルーピング実行指示(別名)</summary>
-            Kind6105 = JobGrouping,
             /// <summary>グルーピング解除指示(6117)</summary>
             ReleaseJobGrouping = 0x00006117,
-            /// <summary>グルーピング解除指示(別名)</summary>
-            Kind6117 = ReleaseJobGrouping,
         }
 
         /// <summary>受信メッセージの形式</summary>
@@ -240,16 +172,6 @@ namespace cmnUiBases.Const
             NG = 0,
             /// <summary>正常</summary>
             OK = 1,
-            /// <summary>正常(別名)</summary>
-            Ok = OK,
-            /// <summary>正常(別名)</summary>
-            Success = OK,
-            /// <summary>正常(別名)</summary>
-            SUCCESS = OK,
-            /// <summary>正常(別名)</summary>
-            Successful = OK,
-            /// <summary>正常終了(別名)</summary>
-            NORMAL_END = OK,
         }
 
         /// <summary>データ形式区分</summary>
@@ -259,22 +181,6 @@ namespace cmnUiBases.Const
             File = 0,
             /// <summary>インライン(値そのもの)</summary>
             Cdata = 1,
-            /// <summary>インライン(別名)</summary>
-            XML = Cdata,
-            /// <summary>インライン(別名)</summary>
-            Xml = Cdata,
-            /// <summary>インライン(別名)</summary>
-            XML_DATA_STRING = Cdata,
-            /// <summary>インライン(別名)</summary>
-            NORMAL = Cdata,
-            /// <summary>インライン(別名)</summary>
-            Mapped = Cdata,
-            /// <summary>インライン(別名)</summary>
-            TEXT = Cdata,
-            /// <summary>インライン(別名)</summary>
-            Text = Cdata,
-            /// <summary>インライン(別名)</summary>
-            ini = Cdata,
         }
 
         /// <summary>パラメータ種別区分</summary>
@@ -282,138 +188,34 @@ namespace cmnUiBases.Const
         {
             /// <summary>ジョブ</summary>
             Job = 1,
-            /// <summary>ジョブ(別名)</summary>
-            PrinterSetList = Job,
-            /// <summary>ジョブ(別名)</summary>
-            JOB = Job,
-            /// <summary>ジョブ(別名)</summary>
-            JobType = Job,
-            /// <summary>ジョブ(別名)</summary>
-            JobParam = Job,
             /// <summary>印刷領域</summary>
             PrintArea = 2,
-            /// <summary>印刷領域(別名)</summary>
-            User = PrintArea,
-            /// <summary>印刷領域(別名)</summary>
-            PrintAreaList = PrintArea,
-            /// <summary>印刷領域(別名)</summary>
-            PRINT_AREA = PrintArea,
             /// <summary>装置調整</summary>
             DeviceAdjust = 3,
-            /// <summary>装置調整(別名)</summary>
-            FactoryTemplate = DeviceAdjust,
-            /// <summary>装置調整(別名)</summary>
-            DeviceAdjustList = DeviceAdjust,
-            /// <summary>装置調整(別名)</summary>
-            DEVICE_ADJUST = DeviceAdjust,
             /// <summary>治具</summary>
             Jig = 4,
-            /// <summary>治具(別名)</summary>
-            CutOrgAdjustLayout = Jig,
-            /// <summary>治具(別名)</summary>
-            JigInfoList = Jig,
-            /// <summary>治具(別名)</summary>
-            JIG = Jig,
             /// <summary>色調整</summary>
             ColorAdjust = 5,
-            /// <summary>色調整(別名)</summary>
-            ScoutProfile = ColorAdjust,
-            /// <summary>色調整(別名)</summary>
-            ColorAdjustList = ColorAdjust,
-            /// <summary>色調整(別名)</summary>
-            COLOR_ADJUST = ColorAdjust,
             /// <summary>カラーコレクション順</summary>
             ColorCollectionOrder = 6,
-            /// <summary>カラーコレクション順(別名)</summary>
-            TestPatternChart = ColorCollectionOrder,
-            /// <summary>カラーコレクション順(別名)</summary>
-            ColorCollectionOrderList = ColorCollectionOrder,
-            /// <summary>カラーコレクション順(別名)</summary>
-            COLOR_COLLECTION_ORDER = ColorCollectionOrder,
             /// <summary>カラーコレクション</summary>
             ColorCollection = 7,
-            /// <summary>カラーコレクション(別名)</summary>
-            OptiScoutCMYKPattern = ColorCollection,
-            /// <summary>カラーコレクション(別名)</summary>
-            ColorCollectionList = ColorCollection,
-            /// <summary>カラーコレクション(別名)</summary>
-            COLOR_COLLECTION = ColorCollection,
-            /// <summary>カラーコレクション(別名)</summary>
-            ColorCollectionXmlToElm = ColorCollection,
             /// <summary>カラーコレクション(装置)</summary>
             ColorCollectionAdjust = 8,
-            /// <summary>カラーコレクション(装置)(別名)</summary>
-            InkHistory = ColorCollectionAdjust,
-            /// <summary>カラーコレクション(装置)(別名)</summary>
-            ColorCollectionWithTempList = ColorCollectionAdjust,
-            /// <summary>カラーコレクション(装置)(別名)</summary>
-            COLOR_COLLECTION_LAB = ColorCollectionAdjust,
-            /// <summary>カラーコレクション(装置)(別名)</summary>
-            ColorCollectionXmlToDvc = ColorCollectionAdjust,
-            /// <summary>カラーコレクション(装置)(別名)</summary>
-            ThresholdProfile = ColorCollectionAdjust,
             /// <summary>色置換</summary>
             ColorReplace = 9,
-            /// <summary>色置換(別名)</summary>
-            JobMemory = ColorReplace,
-            /// <summary>色置換(別名)</summary>
-            ColorReplaceList = ColorReplace,
-            /// <summary>色置換(別名)</summary>
-            COLOR_REPLACE = ColorReplace,
             /// <summary>バリアブル</summary>
             VariableTemplate = 10,
-            /// <summary>バリアブル(別名)</summary>
-            TrimTemplate = VariableTemplate,
-            /// <summary>バリアブル(別名)</summary>
-            VariableTemplateOrDataPrintList = VariableTemplate,
-            /// <summary>バリアブル(別名)</summary>
-            VARIABLE = VariableTemplate,
-            /// <summary>バリアブル(別名)</summary>
-            VariableDataPrinting = VariableTemplate,
             /// <summary>カラーマッチング</summary>
             ColorMatching = 11,
-            /// <summary>カラーマッチング(別名)</summary>
-            PrintFile = ColorMatching,
-            /// <summary>カラーマッチング(別名)</summary>
-            ColorOrderList = ColorMatching,
-            /// <summary>カラーマッチング(別名)</summary>
-            COLOR_MATCHING = ColorMatching,
-            /// <summary>カラーマッチング(別名)</summary>
-            ColorMatchingJob = ColorMatching,
             /// <summary>カラーチャート</summary>
             ColorChart = 12,
-            /// <summary>カラーチャート(別名)</summary>
-            ColorChartList = ColorChart,
-            /// <summary>カラーチャート(別名)</summary>
-            COLOR_CHART = ColorChart,
-            /// <summary>カラーチャート(別名)</summary>
-            ColorMatching12Color = ColorChart,
-            /// <summary>カラーチャート(別名)</summary>
-            PREVIEW_SETTING = ColorChart,
             /// <summary>キャリブレーション</summary>
             CalibrationList = 13,
-            /// <summary>キャリブレーション(別名)</summary>
-            CorrectionTable = CalibrationList,
-            /// <summary>キャリブレーション(別名)</summary>
-            CALIBRATION = CalibrationList,
             /// <summary>カット条件</summary>
             OptiScoutCutCondition = 14,
-            /// <summary>カット条件(別名)</summary>
-            OptiScoutAllPattern = OptiScoutCutCondition,
-            /// <summary>カット条件(別名)</summary>
-            OPTISCOUT_CUT_CONDITION = OptiScoutCutCondition,
-            /// <summary>カット条件(別名)</summary>
-            OPTI_SCOUT_CUT_CONDITION = OptiScoutCutCondition,
             /// <summary>複数メディアサイズ</summary>
             MultipleMediaSizePrintList = 15,
-            /// <summary>複数メディアサイズ(別名)</summary>
-            Cutter = MultipleMediaSizePrintList,
-            /// <summary>複数メディアサイズ(別名)</summary>
-            MULTI_MEDIA = MultipleMediaSizePrintList,
-            /// <summary>複数メディアサイズ(別名)</summary>
-            MULTIPLE_MEDIA_SIZE = MultipleMediaSizePrintList,
-            /// <summary>複数メディアサイズ(別名)</summary>
-            MultipleMediaPrintSize = MultipleMediaSizePrintList,
         }
 
         /// <summary>取得方法区分</summary>
@@ -421,18 +223,10 @@ namespace cmnUiBases.Const
         {
             /// <summary>全て(判定なし)</summary>
             all = 0,
-            /// <summary>全て(別名)</summary>
-            NoMatter = all,
             /// <summary>装置名(インク名)指定</summary>
             by_inkName = 1,
-            /// <summary>装置名指定(別名)</summary>
-            DeviceName = by_inkName,
             /// <summary>ファイル名(ジョブID)指定</summary>
             by_filename = 2,
-            /// <summary>ファイル名指定(別名)</summary>
-            FileNames = by_filename,
-            /// <summary>ジョブID指定(別名)</summary>
-            JobIds = by_filename,
         }
 
         /// <summary>バリアブル区分</summary>
@@ -442,14 +236,6 @@ namespace cmnUiBases.Const
             VariableDataPrinting = 0,
             /// <summary>テンプレート</summary>
             NORMAL = 1,
-            /// <summary>バリアブルデータ印刷(別名)</summary>
-            IMAGE = VariableDataPrinting,
-            /// <summary>バリアブルデータ印刷(別名)</summary>
-            Data = VariableDataPrinting,
-            /// <summary>バリアブルデータ印刷(別名)</summary>
-            COM_DATA_TEMPLATE_COLOR_CHANGE = VariableDataPrinting,
-            /// <summary>バリアブルデータ印刷(別名)</summary>
-            Printing = VariableDataPrinting,
         }
 
         /// <summary>処理状態区分</summary>

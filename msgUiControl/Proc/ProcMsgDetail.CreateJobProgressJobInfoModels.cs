@@ -21,12 +21,12 @@ namespace msgUiControl.Proc {
         /// <returns></returns>
         public SendMessageModel CreateSendMsgModelCreateJobColorChart(ModelManagementModel mngModel,
             string pdfPath) {
-            // Parent and child message kind are both createJobXml, because this request starts its
+            // Parent and child message kind are both CreateJobJdf, because this request starts its
             // own exchange.
             var sendModel = new SendMessageModel() {
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.createJobXml,
-                MessageKbn = MessageConst.MessageKbn.createJobXml,
+                ParentMessageKbn = MessageConst.MessageKbn.CreateJobJdf,
+                MessageKbn = MessageConst.MessageKbn.CreateJobJdf,
                 CreateJob = new SendMsgCreateJobModel() {
                     FavoriteName = mngModel.MsgArgInfo.CreatePdf.Favorite,
                     ImageValue = pdfPath,
@@ -82,7 +82,7 @@ namespace msgUiControl.Proc {
                     Jobs = sendModel.CreateJob.CutOrgAdjust.Jobs
                         .Select(m => {
                             var ret = new MsgTagJobModel();
-                            ret.DataFormatKbn = MessageConst.MessageDataFormatKbn.ini;
+                            ret.DataFormatKbn = MessageConst.MessageDataFormatKbn.Cdata;
                             ret.JobId = m.Job.JobId;
                             ret.Value = iniCls.CreateJobParamIni(m);
                             return ret;
@@ -152,7 +152,7 @@ namespace msgUiControl.Proc {
                 ret.Add(new SendMessageModel() {
                     DeviceName = recModel.DeviceName,
                     ParentMessageKbn = recModel.ParentMessageKbn,
-                    MessageKbn = MessageConst.MessageKbn.progressInfo,
+                    MessageKbn = MessageConst.MessageKbn.GetProgress,
                     UniqueJobIds = new List<string>() { id }
                 });
             }
@@ -172,7 +172,7 @@ namespace msgUiControl.Proc {
             return new SendMessageModel() {
                 DeviceName = devName,
                 ParentMessageKbn = parentKbn,
-                MessageKbn = MessageConst.MessageKbn.progressInfo,
+                MessageKbn = MessageConst.MessageKbn.GetProgress,
                 UniqueJobIds = targetUniqueJobIds
             };
         }
@@ -260,7 +260,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //ユーザお気に入り
-                case MessageConst.ParameterTypeKbn.User: {
+                case MessageConst.ParameterTypeKbn.PrintArea: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -278,7 +278,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //工場テンプレート
-                case MessageConst.ParameterTypeKbn.FactoryTemplate: {
+                case MessageConst.ParameterTypeKbn.DeviceAdjust: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -296,7 +296,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 // カット原反範囲お気に入り
-                case MessageConst.ParameterTypeKbn.CutOrgAdjustLayout: {
+                case MessageConst.ParameterTypeKbn.Jig: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -314,7 +314,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //プロファイル
-                case MessageConst.ParameterTypeKbn.ScoutProfile: {
+                case MessageConst.ParameterTypeKbn.ColorAdjust: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -343,7 +343,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 // テストパターンチャート
-                case MessageConst.ParameterTypeKbn.TestPatternChart: {
+                case MessageConst.ParameterTypeKbn.ColorCollectionOrder: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         // Only by_inkName adds parameters here. all and by_filename both send just
                         // the type and acquisition kind.
@@ -361,7 +361,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //OptiScout CMYK Pattern
-                case MessageConst.ParameterTypeKbn.OptiScoutCMYKPattern: {
+                case MessageConst.ParameterTypeKbn.ColorCollection: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -383,7 +383,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //印色履歴情報 取得タイミングによって、装置名有無で外部呼び出し状況を分けるので分不岐無し
-                case MessageConst.ParameterTypeKbn.InkHistory: {
+                case MessageConst.ParameterTypeKbn.ColorCollectionAdjust: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -406,7 +406,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //ジョブメモリ
-                case MessageConst.ParameterTypeKbn.JobMemory: {
+                case MessageConst.ParameterTypeKbn.ColorReplace: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -423,7 +423,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 // Same parameter pattern as the job query: by_filename selects by JobIds.
-                case MessageConst.ParameterTypeKbn.TrimTemplate: {
+                case MessageConst.ParameterTypeKbn.VariableTemplate: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -440,7 +440,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //印刷ファイル
-                case MessageConst.ParameterTypeKbn.PrintFile: {
+                case MessageConst.ParameterTypeKbn.ColorMatching: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             // Not sent for all, but the reader keeps this device's colour matchings.
@@ -460,7 +460,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //補正表
-                case MessageConst.ParameterTypeKbn.CorrectionTable: {
+                case MessageConst.ParameterTypeKbn.CalibrationList: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -479,7 +479,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //OptiScout All Pattern
-                case MessageConst.ParameterTypeKbn.OptiScoutAllPattern: {
+                case MessageConst.ParameterTypeKbn.OptiScoutCutCondition: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -498,7 +498,7 @@ namespace msgUiControl.Proc {
                     break;
                 }
                 //刃具
-                case MessageConst.ParameterTypeKbn.Cutter: {
+                case MessageConst.ParameterTypeKbn.MultipleMediaSizePrintList: {
                     switch (mngModel.MsgArgInfo.GetJobInfo.Acquisition) {
                         case MessageConst.AcquisitionKbn.all: {
                             break;
@@ -519,8 +519,8 @@ namespace msgUiControl.Proc {
             // acquisition kinds that leave tagModel.DeviceName unset.
             var sendModel = new SendMessageModel() {
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.getJobInfo,
-                MessageKbn = MessageConst.MessageKbn.getJobInfo,
+                ParentMessageKbn = MessageConst.MessageKbn.GetJobInfo,
+                MessageKbn = MessageConst.MessageKbn.GetJobInfo,
                 GetJobInfo = tagModel
             };
             return sendModel;
@@ -548,8 +548,8 @@ namespace msgUiControl.Proc {
 
             var sendModel = new SendMessageModel() {
                 DeviceName = tagModel.DeviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.getJobInfo,
-                MessageKbn = MessageConst.MessageKbn.getJobInfo,
+                ParentMessageKbn = MessageConst.MessageKbn.GetJobInfo,
+                MessageKbn = MessageConst.MessageKbn.GetJobInfo,
                 GetJobInfo = tagModel
             };
             return sendModel;
@@ -561,9 +561,9 @@ namespace msgUiControl.Proc {
         /// <returns></returns>
         public SendMessageModel CreateSendMsgModelGetJobInfoForVariableTemplate(MsgArgGetJobInfo argInfo, ModelManagementModel mngModel = null) {
             var tagModel = new SendMsgGetJobInfoModel();
-            // Variable templates are requested under the TrimTemplate parameter type, with
+            // Variable templates are requested under the VariableTemplate parameter type, with
             // VariableTemplateType telling them apart.
-            tagModel.ParameterType = MessageConst.ParameterTypeKbn.TrimTemplate;
+            tagModel.ParameterType = MessageConst.ParameterTypeKbn.VariableTemplate;
             tagModel.Acquisition = argInfo.Acquisition;
             tagModel.VariableTemplateType = argInfo.VariableTemplateType;
             tagModel.ResFormat = startInfo.UnitUi.MsgDataFormat;
@@ -580,8 +580,8 @@ namespace msgUiControl.Proc {
 
             // No DeviceName is set, so this request is not tied to a registered device.
             var sendModel = new SendMessageModel() {
-                ParentMessageKbn = MessageConst.MessageKbn.getJobInfo,
-                MessageKbn = MessageConst.MessageKbn.getJobInfo,
+                ParentMessageKbn = MessageConst.MessageKbn.GetJobInfo,
+                MessageKbn = MessageConst.MessageKbn.GetJobInfo,
                 GetJobInfo = tagModel
             };
             return sendModel;
@@ -593,14 +593,14 @@ namespace msgUiControl.Proc {
         /// <returns></returns>
         public SendMessageModel CreateSendMsgGetJobInfoForOptiScoutAll() {
             var tagModel = new SendMsgGetJobInfoModel();
-            tagModel.ParameterType = MessageConst.ParameterTypeKbn.OptiScoutAllPattern;
+            tagModel.ParameterType = MessageConst.ParameterTypeKbn.OptiScoutCutCondition;
             tagModel.Acquisition = MessageConst.AcquisitionKbn.all;
             //全情報 でのDataFormatはkbn:1固定
-            tagModel.ResFormat = MessageConst.MessageDataFormatKbn.ini;
+            tagModel.ResFormat = MessageConst.MessageDataFormatKbn.Cdata;
 
             var sendModel = new SendMessageModel() {
-                ParentMessageKbn = MessageConst.MessageKbn.getJobInfo,
-                MessageKbn = MessageConst.MessageKbn.getJobInfo,
+                ParentMessageKbn = MessageConst.MessageKbn.GetJobInfo,
+                MessageKbn = MessageConst.MessageKbn.GetJobInfo,
                 GetJobInfo = tagModel
             };
             return sendModel;

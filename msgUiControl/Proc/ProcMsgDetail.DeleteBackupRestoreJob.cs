@@ -37,7 +37,7 @@ namespace msgUiControl.Proc
                 // Only the job ids are sent here, with no device name. An empty DeleteJobIds list
                 // produces a request with no Job entries. A null list throws when the foreach
                 // starts.
-                case ParameterTypeKbn.JobParam:
+                case ParameterTypeKbn.Job:
                     SendMsgDeleteJobCnvModel sendDelJobModel = new SendMsgDeleteJobCnvModel();
                     sendDelJobModel.ParameterType.Value = targetParam.ParameterType.GetKbnId();
                     foreach (string jobId in targetParam.DeleteJobIds)
@@ -130,15 +130,15 @@ namespace msgUiControl.Proc
                     break;
 
                 // The request reuses the color collection model and ParameterType id, not the
-                // ThresholdProfile id. It sends an empty device name, an empty ink set code and a
+                // ColorCollectionAdjust id. It sends an empty device name, an empty ink set code and a
                 // special set code of 0, so only the file name identifies the profile.
                 // GetParamDeleteJob reads the reply with the color collection receive model to
                 // match.
-                case ParameterTypeKbn.ThresholdProfile:
+                case ParameterTypeKbn.ColorCollectionAdjust:
                     // しきい値プロファイルの削除はカラーコレクションと同じ要求文字列
                     SendMsgDeleteColorCollectionCnvModel sendDelThresModel = new SendMsgDeleteColorCollectionCnvModel();
                     // The id sent is ColorCollection's. Using targetParam.ParameterType here would
-                    // send the ThresholdProfile id instead.
+                    // send the ColorCollectionAdjust id instead.
                     sendDelThresModel.ParameterType.Value = ParameterTypeKbn.ColorCollection.GetKbnId();
                     sendDelThresModel.DeviceName = "";
                     sendDelThresModel.InkSetCode = "";
@@ -151,7 +151,7 @@ namespace msgUiControl.Proc
 
                 // The device name and file name are set after the job list. Order does not matter
                 // for the model, but all three are required for this kind.
-                case ParameterTypeKbn.ColorMatchingJob:
+                case ParameterTypeKbn.ColorMatching:
                     SendMsgDeleteColorMatchingCnvModel sendDelColMatModel = new SendMsgDeleteColorMatchingCnvModel();
                     sendDelColMatModel.ParameterType.Value = targetParam.ParameterType.GetKbnId();
                     foreach (string jobId in targetParam.DeleteJobIds)
@@ -248,7 +248,7 @@ namespace msgUiControl.Proc
             // DeleteFileName, and ProcessingInfo and Error stay unset.
             switch (sendModel.DeleteJob.Target.ParameterType)
             {
-                case ParameterTypeKbn.JobParam:
+                case ParameterTypeKbn.Job:
                     // Each reply contributes only its UID and Error. Any other fields the receive
                     // models may hold are not copied into the result.
                     ReceiveMsgDeleteJobCnvModel recvJobModel = xmlCls.GetXmlDataToModel<ReceiveMsgDeleteJobCnvModel>(msgModel.Data);
@@ -312,7 +312,7 @@ namespace msgUiControl.Proc
 
                 // The reply is parsed as a color collection reply, matching the request built by
                 // CreateDataTagDeleteJob for this type.
-                case ParameterTypeKbn.ThresholdProfile:
+                case ParameterTypeKbn.ColorCollectionAdjust:
                     ReceiveMsgDeleteColorCollectionCnvModel recvDeleteThresholdModel = xmlCls.GetXmlDataToModel<ReceiveMsgDeleteColorCollectionCnvModel>(msgModel.Data);
                     ReceiveMsgProcessingInfoModel procInfoThreshold = new ReceiveMsgProcessingInfoModel()
                     {
@@ -322,7 +322,7 @@ namespace msgUiControl.Proc
                     result.Error = recvDeleteThresholdModel.Error;
                     break;
 
-                case ParameterTypeKbn.ColorMatchingJob:
+                case ParameterTypeKbn.ColorMatching:
                     ReceiveMsgDeleteColorMatchingCnvModel recvDeleteColorMatchingModel = xmlCls.GetXmlDataToModel<ReceiveMsgDeleteColorMatchingCnvModel>(msgModel.Data);
                     ReceiveMsgProcessingInfoModel procInfoColorMatching = new ReceiveMsgProcessingInfoModel()
                     {

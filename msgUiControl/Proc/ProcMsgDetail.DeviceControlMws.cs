@@ -22,8 +22,8 @@ namespace msgUiControl.Proc
         {
             var sendModel = new SendMessageModel
             {
-                ParentMessageKbn = MessageConst.MessageKbn.Kind7101, //親メッセージ種別
-                MessageKbn = MessageConst.MessageKbn.Kind7101, //メッセージ種別
+                ParentMessageKbn = MessageConst.MessageKbn.RequestDeviceControl, //親メッセージ種別
+                MessageKbn = MessageConst.MessageKbn.RequestDeviceControl, //メッセージ種別
                 ResFormatKbn = startInfo.UnitUi.MsgDataFormat, //応答データ形式区分
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName, // デバイス名
             };
@@ -201,8 +201,8 @@ namespace msgUiControl.Proc
         {
             var sendModel = new SendMessageModel
             {
-                ParentMessageKbn = MessageConst.MessageKbn.Kind7131, //親メッセージ種別
-                MessageKbn = MessageConst.MessageKbn.Kind7131, //メッセージ種別
+                ParentMessageKbn = MessageConst.MessageKbn.PrintJobResume, //親メッセージ種別
+                MessageKbn = MessageConst.MessageKbn.PrintJobResume, //メッセージ種別
                 ResFormatKbn = startInfo.UnitUi.MsgDataFormat, //応答データ形式区分
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName, // デバイス名
             };
@@ -278,8 +278,8 @@ namespace msgUiControl.Proc
             // No response data format is set here, unlike the device control and resume messages.
             var sendModel = new SendMessageModel
             {
-                ParentMessageKbn = MessageConst.MessageKbn.Kind6101,    //親メッセージ種別
-                MessageKbn = MessageConst.MessageKbn.Kind6101,  //メッセージ種別
+                ParentMessageKbn = MessageConst.MessageKbn.UploadDevicesToMWS,    //親メッセージ種別
+                MessageKbn = MessageConst.MessageKbn.UploadDevicesToMWS,  //メッセージ種別
                 DeviceNames = deviceNames // デバイス名
             };
 
@@ -357,8 +357,8 @@ namespace msgUiControl.Proc
             var sendModel = new SendMessageModel
             {
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.Kind6103,    //親メッセージ種別
-                MessageKbn = MessageConst.MessageKbn.Kind6103,  //メッセージ種別
+                ParentMessageKbn = MessageConst.MessageKbn.UploadJobsToMWS,    //親メッセージ種別
+                MessageKbn = MessageConst.MessageKbn.UploadJobsToMWS,  //メッセージ種別
                 JobIds = mngModel.UploadToMWSJobs, // ジョブID一覧
             };
 
@@ -454,8 +454,8 @@ namespace msgUiControl.Proc
             var sendModel = new SendMessageModel
             {
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.Kind6105,    // 親メッセージ種別
-                MessageKbn = MessageConst.MessageKbn.Kind6105,          // メッセージ種別
+                ParentMessageKbn = MessageConst.MessageKbn.JobGrouping,    // 親メッセージ種別
+                MessageKbn = MessageConst.MessageKbn.JobGrouping,          // メッセージ種別
                 JobIds = mngModel.SelectedJobs.Select(m => m.JobId).ToList() // ジョブID一覧
             };
 
@@ -541,8 +541,8 @@ namespace msgUiControl.Proc
             var sendModel = new SendMessageModel
             {
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.Kind6117,    // 親メッセージ種別
-                MessageKbn = MessageConst.MessageKbn.Kind6117,          // メッセージ種別
+                ParentMessageKbn = MessageConst.MessageKbn.ReleaseJobGrouping,    // 親メッセージ種別
+                MessageKbn = MessageConst.MessageKbn.ReleaseJobGrouping,          // メッセージ種別
                 JobIds = mngModel.SelectedJobs.Select(m => m.JobId).ToList() // ジョブID一覧
             };
 

@@ -36,8 +36,8 @@ namespace msgUiControl.Proc {
             SendMessageModel result = new SendMessageModel();
             result.DeviceName = msgInfo.DeviceName;
             // The parent kind and the message kind are the same for this single-step request.
-            result.ParentMessageKbn = MessageConst.MessageKbn.DELETE_DEVICE_REGISTER_INFO;
-            result.MessageKbn = MessageConst.MessageKbn.DELETE_DEVICE_REGISTER_INFO;
+            result.ParentMessageKbn = MessageConst.MessageKbn.DeleteDeviceRegisterInfo;
+            result.MessageKbn = MessageConst.MessageKbn.DeleteDeviceRegisterInfo;
 
             return result;
         }
@@ -92,8 +92,8 @@ namespace msgUiControl.Proc {
             // No device name is set on the header for a save; the name travels inside the save
             // information instead.
             result.DeviceName = string.Empty;
-            result.ParentMessageKbn = MessageConst.MessageKbn.SAVE_DEVICE_REGISTER_INFO;
-            result.MessageKbn = MessageConst.MessageKbn.SAVE_DEVICE_REGISTER_INFO;
+            result.ParentMessageKbn = MessageConst.MessageKbn.SaveDeviceRegisterInfo;
+            result.MessageKbn = MessageConst.MessageKbn.SaveDeviceRegisterInfo;
             result.SaveDeviceRegisterInfo = msgInfo;
 
             return result;
@@ -109,8 +109,8 @@ namespace msgUiControl.Proc {
             // Same as the normal save, but with the cutter message kind, so the cutter data tag
             // builder must be used with it.
             result.DeviceName = string.Empty;
-            result.ParentMessageKbn = MessageConst.MessageKbn.SAVE_CUTTER_DEVICE_REGISTER_INFO;
-            result.MessageKbn = MessageConst.MessageKbn.SAVE_CUTTER_DEVICE_REGISTER_INFO;
+            result.ParentMessageKbn = MessageConst.MessageKbn.SaveCutterDeviceRegisterInfo;
+            result.MessageKbn = MessageConst.MessageKbn.SaveCutterDeviceRegisterInfo;
             result.SaveDeviceRegisterInfo = msgInfo;
 
             return result;
@@ -173,11 +173,11 @@ namespace msgUiControl.Proc {
             List<DeviceRegisterInfoModel> deviceRegisterInfos = new List<DeviceRegisterInfoModel>();
             // The device information is read only on a success header; on failure the list stays
             // empty rather than null, so callers can iterate it without a null check.
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.SUCCESS) {
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK) {
                 if (cnvModel.DeviceRegisterInfo != null) {
                     // XML data is parsed directly from the value; any other data format is read
                     // through the file-based reader.
-                    if(cnvModel.DeviceRegisterInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML) {
+                    if(cnvModel.DeviceRegisterInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata) {
                         deviceRegisterInfos.Add(xmlCls.GetXmlDataToModel<DeviceRegisterInfoModel>(cnvModel.DeviceRegisterInfo.Value));
                     } else {
                         deviceRegisterInfos.Add(xmlCls.GetReadFileXmlDataToModel<DeviceRegisterInfoModel>(cnvModel.DeviceRegisterInfo.Value));
@@ -188,7 +188,7 @@ namespace msgUiControl.Proc {
 
             // The cache is updated only when the result is success, and it is created on first use
             // so a save can populate it before any other call has filled it.
-            if(msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.SUCCESS) {
+            if(msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK) {
                 if (this.deviceRegisterInfos == null) {
                     this.deviceRegisterInfos = new List<DeviceRegisterInfoModel>();
                 }
@@ -219,8 +219,8 @@ namespace msgUiControl.Proc {
         public SendMessageModel CreateSendMsgModelGetConnectionDeviceInfo(SendMsgGetConnectionDeviceInfoModel msgInfo) {
             SendMessageModel result = new SendMessageModel();
             result.DeviceName = string.Empty;
-            result.ParentMessageKbn = MessageConst.MessageKbn.GET_CONNECTION_DEVICE_INFO;
-            result.MessageKbn = MessageConst.MessageKbn.GET_CONNECTION_DEVICE_INFO;
+            result.ParentMessageKbn = MessageConst.MessageKbn.GetConnectionDeviceInfo;
+            result.MessageKbn = MessageConst.MessageKbn.GetConnectionDeviceInfo;
             result.ConnectionDeviceInfo = msgInfo;
 
             return result;
@@ -263,7 +263,7 @@ namespace msgUiControl.Proc {
             List<ConnectionCutterDeviceModel> connectionCutDeviceInfos = new List<ConnectionCutterDeviceModel>();
             // Both lists start empty and are replaced only on a success header with connection
             // data present, so on failure the caller gets empty lists rather than null.
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.SUCCESS && cnvModel.ConnectionDeviceInfo != null) {
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK && cnvModel.ConnectionDeviceInfo != null) {
                 ConnectionDeviceInfoModel readDeviceInfo = new ConnectionDeviceInfoModel();
                 readDeviceInfo = xmlCls.GetXmlDataToModel<ConnectionDeviceInfoModel>(cnvModel.ConnectionDeviceInfo.Value);
                 connectionDeviceInfos = readDeviceInfo.Devices;
@@ -286,8 +286,8 @@ namespace msgUiControl.Proc {
         public SendMessageModel CreateSendMsgModelGetDeviceStatus(ModelManagementModel mngModel) {
             SendMessageModel result = new SendMessageModel();
             result.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
-            result.ParentMessageKbn = MessageConst.MessageKbn.GET_DEVICE_STATUS;
-            result.MessageKbn = MessageConst.MessageKbn.GET_DEVICE_STATUS;
+            result.ParentMessageKbn = MessageConst.MessageKbn.GetDeviceStatus;
+            result.MessageKbn = MessageConst.MessageKbn.GetDeviceStatus;
 
             return result;
         }
@@ -325,9 +325,9 @@ namespace msgUiControl.Proc {
 
             // The device status is read only on success, and the error is copied only on failure,
             // so exactly one of the two is set by this method.
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.SUCCESS) {
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK) {
                 //データ形式がXMLか
-                if (cnvModel.Status.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML) {
+                if (cnvModel.Status.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata) {
                     result.DeviceStatus = xmlCls.GetXmlDataToModel<DeviceStatusModel>(cnvModel.Status.Value);
                 } else {
                     result.DeviceStatus = xmlCls.GetReadFileXmlDataToModel<DeviceStatusModel>(cnvModel.Status.Value);
@@ -349,8 +349,8 @@ namespace msgUiControl.Proc {
             SendMessageModel result = new SendMessageModel();
             result.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
 
-            result.ParentMessageKbn = MessageConst.MessageKbn.CREATE_HOT_FOLDER_PRINTER;
-            result.MessageKbn = MessageConst.MessageKbn.CREATE_HOT_FOLDER_PRINTER;
+            result.ParentMessageKbn = MessageConst.MessageKbn.CreateHotFolderPrinter;
+            result.MessageKbn = MessageConst.MessageKbn.CreateHotFolderPrinter;
             // The favorite name and device name come from the hot folder argument information,
             // while the header device name comes from the registered device, so the two names can
             // differ.
@@ -370,8 +370,8 @@ namespace msgUiControl.Proc {
             SendMessageModel result = new SendMessageModel();
             result.DeviceName = msgInfo.DeviceName;
 
-            result.ParentMessageKbn = MessageConst.MessageKbn.CREATE_HOT_FOLDER_PRINTER;
-            result.MessageKbn = MessageConst.MessageKbn.CREATE_HOT_FOLDER_PRINTER;
+            result.ParentMessageKbn = MessageConst.MessageKbn.CreateHotFolderPrinter;
+            result.MessageKbn = MessageConst.MessageKbn.CreateHotFolderPrinter;
             // Here the same device name fills both the header and the hot folder data.
             result.CreateHotFolder = new SendMsgCreateHotFolderPrinterCnvModel {
                 FavoriteName = msgInfo.FavoriteName,
@@ -425,8 +425,8 @@ namespace msgUiControl.Proc {
             SendMessageModel result = new SendMessageModel();
             result.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
 
-            result.ParentMessageKbn = MessageConst.MessageKbn.CHANGE_JOB_INFO;
-            result.MessageKbn = MessageConst.MessageKbn.CHANGE_JOB_INFO;
+            result.ParentMessageKbn = MessageConst.MessageKbn.JobAttributeChange;
+            result.MessageKbn = MessageConst.MessageKbn.JobAttributeChange;
 
             result.JobAttributeChange = mngModel.MsgArgInfo.JobAttributeChange;
             // A job attribute change always targets a single job id.

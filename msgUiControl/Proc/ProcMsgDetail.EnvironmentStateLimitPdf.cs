@@ -26,11 +26,11 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgGetEnvironmentCnvModel receiveMsgSaveEnvModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgGetEnvironmentCnvModel>(msgModel.Data);
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
             {
-                // Mapped means Value already holds the environment XML as text; otherwise Value is
+                // Cdata means Value already holds the environment XML as text; otherwise Value is
                 // a file path whose XML must be read from disk.
-                if (receiveMsgSaveEnvModel.Environment.DataFormatKbn == MessageConst.MessageDataFormatKbn.Mapped)
+                if (receiveMsgSaveEnvModel.Environment.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     // 受信すると見木書換えた文字列があるのでそのままキャストする
                     retModel.Environment = this.xmlCls.GetXmlDataToModel<EnvironmentModel>((string)receiveMsgSaveEnvModel.Environment.Value);
@@ -58,8 +58,8 @@ namespace msgUiControl.Proc
         {
             SendMessageModel retModel = new SendMessageModel();
             // メッセージ情報
-            retModel.ParentMessageKbn = MessageConst.MessageKbn.SendSaveEnvironment;
-            retModel.MessageKbn = MessageConst.MessageKbn.SendSaveEnvironment;
+            retModel.ParentMessageKbn = MessageConst.MessageKbn.SaveEnvironment;
+            retModel.MessageKbn = MessageConst.MessageKbn.SaveEnvironment;
 
             retModel.SaveEnvironment = envModel;
             return retModel;
@@ -73,10 +73,10 @@ namespace msgUiControl.Proc
             string retStr = "";
             // メッセージ作成
             SendMsgSaveEnvironmentCnvModel sendEnvMsg = new SendMsgSaveEnvironmentCnvModel();
-            // Settings are always sent inline as Mapped XML text, never as a file path.
+            // Settings are always sent inline (Cdata) as XML text, never as a file path.
             MsgTagEnvironmentModel envTag = new MsgTagEnvironmentModel()
             {
-                DataFormatKbn = MessageConst.MessageDataFormatKbn.Mapped,
+                DataFormatKbn = MessageConst.MessageDataFormatKbn.Cdata,
                 Value = this.xmlCls.CreateModelToXmlString(sendModel.SaveEnvironment)
             };
 
@@ -100,7 +100,7 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgSaveEnvironmentCnvModel receiveMsgSaveEnvModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgSaveEnvironmentCnvModel>(msgModel.Data);
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
             {
                 // The server reply carries no settings, so on success the cached environment
                 // becomes the model that was sent; on failure the cache keeps its old value.
@@ -122,13 +122,13 @@ namespace msgUiControl.Proc
             {
                 DeviceName = deviceName,
                 ParentMessageKbn = parentMsgKbn,
-                MessageKbn = UICL.MessageConst.MessageKbn.SendGetProcessingState,
+                MessageKbn = UICL.MessageConst.MessageKbn.GetProcessingState,
                 UID = uid
             };
 
             // The processing-state poll that follows a work-folder save does not target a device,
             // matching the save message itself, which also sets UsingDevice to false.
-            if (retModel.ParentMessageKbn == UICL.MessageConst.MessageKbn.SendSaveWorkFolder)
+            if (retModel.ParentMessageKbn == UICL.MessageConst.MessageKbn.SaveWorkFolder)
             {
                 retModel.UsingDevice = false;
             }
@@ -224,10 +224,10 @@ namespace msgUiControl.Proc
         {
             SendMessageModel retModel = new SendMessageModel();
             // WSメッセージ情報
-            retModel.ParentMessageKbn = MessageConst.MessageKbn.SendGetLimit;
-            retModel.MessageKbn = MessageConst.MessageKbn.SendGetLimit;
+            retModel.ParentMessageKbn = MessageConst.MessageKbn.GetLimit;
+            retModel.MessageKbn = MessageConst.MessageKbn.GetLimit;
             // 送信要求.制限値情報種類 = 1(共通制限)
-            retModel.ResFormatKbn = MessageConst.MessageDataFormatKbn.Mapped;
+            retModel.ResFormatKbn = MessageConst.MessageDataFormatKbn.Cdata;
 
             return retModel;
         }
@@ -242,7 +242,7 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgGetLimitCnvModel receiveMsgLimitModel = xmlCls.GetXmlDataToModel<ReceiveMsgGetLimitCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
             {
                 // 受信すると見木書換えた文字列があるのでそのままキャストする
                 retModel.Limit = this.xmlCls.GetXmlDataToModel<LimitPropModel>((string)receiveMsgLimitModel.Limit.Value);
@@ -262,8 +262,8 @@ namespace msgUiControl.Proc
         {
             SendMessageModel retModel = new SendMessageModel();
             // WSメッセージ情報
-            retModel.ParentMessageKbn = MessageConst.MessageKbn.SendSaveWorkFolder;
-            retModel.MessageKbn = MessageConst.MessageKbn.SendSaveWorkFolder;
+            retModel.ParentMessageKbn = MessageConst.MessageKbn.SaveWorkFolder;
+            retModel.MessageKbn = MessageConst.MessageKbn.SaveWorkFolder;
             retModel.DstPath = dstPath;
             // A work-folder save targets no device.
             retModel.UsingDevice = false;
@@ -297,7 +297,7 @@ namespace msgUiControl.Proc
             ReceiveMsgSaveWorkFolderCnvModel receiveMsgSaveWorkFolderModel =
                         this.xmlCls.GetXmlDataToModel<ReceiveMsgSaveWorkFolderCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
             {
                 ReceiveMsgProcessingInfoModel retProcessModel = new ReceiveMsgProcessingInfoModel()
                 {
@@ -323,8 +323,8 @@ namespace msgUiControl.Proc
         {
             SendMessageModel retModel = new SendMessageModel();
 
-            retModel.ParentMessageKbn = MessageConst.MessageKbn.SendCreateHotFolderJob;
-            retModel.MessageKbn =  MessageConst.MessageKbn.SendCreateHotFolderJob;
+            retModel.ParentMessageKbn = MessageConst.MessageKbn.CreateHotFolderJob;
+            retModel.MessageKbn =  MessageConst.MessageKbn.CreateHotFolderJob;
             // The job string is stored as-is for CDATA output; no splitting or validation happens
             // here.
             retModel.CreateHotFolderJobModel = new SendingMsgCreateHotFolderJobCnvModel() { CDataString = jobString };
@@ -356,7 +356,7 @@ namespace msgUiControl.Proc
             ReceiveMsgCreateHotFolderJobCnvModel receiveMsgGetCreateHotMsgModel =
                         this.xmlCls.GetXmlDataToModel<ReceiveMsgCreateHotFolderJobCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
             {
                 // 空で送られてきたばあいは値をセットしない
                 retModel.UniqueJobId = receiveMsgGetCreateHotMsgModel.UniqueJobId.Key;
@@ -384,8 +384,8 @@ namespace msgUiControl.Proc
         {
             SendMessageModel retModel = new SendMessageModel();
 
-            retModel.ParentMessageKbn = MessageConst.MessageKbn.SendCreatePdf;
-            retModel.MessageKbn = MessageConst.MessageKbn.SendCreatePdf;
+            retModel.ParentMessageKbn = MessageConst.MessageKbn.CreatePdf;
+            retModel.MessageKbn = MessageConst.MessageKbn.CreatePdf;
 
             retModel.CreatePdf = new SendMsgCreatePdfModel();
             // JIGパラメータ出力
@@ -513,7 +513,7 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgCreatePdfCnvModel receiveMsgCreatePdfModel = xmlCls.GetXmlDataToModel<ReceiveMsgCreatePdfCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
             {
                 // PDFファイルパス
                 retModel.PdfPath = receiveMsgCreatePdfModel.PdfPath;
@@ -535,7 +535,7 @@ namespace msgUiControl.Proc
             SendMessageModel retModel = new SendMessageModel();
             // WSメッセージ情報
             retModel.ParentMessageKbn = mngModel.MsgArgInfo.JobExecutionParam.ParentMessageKbn;
-            retModel.MessageKbn = MessageConst.MessageKbn.SendJobExecution;
+            retModel.MessageKbn = MessageConst.MessageKbn.CheckJobExecution;
             // 処理ジョブID
             retModel.UniqueJobId = mngModel.MsgArgInfo.JobExecutionParam.UniqueJobID;
             // Device name comes from the registered device rather than from the message arguments.
@@ -576,7 +576,7 @@ namespace msgUiControl.Proc
             ReceiveMsgCheckJobExecutionCnvModel receiveMsgJobExecutionModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgCheckJobExecutionCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
             {
                 // Each reply entry becomes a tuple of unique job ID, parsed execute flag and its
                 // job IDs, kept in reply order.

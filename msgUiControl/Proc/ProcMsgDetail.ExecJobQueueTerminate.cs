@@ -565,7 +565,7 @@ namespace msgUiControl.Proc
             // Ok reply, ret.Error keeps whatever a new ReceiveMessageModel starts with, even if
             // the data message held an error element. The execute parsers differ: they copy Error
             // whatever the header says.
-            if (msgModel.Header.ResultKbn != MessageResultKbn.Ok)
+            if (msgModel.Header.ResultKbn != MessageResultKbn.OK)
             {
                 // 操作結果が正常終了以外の場合、エラー情報にデータ電文内のエラー詳細をセット
                 ret.Error = cnvModel.Error;
@@ -654,7 +654,7 @@ namespace msgUiControl.Proc
             ReceiveMsgStartJobQueueCnvModel cnvModel = xmlCls.GetXmlDataToModel<ReceiveMsgStartJobQueueCnvModel>(msgModel.Data);
             // As with stopping the queue, the error details are copied only when the header result
             // is not Ok. An Ok reply returns a model with no job list and the default error.
-            if (msgModel.Header.ResultKbn != MessageResultKbn.Ok)
+            if (msgModel.Header.ResultKbn != MessageResultKbn.OK)
             {
                 // 操作結果が正常終了以外の場合、エラー情報にデータ電文内のエラー詳細をセット
                 ret.Error = cnvModel.Error;
@@ -742,7 +742,7 @@ namespace msgUiControl.Proc
             ReceiveMsgCancelJobQueueCnvModel cnvModel = xmlCls.GetXmlDataToModel<ReceiveMsgCancelJobQueueCnvModel>(msgModel.Data);
             // Releasing the queue follows the same rule: the data message's error is used only
             // when the header result is not Ok.
-            if (msgModel.Header.ResultKbn != MessageResultKbn.Ok)
+            if (msgModel.Header.ResultKbn != MessageResultKbn.OK)
             {
                 // 操作結果が正常終了以外の場合、エラー情報にデータ電文内のエラー詳細をセット
                 ret.Error = cnvModel.Error;
@@ -803,8 +803,8 @@ namespace msgUiControl.Proc
             SendMessageModel ret = new SendMessageModel();
             // Forced termination sets only the message kinds, with no device or data payload. Its
             // reply is parsed by GetParamForcedTerminate.
-            ret.ParentMessageKbn = MessageKbn.Kill;
-            ret.MessageKbn = MessageKbn.Kill;
+            ret.ParentMessageKbn = MessageKbn.ForcedTerminate;
+            ret.MessageKbn = MessageKbn.ForcedTerminate;
 
             return ret;
         }

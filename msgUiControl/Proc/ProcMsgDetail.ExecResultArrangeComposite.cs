@@ -131,7 +131,7 @@ namespace msgUiControl.Proc
             var resultKbn = msgModel.Header.ResultKbn;
             // Error models are only extracted from individual results when the header reports
             // success. On other result kinds only the job lists and the top-level Error are taken.
-            if (resultKbn == MessageConst.MessageResultKbn.Ok)
+            if (resultKbn == MessageConst.MessageResultKbn.OK)
             {
                 //複数化対応#4344 add start
                 var msgTagJobs = new List<Tuple<bool, string, List<MsgTagJobModel>>>();
@@ -467,7 +467,7 @@ namespace msgUiControl.Proc
             retModel.Error = receiveModel.Error;
 
             // コンポジット結果(結果区分は正常時のみ設定参照する)
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Ok)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // CompositeResult arrives as a raw number. Values outside the enum are mapped to
                 // None rather than cast, so the model never holds an undefined enum value.

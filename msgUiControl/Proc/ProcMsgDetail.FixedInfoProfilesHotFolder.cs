@@ -40,9 +40,9 @@ namespace msgUiControl.Proc
                     foreach (var registerInfo in retInfo.DeviceRegisterInfos)
                     {
                         DeviceRegisterInfoModel retInfoModel = null;
-                        // Each entry is either inline XML (NORMAL) or a reference to a file
+                        // Each entry is either inline XML (Cdata) or a reference to a file
                         // holding the XML. Any other format value takes the file path.
-                        if (registerInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                        if (registerInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             retInfoModel = xmlCls.GetXmlDataToModel<DeviceRegisterInfoModel>(registerInfo.Value);
                         }
@@ -164,7 +164,7 @@ namespace msgUiControl.Proc
             var retModel = new ReceiveMessageModel();
 
             var retInfo = xmlCls.GetXmlDataToModel<ReceiveMsgGetFixedInfoCnvModel>(msgModel.Data);
-            // Every fixed info block below follows the same rule: NORMAL means Value holds inline
+            // Every fixed info block below follows the same rule: Cdata means Value holds inline
             // XML, and anything else means Value names a file to read. A null conversion leaves
             // that collection null instead of throwing.
             if(msgModel.Header.ResultKbn==MessageConst.MessageResultKbn.OK) 
@@ -173,7 +173,7 @@ namespace msgUiControl.Proc
                 // collection null, and the others are still filled in.
                 var fixedInfo = retInfo.FixedInfo;
                 //カラー情報
-                if (fixedInfo.ColorInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.ColorInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.ColorInfos = xmlCls.GetXmlDataToModel<ColorInfoRootModel>(fixedInfo.ColorInfo.Value)?.ColorInfos;
                 }
@@ -183,7 +183,7 @@ namespace msgUiControl.Proc
                 }
 
                 //カラーモード情報
-                if (fixedInfo.ColorMode.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.ColorMode.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.ColorModes = xmlCls.GetXmlDataToModel<ColorModeRootModel>(fixedInfo.ColorMode.Value)?.colorModes;
                 }
@@ -193,7 +193,7 @@ namespace msgUiControl.Proc
                 }
 
                 //カラーセット情報
-                if (fixedInfo.ColorSet.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.ColorSet.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.ColorSets = xmlCls.GetXmlDataToModel<ColorSetRootModel>(fixedInfo.ColorSet.Value)?.colorSets;
                 }
@@ -203,7 +203,7 @@ namespace msgUiControl.Proc
                 }
 
                 //カラーセットカラー情報
-                if (fixedInfo.ColorSetUseColor.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.ColorSetUseColor.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.ColorSetUseColors = xmlCls.GetXmlDataToModel<ColorSetUseColorRootModel>(fixedInfo.ColorSetUseColor.Value)?.ColorSetUseColors;
                 }
@@ -213,7 +213,7 @@ namespace msgUiControl.Proc
                 }
 
                 //ドットタイプ情報
-                if (fixedInfo.DotType.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.DotType.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.DotTypes = xmlCls.GetXmlDataToModel<DotTypeRootModel>(fixedInfo.DotType.Value)?.dotTypes;
                 }
@@ -223,7 +223,7 @@ namespace msgUiControl.Proc
                 }
 
                 //ハーフトーン情報
-                if (fixedInfo.HalfTone.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.HalfTone.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.HalfTones = xmlCls.GetXmlDataToModel<HalfToneRootModel>(fixedInfo.HalfTone.Value)?.halfTones;
                 }
@@ -233,7 +233,7 @@ namespace msgUiControl.Proc
                 }
 
                 //バリエーション情報
-                if (fixedInfo.InkVariation.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.InkVariation.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.InkVariations = xmlCls.GetXmlDataToModel<InkVariationRootModel>(fixedInfo.InkVariation.Value)?.inkVariations;
                 }
@@ -243,7 +243,7 @@ namespace msgUiControl.Proc
                 }
 
                 //メディアグループ情報
-                if (fixedInfo.MediaGroup.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.MediaGroup.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.MediaGroups = xmlCls.GetXmlDataToModel<MediaGroupRootModel>(fixedInfo.MediaGroup.Value)?.mediaGroups;
                 }
@@ -253,7 +253,7 @@ namespace msgUiControl.Proc
                 }
 
                 //メディア情報
-                if (fixedInfo.MediaMaterial.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.MediaMaterial.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.MediaMaterials = xmlCls.GetXmlDataToModel<MediaMaterialRootModel>(fixedInfo.MediaMaterial.Value)?.mediaMaterials;
                 }
@@ -263,7 +263,7 @@ namespace msgUiControl.Proc
                 }
 
                 //出力設定情報
-                if (fixedInfo.OutputSetting.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.OutputSetting.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.OutPutSettings = xmlCls.GetXmlDataToModel<OutPutSettingRootModel>(fixedInfo.OutputSetting.Value)?.outPutSettings;
                 }
@@ -273,7 +273,7 @@ namespace msgUiControl.Proc
                 }
 
                 //アクションプライオリティ情報
-                if (fixedInfo.ActionPriority.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.ActionPriority.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.FixedInfo.ActionPriorities = xmlCls.GetXmlDataToModel<ActionPriorityRootModel>(fixedInfo.ActionPriority.Value)?.ActionPriorities;
                 }
@@ -283,7 +283,7 @@ namespace msgUiControl.Proc
                 }
 
                 //カラー反射率情報
-                if (fixedInfo.ColorReflectance.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (fixedInfo.ColorReflectance.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     // Colour reflectance is one model, not a root wrapper around a list, so it is
                     // assigned directly without a property hop.
@@ -359,9 +359,9 @@ namespace msgUiControl.Proc
             var retInfo = xmlCls.GetXmlDataToModel<ReceiveMsgGetDeviceProfileInfoCnvModel>(msgModel.Data);
             if(msgModel.Header.ResultKbn==MessageConst.MessageResultKbn.OK) 
             {
-                // NORMAL means an inline XML payload, and any other format is read from the
+                // Cdata means an inline XML payload, and any other format is read from the
                 // referenced file. A null conversion yields null DeviceProfiles.
-                if (retInfo.DeviceProfileInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (retInfo.DeviceProfileInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.DeviceProfiles = xmlCls.GetXmlDataToModel<DeviceProfileRootModel>(retInfo.DeviceProfileInfo.Value)?.DeviceProfiles;
                 }
@@ -392,8 +392,8 @@ namespace msgUiControl.Proc
             // The message is addressed by the registered device's name. The hot folder's own
             // DeviceName field travels separately in the payload and may differ.
             sendModel.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
-            sendModel.ParentMessageKbn = MessageConst.MessageKbn.DelHotFolderPrinter;
-            sendModel.MessageKbn = MessageConst.MessageKbn.DelHotFolderPrinter;
+            sendModel.ParentMessageKbn = MessageConst.MessageKbn.DelHotFolder;
+            sendModel.MessageKbn = MessageConst.MessageKbn.DelHotFolder;
             sendModel.DelHotFolder = new SendMsgDelHotFolderPrinterCnvModel
             {
                 FavoriteName = mngModel.MsgArgInfo.HotFolderCreateRemove.FavoriteName,
@@ -410,8 +410,8 @@ namespace msgUiControl.Proc
         {
             var sendModel = new SendMessageModel();
             sendModel.DeviceName = msgInfo.DeviceName;
-            sendModel.ParentMessageKbn = MessageConst.MessageKbn.DelHotFolderPrinter;
-            sendModel.MessageKbn = MessageConst.MessageKbn.DelHotFolderPrinter;
+            sendModel.ParentMessageKbn = MessageConst.MessageKbn.DelHotFolder;
+            sendModel.MessageKbn = MessageConst.MessageKbn.DelHotFolder;
             sendModel.DelHotFolder = new SendMsgDelHotFolderPrinterCnvModel
             {
                 FavoriteName = msgInfo.FavoriteName,
@@ -505,9 +505,9 @@ namespace msgUiControl.Proc
 
             if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
-                // NORMAL means inline XML and anything else means file-referenced XML. A failed
+                // Cdata means inline XML and anything else means file-referenced XML. A failed
                 // conversion leaves InputProfiles null.
-                if (retInfo.InputProfile.DataFormatKbn == MessageConst.MessageDataFormatKbn.NORMAL)
+                if (retInfo.InputProfile.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retModel.InputProfiles = xmlCls.GetXmlDataToModel<InputProfileRootModel>(retInfo.InputProfile.Value)?.InputProfiles;
                 }

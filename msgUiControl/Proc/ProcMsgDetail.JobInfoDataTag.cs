@@ -31,7 +31,7 @@ namespace msgUiControl.Proc
             switch (data.ParameterType)
             {
                 // 出力設定一覧取得
-                case MessageConst.ParameterTypeKbn.PrinterSetList:
+                case MessageConst.ParameterTypeKbn.Job:
                     {
                         SendMsgGetJobInfoCnvModel cnvData = new SendMsgGetJobInfoCnvModel();
                         // Acquisition is written before the switch, so the request always declares
@@ -46,11 +46,11 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 break;
                             // ジョブIDリスト
-                            case MessageConst.AcquisitionKbn.JobIds:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 List<MsgTagJobModel> jobs = new List<MsgTagJobModel>();
                                 // Each job ID becomes its own job element, in request order, and
                                 // duplicates are kept. An empty JobIds yields an empty list rather
@@ -67,8 +67,8 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
-                            // NoMatter and any unlisted acquisition add no filter. Only
+                            case MessageConst.AcquisitionKbn.all:
+                            // all and any unlisted acquisition add no filter. Only
                             // Acquisition and ParameterType go out.
                             default:
                                 break;
@@ -79,7 +79,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // 印刷エリア一覧取得
-                case MessageConst.ParameterTypeKbn.PrintAreaList:
+                case MessageConst.ParameterTypeKbn.PrintArea:
                     {
                         SendMsgGetPrintAreaCnvModel cnvData = new SendMsgGetPrintAreaCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
@@ -92,12 +92,12 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 break;
 
                             // ファイルリスト
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 List<MsgTagPrintAreaModel> printAreas = new List<MsgTagPrintAreaModel>();
                                 // With a file-name filter the device name is still sent alongside
                                 // the file list.
@@ -118,7 +118,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -128,7 +128,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // 機補正ファイル一覧取得
-                case MessageConst.ParameterTypeKbn.DeviceAdjustList:
+                case MessageConst.ParameterTypeKbn.DeviceAdjust:
                     {
                         SendMsgGetDeviceAdjustCnvModel cnvData = new SendMsgGetDeviceAdjustCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
@@ -141,12 +141,12 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 break;
 
                             // ファイルリスト
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 List<MsgTagDeviceAdjustModel> deviceAdjust = new List<MsgTagDeviceAdjustModel>();
                                 cnvData.DeviceName = data.DeviceName;
 
@@ -162,7 +162,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -172,7 +172,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // Jig情報一覧取得
-                case MessageConst.ParameterTypeKbn.JigInfoList:
+                case MessageConst.ParameterTypeKbn.Jig:
                     {
                         SendMsgGetJigCnvModel cnvData = new SendMsgGetJigCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
@@ -185,12 +185,12 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 break;
 
                             // ファイルリスト
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 List<MsgTagJigModel> jig = new List<MsgTagJigModel>();
                                 cnvData.DeviceName = data.DeviceName;
 
@@ -206,7 +206,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -216,7 +216,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // カラー合わせ処理一覧取得
-                case MessageConst.ParameterTypeKbn.ColorAdjustList:
+                case MessageConst.ParameterTypeKbn.ColorAdjust:
                     {
                         SendMsgGetColorAdjustCnvModel cnvData = new SendMsgGetColorAdjustCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
@@ -229,7 +229,7 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 // Colour adjustment also sends the ink set and special set codes
                                 // along with the device name.
@@ -238,7 +238,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // ファイル名
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 cnvData.DeviceName = data.DeviceName;
                                 cnvData.InkSetCode = data.InkSetCode;
                                 cnvData.SpecialSetCode = data.SpecialSetCode;
@@ -260,7 +260,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -270,7 +270,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // カラーコレクション順序取得
-                case MessageConst.ParameterTypeKbn.ColorCollectionOrderList:
+                case MessageConst.ParameterTypeKbn.ColorCollectionOrder:
                     {
                         SendMsgGetColorCollectionOrderCnvModel cnvData = new SendMsgGetColorCollectionOrderCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
@@ -283,14 +283,14 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 cnvData.InkSetCode = data.InkSetCode;
                                 cnvData.SpecialSetCode = data.SpecialSetCode;
                                 break;
 
                             // 空送信
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                                 break;
 
                             // 判定なし（省略可能の場合）
@@ -302,7 +302,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // カラーコレクション一覧取得
-                case MessageConst.ParameterTypeKbn.ColorCollectionList:
+                case MessageConst.ParameterTypeKbn.ColorCollection:
                     {
                         SendMsgGetColorCollectionCnvModel cnvData = new SendMsgGetColorCollectionCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
@@ -315,14 +315,14 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 cnvData.InkSetCode = data.InkSetCode;
                                 cnvData.SpecialSetCode = data.SpecialSetCode;
                                 break;
 
                             // ファイル名
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 cnvData.DeviceName = data.DeviceName;
                                 cnvData.InkSetCode = data.InkSetCode;
                                 cnvData.SpecialSetCode = data.SpecialSetCode;
@@ -341,7 +341,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -351,20 +351,20 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // カラーコレクション一覧取得
-                case MessageConst.ParameterTypeKbn.ColorCollectionWithTempList:
+                case MessageConst.ParameterTypeKbn.ColorCollectionAdjust:
                     {
                         SendMsgGetColorCollectionCnvModel cnvData = new SendMsgGetColorCollectionCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
                         cnvData.ParameterType.ResFormat = data.ResFormat.GetKbnId();
 
                         // パラメータータイプ
-                        cnvData.ParameterType.Value = MessageConst.ParameterTypeKbn.ColorCollectionList.GetKbnId();
+                        cnvData.ParameterType.Value = MessageConst.ParameterTypeKbn.ColorCollection.GetKbnId();
 
                         // 指定方にて分岐
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 // For the DeviceName acquisition the device, ink set and special
                                 // set are blanked instead of copied from the request. The caller's
                                 // values are ignored, and only the empty-string and zero values
@@ -375,7 +375,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // ファイル名
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 // The FileNames path blanks the same three fields as the
                                 // DeviceName path, so only the file list carries request data
                                 // here.
@@ -397,7 +397,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -407,7 +407,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // 色置換処理一覧取得 
-                case MessageConst.ParameterTypeKbn.ColorReplaceList:
+                case MessageConst.ParameterTypeKbn.ColorReplace:
                     {
                         SendMsgGetColorReplaceCnvModel cnvData = new SendMsgGetColorReplaceCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
@@ -420,12 +420,12 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 break;
 
                             // ジョブID
-                            case MessageConst.AcquisitionKbn.JobIds:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 List<MsgTagColorReplaceModel> jobIds = new List<MsgTagColorReplaceModel>();
 
                                 // Each job ID becomes a colour replacement entry in the order
@@ -443,7 +443,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -453,7 +453,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                     // 変動データ印刷テンプレートorデータ情報一覧取得
-                case MessageConst.ParameterTypeKbn.VariableTemplateOrDataPrintList:
+                case MessageConst.ParameterTypeKbn.VariableTemplate:
                     {
                         // 変動データ印刷テンプレート一覧取得
                         SendMsgGetVariableTemplategCnvModel cnvData = new SendMsgGetVariableTemplategCnvModel();
@@ -484,14 +484,14 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 // The device name is set only on the variable-data-printing model.
                                 // When a template model is serialised, the DeviceName acquisition
                                 // leaves it without a device name.
                                 sendvData.DeviceName = data.DeviceName;
                                 break;
 
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 // This tests the model built above, not the request.
                                 // VariableTemplateType is only assigned in the template branch, so
                                 // the file-name list is built only for templates. For
@@ -531,7 +531,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -551,7 +551,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // カラーマッチング一覧
-                case MessageConst.ParameterTypeKbn.ColorOrderList:
+                case MessageConst.ParameterTypeKbn.ColorMatching:
                     {
                         SendMsgGetColorMatchingCnvModel cnvData = new SendMsgGetColorMatchingCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
@@ -564,11 +564,11 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 break;
 
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 List<MsgTagColorMatchingModel> colorOrders = new List<MsgTagColorMatchingModel>();
                                 cnvData.DeviceName = data.DeviceName;
 
@@ -584,7 +584,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -594,7 +594,7 @@ namespace msgUiControl.Proc
                         break;
                     }
                 // カラーチャート一覧
-                case MessageConst.ParameterTypeKbn.ColorChartList:
+                case MessageConst.ParameterTypeKbn.ColorChart:
                     {
                         SendMsgGetColorChartCnvModel cnvData = new SendMsgGetColorChartCnvModel();
                         cnvData.Acquisition = data.Acquisition.GetKbnId();
@@ -618,7 +618,7 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // ファイル名
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 List<MsgTagColorChartModel> colorcharts = new List<MsgTagColorChartModel>();
 
                                 foreach (string fileName in data.FileNames)
@@ -633,7 +633,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -654,12 +654,12 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 break;
 
                             // ファイル名
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 cnvData.DeviceName = data.DeviceName;
 
                                 List<MsgTagCalibrationModel> cals = new List<MsgTagCalibrationModel>();
@@ -679,7 +679,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -702,7 +702,7 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // ファイル名
-                            case MessageConst.AcquisitionKbn.FileNames:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 List<MsgTagOptiScoutCutConditionModel> with = new List<MsgTagOptiScoutCutConditionModel>();
 
                                 foreach (string fileName in data.FileNames)
@@ -717,7 +717,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }
@@ -740,12 +740,12 @@ namespace msgUiControl.Proc
                         switch (data.Acquisition)
                         {
                             // デバイス名
-                            case MessageConst.AcquisitionKbn.DeviceName:
+                            case MessageConst.AcquisitionKbn.by_inkName:
                                 cnvData.DeviceName = data.DeviceName;
                                 break;
 
                             // ジョブID
-                            case MessageConst.AcquisitionKbn.JobIds:
+                            case MessageConst.AcquisitionKbn.by_filename:
                                 List<MsgTagMultipleMediaSizeParamModel> mediaSize = new List<MsgTagMultipleMediaSizeParamModel>();
 
                                 // Multiple-size media are filtered by job ID only. A FileNames
@@ -762,7 +762,7 @@ namespace msgUiControl.Proc
                                 break;
 
                             // 判定なし（省略可能の場合）
-                            case MessageConst.AcquisitionKbn.NoMatter:
+                            case MessageConst.AcquisitionKbn.all:
                             default:
                                 break;
                         }

@@ -36,7 +36,7 @@ namespace msgUiControl.Proc
             // パラメータを判別
             switch (getJobInfo.ParameterType)
             {
-                case MessageConst.ParameterTypeKbn.JOB:
+                case MessageConst.ParameterTypeKbn.Job:
                     var getJobInfoModel = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetJobInfoCnvModel>(msgModel.Data);
                     // For jobs, the result kind is passed on to the helper, and Error is copied
                     // whatever the result, unlike the other branches, which copy it only on a
@@ -44,54 +44,54 @@ namespace msgUiControl.Proc
                     SetReceiveModelJobs(receiveMsgModel, getJobInfoModel.Jobs, msgModel.Header.ResultKbn);
                     receiveMsgModel.Error = getJobInfoModel.Error;
                     break;
-                case MessageConst.ParameterTypeKbn.PRINT_AREA:
+                case MessageConst.ParameterTypeKbn.PrintArea:
                     this.SetReceiveModelPrintAreas(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.DEVICE_ADJUST:
+                case MessageConst.ParameterTypeKbn.DeviceAdjust:
                     this.SetReceiveModelDeviceAdjusts(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.JIG:
+                case MessageConst.ParameterTypeKbn.Jig:
                     this.SetReceiveModelJigs(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.COLOR_ADJUST:
+                case MessageConst.ParameterTypeKbn.ColorAdjust:
                     this.SetReceiveModelColorAdjusts(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.COLOR_COLLECTION_ORDER:
+                case MessageConst.ParameterTypeKbn.ColorCollectionOrder:
                     this.SetReceiveModelColorCollectionOrders(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.COLOR_COLLECTION:
+                case MessageConst.ParameterTypeKbn.ColorCollection:
                     this.SetReceiveModelColorCollections(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.COLOR_COLLECTION_LAB:
+                case MessageConst.ParameterTypeKbn.ColorCollectionAdjust:
                     this.SetReceiveModelColorCollectionLabs(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.COLOR_REPLACE:
+                case MessageConst.ParameterTypeKbn.ColorReplace:
                     this.SetReceiveModelColorReplaces(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.VARIABLE:
-                    // Any template type other than IMAGE (the default) is handled as NORMAL.
-                    if (getJobInfo.VariableTemplateType == MessageConst.VariableKbn.IMAGE)
+                case MessageConst.ParameterTypeKbn.VariableTemplate:
+                    // Any template type other than VariableDataPrinting (the default) is handled as NORMAL.
+                    if (getJobInfo.VariableTemplateType == MessageConst.VariableKbn.VariableDataPrinting)
                     {
-                        this.SetReceiveModelVariable(receiveMsgModel, msgModel, MessageConst.VariableKbn.IMAGE);
+                        this.SetReceiveModelVariable(receiveMsgModel, msgModel, MessageConst.VariableKbn.VariableDataPrinting);
                     }
                     else
                     {
                         this.SetReceiveModelVariable(receiveMsgModel, msgModel, MessageConst.VariableKbn.NORMAL);
                     }
                     break;
-                case MessageConst.ParameterTypeKbn.COLOR_MATCHING:
+                case MessageConst.ParameterTypeKbn.ColorMatching:
                     this.SetReceiveModelColorMatchings(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.COLOR_CHART:
+                case MessageConst.ParameterTypeKbn.ColorChart:
                     this.SetReceiveModelColorCharts(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.CALIBRATION:
+                case MessageConst.ParameterTypeKbn.CalibrationList:
                     this.SetReceiveModelCalibration(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.OPTISCOUT_CUT_CONDITION:
+                case MessageConst.ParameterTypeKbn.OptiScoutCutCondition:
                     this.SetReceiveModelOptiScoutCutConditions(receiveMsgModel, msgModel);
                     break;
-                case MessageConst.ParameterTypeKbn.MULTI_MEDIA:
+                case MessageConst.ParameterTypeKbn.MultipleMediaSizePrintList:
                     this.SetReceiveModelMultiMediaSizeParams(receiveMsgModel, msgModel);
                     break;
                 // Unknown parameter types return a model that carries only DeviceName and Target,
@@ -117,7 +117,7 @@ namespace msgUiControl.Proc
             // Only a normal end builds a list, and then the list property is always set, even to
             // an empty list when there are no devices or entries. Any other result leaves the list
             // property unset and only copies Error.
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.NORMAL_END)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Only the first device is read. Entries for any further devices in the same
                 // message are ignored.
@@ -126,9 +126,9 @@ namespace msgUiControl.Proc
                     // XMLデータを抜き出してリスト化する
                     foreach (var printArea in printAreaModel.Devices[0].PrintAreas)
                     {
-                        // Only XML_DATA_STRING is parsed inline. Every other format value is
+                        // Only Cdata is parsed inline. Every other format value is
                         // treated as a file to read, with Value passed as its location.
-                        if (printArea.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML_DATA_STRING)
+                        if (printArea.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             printAreaList.Add(this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.PrintAreaModel>(printArea.Value));
                         }
@@ -162,7 +162,7 @@ namespace msgUiControl.Proc
             var devAdjustModel = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetDeviceAdjustCnvModel>(msgModel.Data);
             var devAdjustList = new List<cmnDataClassBases.Model.DeviceAdjustModel>();
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.NORMAL_END)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // As with print areas, only the first device is read, and an empty or missing
                 // device list yields an empty, non-null result.
@@ -171,7 +171,7 @@ namespace msgUiControl.Proc
                     // XMLデータを抜き出してリスト化する
                     foreach (var devAdjust in devAdjustModel.Devices[0].DeviceAdjusts)
                     {
-                        if (devAdjust.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML_DATA_STRING)
+                        if (devAdjust.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             devAdjustList.Add(this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.DeviceAdjustModel>(devAdjust.Value));
                         }
@@ -203,7 +203,7 @@ namespace msgUiControl.Proc
             var jigModel = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetJigCnvModel>(msgModel.Data);
             var jigList = new List<cmnDataClassBases.Model.JigModel>();
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.NORMAL_END)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Only the first device's jigs are used.
                 if (jigModel.Devices.IsNotEmpty() && jigModel.Devices[0].Jigs.IsNotEmpty())
@@ -211,7 +211,7 @@ namespace msgUiControl.Proc
                     // XMLデータを抜き出してリスト化する
                     foreach (var jig in jigModel.Devices[0].Jigs)
                     {
-                        if (jig.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML_DATA_STRING)
+                        if (jig.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             jigList.Add(this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.JigModel>(jig.Value));
                         }
@@ -243,7 +243,7 @@ namespace msgUiControl.Proc
             var colAdjsutModel = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetColorAdjustCnvModel>(msgModel.Data);
             var colAdjsutList = new List<cmnDataClassBases.Model.ColorAdjustModel>();
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.NORMAL_END)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Entries are flattened across all profiles into one list. Each profile's
                 // ColorAdjusts is iterated without an emptiness check.
@@ -254,7 +254,7 @@ namespace msgUiControl.Proc
                     {
                         foreach (var coladj in prof.ColorAdjusts)
                         {
-                            if (coladj.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML_DATA_STRING)
+                            if (coladj.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                             {
                                 colAdjsutList.Add(this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.ColorAdjustModel>(coladj.Value));
                             }
@@ -287,7 +287,7 @@ namespace msgUiControl.Proc
             var colOrdersModel = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetColorCollectionOrderCnvModel>(msgModel.Data);
             var colOrders = new List<cmnDataClassBases.Model.ColorCollectionOrderModel>();
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.NORMAL_END)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // The first device's orders are read, and with no device an empty list is
                 // returned.
@@ -296,7 +296,7 @@ namespace msgUiControl.Proc
                     // XMLデータを抜き出してリスト化する
                     foreach (var colOrder in colOrdersModel.Devices[0].ColorCollectionOrders)
                     {
-                        if (colOrder.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML_DATA_STRING)
+                        if (colOrder.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             // No defaults-first sort is applied, only Order.
                             colOrders.AddRange(this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.ColorCollectionOrderRootModel>(colOrder.Value).ColorCollectionOrders);
@@ -327,7 +327,7 @@ namespace msgUiControl.Proc
             var colCollectionModel = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetColorCollectionCnvModel>(msgModel.Data);
             var colCollectionList = new List<cmnDataClassBases.Model.ColorCollectionModel>();
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.NORMAL_END)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Only the first device is read, and the type filter below still runs on an empty
                 // list.
@@ -336,7 +336,7 @@ namespace msgUiControl.Proc
                     // XMLデータを抜き出してリスト化する
                     foreach (var colCollection in colCollectionModel.Devices[0].ColorCollections)
                     {
-                        if (colCollection.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML_DATA_STRING)
+                        if (colCollection.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             colCollectionList.Add(this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.ColorCollectionModel>(colCollection.Value));
                         }
@@ -376,14 +376,14 @@ namespace msgUiControl.Proc
             var colCollectionModel = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetColorCollectionCnvModel>(msgModel.Data);
             var colCollectionList = new List<cmnDataClassBases.Model.ColorCollectionModel>();
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.NORMAL_END)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 if (colCollectionModel.Devices.IsNotEmpty() && colCollectionModel.Devices[0].ColorCollections.IsNotEmpty())
                 {
                     // XMLデータを抜き出してリスト化する
                     foreach (var colCollection in colCollectionModel.Devices[0].ColorCollections)
                     {
-                        if (colCollection.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML_DATA_STRING)
+                        if (colCollection.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             colCollectionList.Add(this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.ColorCollectionModel>(colCollection.Value));
                         }
@@ -415,7 +415,7 @@ namespace msgUiControl.Proc
             var colReplaceModel = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetColorReplaceCnvModel>(msgModel.Data);
             var colReplaceList = new List<cmnDataClassBases.Model.ColorReplaceModel>();
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.NORMAL_END)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 if (colReplaceModel.ColorReplaces.IsNotEmpty())
                 {
@@ -425,7 +425,7 @@ namespace msgUiControl.Proc
                         cmnDataClassBases.Model.ColorReplaceModel colReplaceItem;
                         // The source choice matches the other handlers: an inline XML string is
                         // parsed directly, and anything else is read from a file.
-                        if (colReplace.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML_DATA_STRING)
+                        if (colReplace.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             colReplaceItem = this.xmlCls.GetXmlDataToModel<cmnDataClassBases.Model.ColorReplaceModel>(colReplace.Value);
                         }

@@ -21,7 +21,7 @@ namespace msgUiControl.Proc
         /// <param name="msgModel"></param>
         private void SetReceiveModelVariable(ReceiveMessageModel retModel, MessageModel msgModel, MessageConst.VariableKbn variableType)
         {
-            if (variableType == MessageConst.VariableKbn.Data)
+            if (variableType == MessageConst.VariableKbn.VariableDataPrinting)
             {
                 // The reply for this variable type is read without a null check and without
                 // looking at the result code. The result code is checked only afterwards, when
@@ -29,7 +29,7 @@ namespace msgUiControl.Proc
                 ReceiveMsgGetVariableCnvModel outModel = xmlCls.GetXmlDataToModel<ReceiveMsgGetVariableCnvModel>(msgModel.Data);
 
                 List<VariableDataInfoModel> retInfo = new List<VariableDataInfoModel>();
-                if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+                if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
                 {
                     if (outModel.VariablePrintings.IsNotEmpty())
                     {
@@ -40,7 +40,7 @@ namespace msgUiControl.Proc
                             if (varItem.VariableData != null)
                             {
                                 VariableDataInfoModel workInfo = new VariableDataInfoModel();
-                                if (varItem.VariableData.DataFormatKbn == MessageConst.MessageDataFormatKbn.Xml)
+                                if (varItem.VariableData.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                                 {
                                     workInfo = xmlCls.GetXmlDataToModel<VariableDataInfoModel>(varItem.VariableData.Value);
                                 }
@@ -76,7 +76,7 @@ namespace msgUiControl.Proc
             {
                 ReceiveMsgGetVariableTemplateModel outModel = xmlCls.GetXmlDataToModel<ReceiveMsgGetVariableTemplateModel>(msgModel.Data);
                 List<VariableDataInfoModel> retInfo = new List<VariableDataInfoModel>();
-                if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+                if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
                 {
                     if (outModel.VariablePrintings.IsNotEmpty())
                     {
@@ -87,7 +87,7 @@ namespace msgUiControl.Proc
                             if (varItem != null)
                             {
                                 VariableDataInfoModel workInfo = new VariableDataInfoModel();
-                                if (varItem.DataFormatKbn == MessageConst.MessageDataFormatKbn.Xml)
+                                if (varItem.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                                 {
                                     workInfo = xmlCls.GetXmlDataToModel<VariableDataInfoModel>(varItem.Value);
                                 }
@@ -119,7 +119,7 @@ namespace msgUiControl.Proc
         {
             ReceiveMsgGetColorMatchingCnvModel outModel = xmlCls.GetXmlDataToModel<ReceiveMsgGetColorMatchingCnvModel>(msgModel.Data);
             List<ColorMatchingModel> retWorkColorInfos = new List<ColorMatchingModel>();
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Only the colour matchings of the device that retModel already names are taken.
                 // Exists runs first, so Find below cannot return null. If several devices share
@@ -128,7 +128,7 @@ namespace msgUiControl.Proc
                 {
                     foreach (MsgTagColorMatchingModel colorMatchings in outModel.Devices.Find(m => m.DeviceName == retModel.DeviceName).ColorMatchings)
                     {
-                        if (colorMatchings.DataFormatKbn == MessageConst.MessageDataFormatKbn.Xml)
+                        if (colorMatchings.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             retWorkColorInfos.Add(xmlCls.GetXmlDataToModel<ColorMatchingModel>(colorMatchings.Value));
                         }
@@ -159,13 +159,13 @@ namespace msgUiControl.Proc
         {
             ReceiveMsgGetColorChartCnvModel outModel = xmlCls.GetXmlDataToModel<ReceiveMsgGetColorChartCnvModel>(msgModel.Data);
             List<ColorChartModel> retWorkColorInfos = new List<ColorChartModel>();
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 if (outModel.ColorCharts.IsNotEmpty())
                 {
                     foreach (MsgTagColorChartModel colorCharts in outModel.ColorCharts)
                     {
-                        if (colorCharts.DataFormatKbn == MessageConst.MessageDataFormatKbn.Xml)
+                        if (colorCharts.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             retWorkColorInfos.Add(xmlCls.GetXmlDataToModel<ColorChartModel>(colorCharts.Value));
                         }
@@ -199,7 +199,7 @@ namespace msgUiControl.Proc
             List<MsgTagCalibrationInfoModel> retWorkColorInfos = new List<MsgTagCalibrationInfoModel>();
             // Nothing is set when the result fails or the list is empty. Error is not copied here,
             // so the caller sees a null CalibrationDataInfo in both cases.
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK
                 && outModel.CalibrationDeviceDatas.IsNotEmpty())
             {
                 // The tags are copied as-is. The same references are shared, not cloned.
@@ -258,14 +258,14 @@ namespace msgUiControl.Proc
             List<OptiScoutCutConditionModel> retOptiScoutCutConditions = new List<OptiScoutCutConditionModel>();
             // outModel is tested here, so a reply that fails to convert falls to the error branch
             // instead of throwing.
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK
                 && outModel != null)
             {
                 if (outModel.OptiScoutCutConditions.IsNotEmpty())
                 {
                     foreach (MsgTagOptiScoutCutConditionModel optiScoutCutConditions in outModel.OptiScoutCutConditions)
                     {
-                        if (optiScoutCutConditions.DataFormatKbn == MessageConst.MessageDataFormatKbn.Xml)
+                        if (optiScoutCutConditions.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             retOptiScoutCutConditions.Add(xmlCls.GetXmlDataToModel<OptiScoutCutConditionModel>(optiScoutCutConditions.Value));
                         }
@@ -296,7 +296,7 @@ namespace msgUiControl.Proc
         {
             ReceiveMsgGetMultipleMediaPrintSizeModel outModel = xmlCls.GetXmlDataToModel<ReceiveMsgGetMultipleMediaPrintSizeModel>(msgModel.Data);
             List<MultipleMediaSizeModel> multipleMediaSizeModels = new List<MultipleMediaSizeModel>();
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK
                 && outModel != null)
             {
                 if (outModel.MultipleMediaSizeParams.IsNotEmpty())
@@ -307,7 +307,7 @@ namespace msgUiControl.Proc
                         // placeholder model. This differs from the variable data path.
                         if (multipleMediaSizeParam.Value != null)
                         {
-                            if (multipleMediaSizeParam.DataFormatKbn == MessageConst.MessageDataFormatKbn.Xml)
+                            if (multipleMediaSizeParam.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                             {
                                 MultipleMediaSizeModel workMultipleMediaSizeModel = xmlCls.GetXmlDataToModel<MultipleMediaSizeModel>(multipleMediaSizeParam.Value);
                                 // The job id always comes from the tag and replaces any value read

@@ -106,12 +106,12 @@ namespace msgUiControl.Proc
 
             // On success the Error field from the reply is not copied, and on failure no data is
             // read, so exactly one of the two is filled.
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // The reply says whether the media name list is inline XML or a path to an XML
                 // file. The null-conditional leaves MediaNames null when parsing yields nothing,
                 // instead of throwing.
-                if (cnvReceiveParam.MediaName.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML)
+                if (cnvReceiveParam.MediaName.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retParam.MediaNames = this.xmlCls.GetXmlDataToModel<MediaNameRootModel>(
                         cnvReceiveParam.MediaName.Value)?.MediaNames;
@@ -198,7 +198,7 @@ namespace msgUiControl.Proc
             ReceiveMsgGetDeviceSetupCnvModel cnvReceiveParam = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetDeviceSetupCnvModel>(
                 msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // 受信ﾃﾞｰﾀの変換
                 retParam.DeviceSetups = new List<DeviceSetupModel>();
@@ -211,7 +211,7 @@ namespace msgUiControl.Proc
                     DeviceSetupModel item;
                     // Every format other than XML is treated as a file path, so a new format code
                     // would be read as a path.
-                    if (deviceSetup.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML)
+                    if (deviceSetup.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                     {
                         item = this.xmlCls.GetXmlDataToModel<DeviceSetupModel>(deviceSetup.Value);
                     }
@@ -270,7 +270,7 @@ namespace msgUiControl.Proc
             // references.
             cnvSendParam.DeviceSetup = new MsgTagDeviceSetupModel()
             {
-                DataFormatKbn = MessageConst.MessageDataFormatKbn.XML,
+                DataFormatKbn = MessageConst.MessageDataFormatKbn.Cdata,
                 DeviceName = sendModel.DeviceName,
                 Value = this.xmlCls.CreateModelToXmlString<DeviceSetupModel>(sendModel.SaveDeviceSetup, false),
             };
@@ -354,12 +354,12 @@ namespace msgUiControl.Proc
             ReceiveMsgGetRemarksFixedInfoCnvModel cnvReceiveParam = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetRemarksFixedInfoCnvModel>(
                 msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 LabelUtil labelUtil = new LabelUtil();
                 // The inline and file-path variants go through different LabelUtil methods, so
                 // both must stay in step when the remarks format changes.
-                if (cnvReceiveParam.RemarksFixedInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML)
+                if (cnvReceiveParam.RemarksFixedInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     retParam.RemarksFixedInfos = labelUtil.GetRemarksFixedInfos(
                         cnvReceiveParam.RemarksFixedInfo.Value);
@@ -498,7 +498,7 @@ namespace msgUiControl.Proc
             ReceiveMsgGetFavoriteInfoCnvModel cnvReceiveParam = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetFavoriteInfoCnvModel>(
                 msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // 受信ﾃﾞｰﾀの変換
                 retParam.Favorites = new List<FavoriteModel>();
@@ -516,7 +516,7 @@ namespace msgUiControl.Proc
 
                         // The settings payload and the job payload carry their own format codes,
                         // so one favourite can mix inline XML with a file reference.
-                        if (favoriteInfo.Favoriteinfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.XML)
+                        if (favoriteInfo.Favoriteinfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                         {
                             item.favoriteParam = this.xmlCls.GetXmlDataToModel<FavoriteParamModel>(
                                 favoriteInfo.Favoriteinfo.Value);
@@ -557,7 +557,7 @@ namespace msgUiControl.Proc
             // failing.
             switch (MessageConst.GetMsgDataFormatKbn(job.DataFormat))
             {
-                case MessageConst.MessageDataFormatKbn.XML:
+                case MessageConst.MessageDataFormatKbn.Cdata:
                     retParam = this.jobUtil.GetJobParameter(job.Value);
                     break;
                 default:
@@ -635,7 +635,7 @@ namespace msgUiControl.Proc
             // on the send model.
             cnvSendParam.DeviceName = sendModel.SaveFavoriteInfo.Favorite.DeviceName;
             cnvSendParam.Favorite = new MsgTagFavoriteInfoModel();
-            cnvSendParam.Favorite.DataFormatKbn = MessageConst.MessageDataFormatKbn.XML;
+            cnvSendParam.Favorite.DataFormatKbn = MessageConst.MessageDataFormatKbn.Cdata;
             cnvSendParam.Favorite.Key = sendModel.SaveFavoriteInfo.Favorite.FavoriteName;
             // The favourite settings are sent inline as XML, while the job parameters are
             // converted to INI text by JobIniConvertCls. Both are marked with the XML format code
@@ -643,7 +643,7 @@ namespace msgUiControl.Proc
             cnvSendParam.Favorite.Value = this.xmlCls.CreateModelToXmlString<FavoriteParamModel>(
                 sendModel.SaveFavoriteInfo.Favorite.favoriteParam, false);
             cnvSendParam.Job = new MsgTagFavoriteInfoModel();
-            cnvSendParam.Job.DataFormatKbn = MessageConst.MessageDataFormatKbn.XML;
+            cnvSendParam.Job.DataFormatKbn = MessageConst.MessageDataFormatKbn.Cdata;
             cnvSendParam.Job.Value = jobCls.CreateJobParamIni(sendModel.SaveFavoriteInfo.Favorite.JobParam);
 
             string root = this.xmlCls.CreateModelToXmlString<SendMsgSaveFavoriteInfoCnvModel>(cnvSendParam, false);
@@ -666,7 +666,7 @@ namespace msgUiControl.Proc
             ReceiveMsgSaveFavoriteInfoCnvModel cnvReceiveParam = this.xmlCls.GetXmlDataToModel<ReceiveMsgSaveFavoriteInfoCnvModel>(
                 msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 retParam.DeviceName = cnvReceiveParam.DeviceName;
                 // Names are taken from the controller's reply rather than from the request, so the
@@ -747,7 +747,7 @@ namespace msgUiControl.Proc
             ReceiveMsgDelFavoriteInfoCnvModel cnvReceiveParam = this.xmlCls.GetXmlDataToModel<ReceiveMsgDelFavoriteInfoCnvModel>(
                 msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 retParam.DeviceName = cnvReceiveParam.DeviceName;
                 // In the delete reply, FavoriteName is a wrapper element, and its text lives in

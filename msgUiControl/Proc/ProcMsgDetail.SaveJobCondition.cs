@@ -97,7 +97,7 @@ namespace msgUiControl.Proc
 			target.ParameterType = paramKbn;
 			switch (paramKbn)
 			{
-				case ParameterTypeKbn.JobType:
+				case ParameterTypeKbn.Job:
 					target.Jobs = s.Jobs;
 					target.IsBanRecompoite = s.IsBanRecompoite;
 					break;
@@ -121,12 +121,12 @@ namespace msgUiControl.Proc
 					target.SpecialSetCode = s.SpecialSetCode;
 					target.ColorCollectionOrder = s.ColorCollectionOrder;
 					break;
-				case ParameterTypeKbn.ColorCollectionXmlToElm:
+				case ParameterTypeKbn.ColorCollection:
 					target.InkSetCode = s.InkSetCode;
 					target.SpecialSetCode = s.SpecialSetCode;
 					target.ColorCollection = s.ColorCollection;
 					break;
-				case ParameterTypeKbn.ColorCollectionXmlToDvc:
+				case ParameterTypeKbn.ColorCollectionAdjust:
 					// The ink set code and special set code are cleared here because the
 					// device-bound collection request sends neither. CreateDataTagSaveJobCondition
 					// also blanks them again for this kind.
@@ -141,7 +141,7 @@ namespace msgUiControl.Proc
 					target.JobId = s.ColorReplace.JobId;
 					target.ColorReplace = s.ColorReplace;
 					break;
-				case ParameterTypeKbn.VariableDataPrinting:
+				case ParameterTypeKbn.VariableTemplate:
 					target.JobId = s.VariableDataInfo.JobId;
 					target.VariableDataInfo = s.VariableDataInfo;
 					target.VariableTemplateType = s.VariableTemplateType;
@@ -149,15 +149,15 @@ namespace msgUiControl.Proc
 				case ParameterTypeKbn.ColorMatching:
 					target.ColorMatching = s.ColorMatching;
 					break;
-				case ParameterTypeKbn.ColorMatching12Color:
+				case ParameterTypeKbn.ColorChart:
 					target.InkSetCode = s.InkSetCode;
 					target.SpecialSetCode = s.SpecialSetCode;
 					target.ColorChart = s.ColorChart;
 					break;
-				case ParameterTypeKbn.OPTI_SCOUT_CUT_CONDITION:
+				case ParameterTypeKbn.OptiScoutCutCondition:
 					target.OptiScoutCutCondition = s.OptiScoutCutConditionModel;
 					break;
-				case ParameterTypeKbn.MULTIPLE_MEDIA_SIZE:
+				case ParameterTypeKbn.MultipleMediaSizePrintList:
 					target.JobId = s.MultipleMediaSize.JobId;
 					target.MultipleMediaSize = s.MultipleMediaSize;
 					break;
@@ -165,16 +165,16 @@ namespace msgUiControl.Proc
 
 			var model = new SendMessageModel();
 			model.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
-			// The parent kind and the kind are both SAVE_JOB_CONDITION, so a reply is matched back
+			// The parent kind and the kind are both SaveJobCondition, so a reply is matched back
 			// to this request kind.
-			model.ParentMessageKbn = MessageKbn.SAVE_JOB_CONDITION;
-			model.MessageKbn = MessageKbn.SAVE_JOB_CONDITION;
+			model.ParentMessageKbn = MessageKbn.SaveJobCondition;
+			model.MessageKbn = MessageKbn.SaveJobCondition;
 			model.SaveJob = new SendMsgSaveJobConditionModel() { Target = target };
 
 			var saveMsg = model;
-			// For ColorCollectionXmlToDvc the request carries no device name. This matches the
+			// For ColorCollectionAdjust the request carries no device name. This matches the
 			// data tag, which also sends an empty device name for this kind.
-			if (paramKbn == ParameterTypeKbn.ColorCollectionXmlToDvc){
+			if (paramKbn == ParameterTypeKbn.ColorCollectionAdjust){
 				saveMsg.DeviceName = "";
 			}
 			return saveMsg;
@@ -188,7 +188,7 @@ namespace msgUiControl.Proc
 		/// <returns>データタグ</returns>
 		public string CreateDataTagSaveJobCondition(SendMessageModel sendModel)
 		{
-			// Only the JobType case uses this converter, to write each job's parameters as INI
+			// Only the Job case uses this converter, to write each job's parameters as INI
 			// text.
 			JobIniConvertCls jobIni = new JobIniConvertCls();
 			var target = sendModel.SaveJob.Target;
@@ -196,18 +196,18 @@ namespace msgUiControl.Proc
 			// 種別設定
 			switch (target.ParameterType)
 			{
-				case ParameterTypeKbn.JobType:
+				case ParameterTypeKbn.Job:
 					var job = new SendMsgSaveJobConditionCnvModel();
-					// Only JobType sets DataFormat and ResFormat as ids. The other kinds set
+					// Only Job sets DataFormat and ResFormat as ids. The other kinds set
 					// DataFormatKbn on the parameter type instead.
 					job.ParameterType.Value = target.ParameterType.GetKbnId();
-					job.ParameterType.DataFormat = MessageDataFormatKbn.TEXT.GetKbnId();
-					job.ParameterType.ResFormat = MessageDataFormatKbn.TEXT.GetKbnId();
+					job.ParameterType.DataFormat = MessageDataFormatKbn.Cdata.GetKbnId();
+					job.ParameterType.ResFormat = MessageDataFormatKbn.Cdata.GetKbnId();
 					job.IsBanRecompoite = target.IsBanRecompoite;
 					foreach (var jobModel in target.Jobs)
 					{
 						var jobData = new MsgTagJobModel();
-						jobData.DataFormatKbn = MessageDataFormatKbn.TEXT;
+						jobData.DataFormatKbn = MessageDataFormatKbn.Cdata;
 						jobData.JobId = jobModel.Job.JobId;
 						// Each job is sent as its own text element keyed by job id. An empty job
 						// list still yields a data tag holding just the kind and the recomposite
@@ -223,10 +223,10 @@ namespace msgUiControl.Proc
 				case ParameterTypeKbn.PrintArea:
 					SendMsgSavePrintAreaCnvModel printArea = new SendMsgSavePrintAreaCnvModel();
 					printArea.ParameterType.Value = target.ParameterType.GetKbnId();
-					printArea.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					printArea.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					printArea.DeviceName = sendModel.DeviceName;
 					printArea.PrintArea.FileName = target.PrintArea.FileName;
-					printArea.PrintArea.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					printArea.PrintArea.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					// The inner model is serialized to an XML string and nested as the text value
 					// of the outer element. The outer model is then serialized and only its data
 					// section is kept. The inner serialization must run before the outer one.
@@ -239,10 +239,10 @@ namespace msgUiControl.Proc
 				case ParameterTypeKbn.DeviceAdjust:
 					var deviceAdj = new SendMsgSaveDeviceAdjustCnvModel();
 					deviceAdj.ParameterType.Value = target.ParameterType.GetKbnId();
-					deviceAdj.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					deviceAdj.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					deviceAdj.DeviceName = sendModel.DeviceName;
 					deviceAdj.DeviceAdjust.FileName = target.DeviceAdjust.FileName;
-					deviceAdj.DeviceAdjust.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					deviceAdj.DeviceAdjust.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					deviceAdj.DeviceAdjust.Value = xmlCls.CreateModelToXmlString<DeviceAdjustModel>(target.DeviceAdjust, false);
 					//モデルをXMLに変換する
 					datatag = xmlCls.CreateModelToXmlString<SendMsgSaveDeviceAdjustCnvModel >(deviceAdj, false);
@@ -252,10 +252,10 @@ namespace msgUiControl.Proc
 				case ParameterTypeKbn.Jig:
 					SendMsgSaveJigCnvModel jig = new SendMsgSaveJigCnvModel();
 					jig.ParameterType.Value = target.ParameterType.GetKbnId();
-					jig.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					jig.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					jig.DeviceName = sendModel.DeviceName;
 					jig.Jig.FileName = target.Jig.FileName;
-					jig.Jig.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					jig.Jig.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					jig.Jig.Value = xmlCls.CreateModelToXmlString<JigModel>(target.Jig, false);
 					//モデルをXMLに変換する
 					datatag = xmlCls.CreateModelToXmlString<SendMsgSaveJigCnvModel >(jig, false);
@@ -265,13 +265,13 @@ namespace msgUiControl.Proc
 				case ParameterTypeKbn.ColorAdjust:
 					var colorAdjust = new SendMsgSaveColorAdjustCnvModel();
 					colorAdjust.ParameterType.Value = target.ParameterType.GetKbnId();
-					colorAdjust.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colorAdjust.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colorAdjust.DeviceName = sendModel.DeviceName;
 					colorAdjust.InkSetCode = target.InkSetCode;
 					colorAdjust.SpecialSetCode = target.SpecialSetCode;
 					colorAdjust.ProfileName = target.ProfileName;
 					colorAdjust.ColorAdjust.FileName = target.ColorAdjust.FileName;
-					colorAdjust.ColorAdjust.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colorAdjust.ColorAdjust.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colorAdjust.ColorAdjust.Value = xmlCls.CreateModelToXmlString<ColorAdjustModel>(target.ColorAdjust, false);
 					//モデルをXMLに変換する
 					datatag = xmlCls.CreateModelToXmlString<SendMsgSaveColorAdjustCnvModel >(colorAdjust, false);
@@ -281,46 +281,46 @@ namespace msgUiControl.Proc
 				case ParameterTypeKbn.ColorCollectionOrder:
 					var colorCollectionOdr = new SendMsgSaveColorCollectionOrderCnvModel();
 					colorCollectionOdr.ParameterType.Value = target.ParameterType.GetKbnId();
-					colorCollectionOdr.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colorCollectionOdr.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colorCollectionOdr.DeviceName = sendModel.DeviceName;
 					colorCollectionOdr.InkSetCode = target.InkSetCode;
 					colorCollectionOdr.SpecialSetCode = target.SpecialSetCode;
-					colorCollectionOdr.ColorCollectionOrder.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colorCollectionOdr.ColorCollectionOrder.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colorCollectionOdr.ColorCollectionOrder.Value = xmlCls.CreateModelToXmlString<ColorCollectionOrderRootModel>(target.ColorCollectionOrder, false);
 					//モデルをXMLに変換する
 					datatag = xmlCls.CreateModelToXmlString<SendMsgSaveColorCollectionOrderCnvModel >(colorCollectionOdr, false);
 					// データタグ部分抜出
 					datatag = xmlCls.SubstringDataTag(datatag);
 					break;
-				case ParameterTypeKbn.ColorCollectionXmlToElm:
+				case ParameterTypeKbn.ColorCollection:
 					var colColXmlToElm = new SendMsgSaveColorCollectionCnvModel();
 					colColXmlToElm.ParameterType.Value = target.ParameterType.GetKbnId();
-					colColXmlToElm.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colColXmlToElm.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colColXmlToElm.DeviceName = sendModel.DeviceName;
 					colColXmlToElm.InkSetCode =  target.InkSetCode;
 					colColXmlToElm.SpecialSetCode = target.SpecialSetCode;
 					colColXmlToElm.ColorCollection.FileName = target.ColorCollection.FileName;
-					colColXmlToElm.ColorCollection.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colColXmlToElm.ColorCollection.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colColXmlToElm.ColorCollection.Value = xmlCls.CreateModelToXmlString<ColorCollectionModel>(target.ColorCollection, false);
 					//モデルをXMLに変換する
 					datatag = xmlCls.CreateModelToXmlString<SendMsgSaveColorCollectionCnvModel >(colColXmlToElm, false);
 					// データタグ部分抜出
 					datatag = xmlCls.SubstringDataTag(datatag);
 					break;
-				case ParameterTypeKbn.ColorCollectionXmlToDvc:
+				case ParameterTypeKbn.ColorCollectionAdjust:
 					var colColXmlToDvc = new SendMsgSaveColorCollectionCnvModel();
-					// This kind is sent on the wire with the ColorCollectionXmlToElm kind id, not
+					// This kind is sent on the wire with the ColorCollection kind id, not
 					// its own. The receiver tells the two apart only by the empty device name, ink
 					// set code and special set code set below, so those three fields must stay
 					// empty for this case.
-					colColXmlToDvc.ParameterType.Value = ParameterTypeKbn.ColorCollectionXmlToElm.GetKbnId();//XmlToElmの種別として処理
-					colColXmlToDvc.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colColXmlToDvc.ParameterType.Value = ParameterTypeKbn.ColorCollection.GetKbnId();//XmlToElmの種別として処理
+					colColXmlToDvc.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					// 装置にコレクション群ファイルの名称を送信するときだけ種別は2,装置名は空白
 					colColXmlToDvc.DeviceName = "";
 					colColXmlToDvc.InkSetCode = "";
 					colColXmlToDvc.SpecialSetCode = 0;
 					colColXmlToDvc.ColorCollection.FileName = target.ColorCollection.FileName;
-					colColXmlToDvc.ColorCollection.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colColXmlToDvc.ColorCollection.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colColXmlToDvc.ColorCollection.Value = xmlCls.CreateModelToXmlString<ColorCollectionModel>(target.ColorCollection, false);
 					//モデルをXMLに変換する
 					datatag = xmlCls.CreateModelToXmlString<SendMsgSaveColorCollectionCnvModel >(colColXmlToDvc, false);
@@ -330,32 +330,32 @@ namespace msgUiControl.Proc
 				case ParameterTypeKbn.ColorReplace:
 					SendMsgSaveColorReplaceCnvModel colorReplace = new SendMsgSaveColorReplaceCnvModel();
 					colorReplace.ParameterType.Value = target.ParameterType.GetKbnId();
-					colorReplace.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colorReplace.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					// Colour replacement is keyed by job id and sends no device name, unlike the
 					// device-level kinds such as print area and colour adjust.
 					colorReplace.ColorReplace.JobId = target.JobId;
-					colorReplace.ColorReplace.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colorReplace.ColorReplace.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colorReplace.ColorReplace.Value = xmlCls.CreateModelToXmlString<ColorReplaceModel>(target.ColorReplace, false);
 					//モデルをXMLに変換する
 					datatag = xmlCls.CreateModelToXmlString<SendMsgSaveColorReplaceCnvModel >(colorReplace, false);
 					// データタグ部分抜出
 					datatag = xmlCls.SubstringDataTag(datatag);
 					break;
-				case ParameterTypeKbn.VariableDataPrinting:
+				case ParameterTypeKbn.VariableTemplate:
 					var variable = new SendMsgSaveVariableDataPrintingCnvModel();
 					var varTemp = new SendMsgSaveVariableTemplateCnvModel();
 
-					// Every template type except COM_DATA_TEMPLATE_COLOR_CHANGE is sent as a
+					// Every template type except VariableDataPrinting is sent as a
 					// template-save message keyed by template name, with no job id. Only the
-					// colour-change type goes through the per-job variable data message with the
+					// per-job type goes through the per-job variable data message with the
 					// data file path and delete-folder setting. Each branch builds its own model,
 					// so the one it leaves unused stays empty.
-					if (target.VariableTemplateType != VariableKbn.COM_DATA_TEMPLATE_COLOR_CHANGE)
+					if (target.VariableTemplateType != VariableKbn.VariableDataPrinting)
 					{
 						varTemp.ParameterType.Value = target.ParameterType.GetKbnId();
-						varTemp.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+						varTemp.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 						varTemp.VariableTemplateType = target.VariableTemplateType.GetKbnId();
-						varTemp.VariableDataPrinting.DataFormatKbn = MessageDataFormatKbn.TEXT;
+						varTemp.VariableDataPrinting.DataFormatKbn = MessageDataFormatKbn.Cdata;
 						varTemp.VariableDataPrinting.TemplateName = target.VariableDataInfo.VariableTemplate;
 						varTemp.VariableDataPrinting.Value = xmlCls.CreateModelToXmlString<VariableDataInfoModel>(target.VariableDataInfo, false);
 
@@ -367,11 +367,11 @@ namespace msgUiControl.Proc
 					else
 					{
 						variable.ParameterType.Value = target.ParameterType.GetKbnId();
-						variable.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+						variable.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 						variable.VariableDataPrinting.JobId = target.JobId;
 						variable.VariableDataPrinting.DataFilePath = target.VariableDataInfo.DataFilePath;
 						variable.VariableDataPrinting.DelFolder = target.VariableDataInfo.DelFolder;
-						variable.VariableDataPrinting.VariableData.DataFormatKbn = MessageDataFormatKbn.TEXT;
+						variable.VariableDataPrinting.VariableData.DataFormatKbn = MessageDataFormatKbn.Cdata;
 						variable.VariableDataPrinting.VariableData.Value = xmlCls.CreateModelToXmlString<VariableDataInfoModel>(target.VariableDataInfo, false);
 
 						//モデルをXMLに変換する
@@ -383,20 +383,20 @@ namespace msgUiControl.Proc
 				case ParameterTypeKbn.ColorMatching:
 					var colorMatching = new SendMsgSaveColorMatchingCnvModel();
 					colorMatching.ParameterType.Value = target.ParameterType.GetKbnId();
-					colorMatching.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colorMatching.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colorMatching.DeviceName = sendModel.DeviceName;
 					colorMatching.ColorMatching.FileName = target.ColorMatching.FileName;
-					colorMatching.ColorMatching.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					colorMatching.ColorMatching.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					colorMatching.ColorMatching.Value = xmlCls.CreateModelToXmlString<ColorMatchingModel>(target.ColorMatching, false);
 					//モデルをXMLに変換する
 					datatag = xmlCls.CreateModelToXmlString<SendMsgSaveColorMatchingCnvModel >(colorMatching, false);
 					// データタグ部分抜出
 					datatag = xmlCls.SubstringDataTag(datatag);
 					break;
-				case ParameterTypeKbn.ColorMatching12Color:
+				case ParameterTypeKbn.ColorChart:
 					var chart = new SendMsgSaveColorChartCnvModel();
 					chart.ParameterType.Value = target.ParameterType.GetKbnId();
-					chart.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					chart.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					chart.ColorSpace = target.ColorChart.ColorSpace;
 					// Only the CS_Mcs colour space sends the device name, ink set code and special
 					// set code. For every other colour space the ink set code and special set code
@@ -414,7 +414,7 @@ namespace msgUiControl.Proc
 						chart.SpecialSetCode = target.SpecialSetCode;
 					}
 					chart.ColorChart.FileName = target.ColorChart.FileName;
-					chart.ColorChart.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					chart.ColorChart.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					chart.ColorChart.Value = xmlCls.CreateModelToXmlString<ColorChartModel>(target.ColorChart, false);
 
 					//モデルをXMLに変換する
@@ -422,27 +422,27 @@ namespace msgUiControl.Proc
 					// データタグ部分抜出
 					datatag = xmlCls.SubstringDataTag(datatag);
 					break;
-				case ParameterTypeKbn.OPTI_SCOUT_CUT_CONDITION:
+				case ParameterTypeKbn.OptiScoutCutCondition:
 					var cutCondition = new SendMsgSaveOptiScoutCutConditionCnvModel();
 					cutCondition.ParameterType.Value = target.ParameterType.GetKbnId();
-					cutCondition.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					cutCondition.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					// The cut condition preset name is what goes into the FileName attribute; this
 					// model has no separate file name.
 					cutCondition.OptiScoutCutCondition.FileName = target.OptiScoutCutCondition.PresetName;
-					cutCondition.OptiScoutCutCondition.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					cutCondition.OptiScoutCutCondition.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					cutCondition.OptiScoutCutCondition.Value = xmlCls.CreateModelToXmlString<OptiScoutCutConditionModel>(target.OptiScoutCutCondition, false);
 					//モデルをXMLに変換する
 					datatag = xmlCls.CreateModelToXmlString<SendMsgSaveOptiScoutCutConditionCnvModel >(cutCondition, false);
 					// データタグ部分抜出
 					datatag = xmlCls.SubstringDataTag(datatag);
 					break;
-				case ParameterTypeKbn.MULTIPLE_MEDIA_SIZE:
+				case ParameterTypeKbn.MultipleMediaSizePrintList:
 					// データ作成
 					var sendMsgMedia = new SendMsgSaveMultipleMediaPrintSizeCnvModel();
 					sendMsgMedia.ParameterType.Value = target.ParameterType.GetKbnId();
-					sendMsgMedia.ParameterType.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					sendMsgMedia.ParameterType.DataFormatKbn = MessageDataFormatKbn.Cdata;
 					sendMsgMedia.MultipleMediaSizeParam.JobId = target.JobId;
-					sendMsgMedia.MultipleMediaSizeParam.DataFormatKbn = MessageDataFormatKbn.TEXT;
+					sendMsgMedia.MultipleMediaSizeParam.DataFormatKbn = MessageDataFormatKbn.Cdata;
 
 					sendMsgMedia.MultipleMediaSizeParam.Value = xmlCls.CreateModelToXmlString<MultipleMediaSizeModel>(target.MultipleMediaSize, false);
 					//モデルをXMLに変換する

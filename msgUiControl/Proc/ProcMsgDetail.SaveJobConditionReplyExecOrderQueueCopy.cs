@@ -41,7 +41,7 @@ namespace msgUiControl.Proc
 					// JobId matches a returned job are replaced, and the others keep the values
 					// that were sent.
 					receiveMessageModel.Jobs = sendModel.SaveJob.Target.Jobs;
-					if (msgModel.Header.ResultKbn == MessageResultKbn.Successful)
+					if (msgModel.Header.ResultKbn == MessageResultKbn.OK)
 					{
 						//ジョブを更新する
 						if (saveJobCondition.Jobs.IsNotEmpty())
@@ -52,7 +52,7 @@ namespace msgUiControl.Proc
 								// is kept as it was.
 								if (jobTag.Value != null)
 								{
-									jobTag.DataFormatKbn = MessageDataFormatKbn.Text;
+									jobTag.DataFormatKbn = MessageDataFormatKbn.Cdata;
 									JobParameterModel updJob = jobUtil.GetJobParameter(jobTag.Value);
 									// Matching is by JobId, so the reply's job order does not need
 									// to follow the sent order.
@@ -77,7 +77,7 @@ namespace msgUiControl.Proc
 							{
 								if (colorReplace.Value != null)
 								{
-									colorReplace.DataFormatKbn = MessageDataFormatKbn.Text;
+									colorReplace.DataFormatKbn = MessageDataFormatKbn.Cdata;
 									ColorReplaceModel updColorReplace = xmlCls.GetXmlDataToModel<ColorReplaceModel>(colorReplace.Value);
 									// The job ID comes from the tag, not from the parsed value, so
 									// each color replace entry is tied to the job named in the
@@ -157,9 +157,9 @@ namespace msgUiControl.Proc
 					break;
 
 				case ParameterTypeKbn.VariableTemplate:
-					// Every template type other than Printing is handled as a template save.
-					// Printing uses its own reply model and also returns the affected jobs.
-					if (receiveMessageModel.Target.VariableTemplateType != VariableKbn.Printing)
+					// Every template type other than VariableDataPrinting is handled as a template save.
+					// VariableDataPrinting uses its own reply model and also returns the affected jobs.
+					if (receiveMessageModel.Target.VariableTemplateType != VariableKbn.VariableDataPrinting)
 					{
 						ReceiveMsgSaveVariableTemplateCnvModel saveVariableTemplate
 							= xmlCls.GetXmlDataToModel<ReceiveMsgSaveVariableTemplateCnvModel>(msgModel.Data);
@@ -207,7 +207,7 @@ namespace msgUiControl.Proc
 					receiveMessageModel.Error = saveOptiScoutCutCondition?.Error;
 					break;
 				
-				case ParameterTypeKbn.MultipleMediaPrintSize:
+				case ParameterTypeKbn.MultipleMediaSizePrintList:
 					//多面付印刷サイズ情報保存
 					ReceiveMsgMultipleMediaPrintSizeCnvModel saveMultipleMediaPrintSize
 						= xmlCls.GetXmlDataToModel<ReceiveMsgMultipleMediaPrintSizeCnvModel>(msgModel.Data);
@@ -230,8 +230,8 @@ namespace msgUiControl.Proc
 			// This is the only request built here that is marked as not using the device.
 			sendModel.UsingDevice = false;
 			sendModel.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
-			sendModel.ParentMessageKbn = MessageKbn.SpecifyExecOrderRequest;
-			sendModel.MessageKbn = MessageKbn.SpecifyExecOrderRequest;
+			sendModel.ParentMessageKbn = MessageKbn.SpecifyExecOrder;
+			sendModel.MessageKbn = MessageKbn.SpecifyExecOrder;
 			//送信メッセージに固有ジョブIDを設定
 			sendModel.UniqueJobIds = mngModel.MsgArgInfo.SpecifyExecOrder.UniqueJobIds;
 			return sendModel;
@@ -295,8 +295,8 @@ namespace msgUiControl.Proc
 		{
 			SendMessageModel sendModel = new SendMessageModel();
 			sendModel.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
-			sendModel.ParentMessageKbn = MessageKbn.JobQueueDeleteRequest;
-			sendModel.MessageKbn = MessageKbn.JobQueueDeleteRequest;
+			sendModel.ParentMessageKbn = MessageKbn.DeleteJobQueue;
+			sendModel.MessageKbn = MessageKbn.DeleteJobQueue;
 			//送信メッセージに固有ジョブIDを設定
 			sendModel.UniqueJobIds = mngModel.MsgArgInfo.DeleteJobQueue.UniqueJobIds;
 			return sendModel;
@@ -359,8 +359,8 @@ namespace msgUiControl.Proc
 		{
 			SendMessageModel sendModel = new SendMessageModel();
 			sendModel.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
-			sendModel.ParentMessageKbn = MessageKbn.DuplicationRequest;
-			sendModel.MessageKbn = MessageKbn.DuplicationRequest;
+			sendModel.ParentMessageKbn = MessageKbn.CopyJob;
+			sendModel.MessageKbn = MessageKbn.CopyJob;
 			// Job IDs follow the order of the selected jobs. The copy count and the RIP flag are
 			// applied to every one of them.
 			sendModel.JobIds = mngModel.SelectedJobs.Select(m => m.JobId).ToList();
@@ -524,8 +524,8 @@ namespace msgUiControl.Proc
             // differ only in the target that is attached.
             SendMessageModel deleteJob = new SendMessageModel();
             deleteJob.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
-            deleteJob.ParentMessageKbn = MessageKbn.JdfDeleteRequest;
-            deleteJob.MessageKbn = MessageKbn.JdfDeleteRequest;
+            deleteJob.ParentMessageKbn = MessageKbn.DeleteJob;
+            deleteJob.MessageKbn = MessageKbn.DeleteJob;
             deleteJob.DeleteJob = new SendMsgDeleteJobModel
             {
                 Target = sendModel

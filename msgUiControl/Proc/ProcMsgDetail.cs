@@ -60,7 +60,7 @@ namespace msgUiControl.Proc
 
                     // Job bodies are parsed only when the result is Success. Otherwise only the
                     // IDs are kept.
-                    if(msgResultKbn == MessageConst.MessageResultKbn.Success)
+                    if(msgResultKbn == MessageConst.MessageResultKbn.OK)
                     {
                         JobParameterModel jobModel = null;
                         // A data format that is neither Cdata nor File matches no case. jobModel
@@ -157,8 +157,8 @@ namespace msgUiControl.Proc
             var retModel = new SendMessageModel
             {
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.GetModelCutterInfo,
-                MessageKbn = MessageConst.MessageKbn.GetModelCutterInfo,
+                ParentMessageKbn = MessageConst.MessageKbn.GetCutterModelInfo,
+                MessageKbn = MessageConst.MessageKbn.GetCutterModelInfo,
                 ModelInfo = new SendMsgGetModelInfoModel // カッターは型を流用する
                 {
                     ResFormat = MessageConst.MessageDataFormatKbn.Cdata,
@@ -232,7 +232,7 @@ namespace msgUiControl.Proc
             var recvM = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetModelInfoCnvModel>(msgModel.Data);
             // Reply data is deserialized before the result is checked, so the error body can be
             // read on failure.
-            if(msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if(msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 var modelInfoVersion = recvM.ModelInfo.ModelInfoVersion;
                 // The Cdata branch parses the embedded XML text. Every other format treats each
@@ -430,7 +430,7 @@ namespace msgUiControl.Proc
         {
             var retModel = new ReceiveMessageModel();
             var recvM = this.xmlCls.GetXmlDataToModel<ReceiveMsgGetCutterModelInfoCnvModel>(msgModel.Data);
-            if(msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.Success)
+            if(msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 var modelCutterInfoVersion = recvM.CutterModelInfo.ModelInfoVersion;
                 if(recvM.CutterModelInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
@@ -529,8 +529,8 @@ namespace msgUiControl.Proc
             var retModel = new SendMessageModel
             {
                 DeviceName = deviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.CreateJobUi,
-                MessageKbn = MessageConst.MessageKbn.CreateJobUi,
+                ParentMessageKbn = MessageConst.MessageKbn.CreateJobFile,
+                MessageKbn = MessageConst.MessageKbn.CreateJobFile,
                 CreateJob = new SendMsgCreateJobModel
                 {
                     FavoriteName = favoriteName,
@@ -552,8 +552,8 @@ namespace msgUiControl.Proc
             var retModel = new SendMessageModel
             {
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.CreateJobCutOrgAdjust,
-                MessageKbn = MessageConst.MessageKbn.CreateJobCutOrgAdjust,
+                ParentMessageKbn = MessageConst.MessageKbn.CreateJobData,
+                MessageKbn = MessageConst.MessageKbn.CreateJobData,
                 CreateJob = new SendMsgCreateJobModel
                 {
                     FavoriteName = mngModel.Favorites.Find(m => m.favoriteParam.IsDefault).FavoriteName,
@@ -588,8 +588,8 @@ namespace msgUiControl.Proc
             var retModel = new SendMessageModel
             {
                 DeviceName = mngModel.DeviceRegisterInfo.DeviceName,
-                ParentMessageKbn = MessageConst.MessageKbn.CreateJobJigOutLine,
-                MessageKbn = MessageConst.MessageKbn.CreateJobJigOutLine,
+                ParentMessageKbn = MessageConst.MessageKbn.CreateJobFix,
+                MessageKbn = MessageConst.MessageKbn.CreateJobFix,
                 CreateJob = new SendMsgCreateJobModel
                 {
                     FavoriteName = mngModel.MsgArgInfo.CreatePdf.Favorite,

@@ -98,21 +98,21 @@ namespace msgUiControl.Tests
         private const string Jobs12 = "<Jobs><MsgTagJobModel><JobId>J1</JobId></MsgTagJobModel><MsgTagJobModel><JobId>J2</JobId></MsgTagJobModel></Jobs>";
 
         [Theory]
-        [InlineData(ParameterTypeKbn.JobType, VariableKbn.VariableDataPrinting, "1", "<ResFormat>1</ResFormat></ParameterType><IsBanRecompoite>1</IsBanRecompoite><Jobs><MsgTagJobModel><JobId>J1</JobId><DataFormat>1</DataFormat><Value>JobPath=\n[Job]\nJobId=J1\nDeviceName=P1\n</Value>", "<JobId>J2</JobId>")]
+        [InlineData(ParameterTypeKbn.Job, VariableKbn.VariableDataPrinting, "1", "<ResFormat>1</ResFormat></ParameterType><IsBanRecompoite>1</IsBanRecompoite><Jobs><MsgTagJobModel><JobId>J1</JobId><DataFormat>1</DataFormat><Value>JobPath=\n[Job]\nJobId=J1\nDeviceName=P1\n</Value>", "<JobId>J2</JobId>")]
         [InlineData(ParameterTypeKbn.PrintArea, VariableKbn.VariableDataPrinting, "2", "<DeviceName>P1</DeviceName><PrintArea><FileName>pa.xml</FileName><DataFormat>1</DataFormat><Value>&lt;?xml", "&lt;FileName&gt;pa.xml&lt;/FileName&gt;&lt;/PrintAreaModel&gt;</Value>")]
         [InlineData(ParameterTypeKbn.DeviceAdjust, VariableKbn.VariableDataPrinting, "3", "<DeviceName>P1</DeviceName><DeviceAdjust><FileName>da.xml</FileName><DataFormat>1</DataFormat>", "&lt;FileName&gt;da.xml&lt;/FileName&gt;&lt;/DeviceAdjustModel&gt;")]
         [InlineData(ParameterTypeKbn.Jig, VariableKbn.VariableDataPrinting, "4", "<DeviceName>P1</DeviceName><Jig><FileName>jig.xml</FileName><DataFormat>1</DataFormat>", "&lt;FileName&gt;jig.xml&lt;/FileName&gt;&lt;/JigModel&gt;")]
         [InlineData(ParameterTypeKbn.ColorAdjust, VariableKbn.VariableDataPrinting, "5", "<DeviceName>P1</DeviceName><InkSetCode>INK4</InkSetCode><SpecialSetCode>5</SpecialSetCode><ProfileName>PF</ProfileName><ColorAdjust><FileName>ca.xml</FileName>", "&lt;ColorAdjustModel&gt;")]
         [InlineData(ParameterTypeKbn.ColorCollectionOrder, VariableKbn.VariableDataPrinting, "6", "<DeviceName>P1</DeviceName><InkSetCode>INK4</InkSetCode><SpecialSetCode>5</SpecialSetCode><ColorCollectionOrder><DataFormat>1</DataFormat>", "&lt;ColorCollectionOrderRootModel /&gt;")]
-        [InlineData(ParameterTypeKbn.ColorCollectionXmlToElm, VariableKbn.VariableDataPrinting, "7", "<DeviceName>P1</DeviceName><InkSetCode>INK4</InkSetCode><SpecialSetCode>5</SpecialSetCode><ColorCollection><FileName>cc.xml</FileName>", "&lt;FileName&gt;cc.xml&lt;/FileName&gt;")]
-        [InlineData(ParameterTypeKbn.ColorCollectionXmlToDvc, VariableKbn.VariableDataPrinting, "7", "<DeviceName /><InkSetCode /><SpecialSetCode>0</SpecialSetCode><ColorCollection><FileName>cc.xml</FileName>", "&lt;FileName&gt;cc.xml&lt;/FileName&gt;")]
+        [InlineData(ParameterTypeKbn.ColorCollection, VariableKbn.VariableDataPrinting, "7", "<DeviceName>P1</DeviceName><InkSetCode>INK4</InkSetCode><SpecialSetCode>5</SpecialSetCode><ColorCollection><FileName>cc.xml</FileName>", "&lt;FileName&gt;cc.xml&lt;/FileName&gt;")]
+        [InlineData(ParameterTypeKbn.ColorCollectionAdjust, VariableKbn.VariableDataPrinting, "7", "<DeviceName /><InkSetCode /><SpecialSetCode>0</SpecialSetCode><ColorCollection><FileName>cc.xml</FileName>", "&lt;FileName&gt;cc.xml&lt;/FileName&gt;")]
         [InlineData(ParameterTypeKbn.ColorReplace, VariableKbn.VariableDataPrinting, "9", "</ParameterType><ColorReplace><JobId>J3</JobId><DataFormat>1</DataFormat>", "&lt;ColorReplaceModel&gt;&lt;JobId&gt;J3&lt;/JobId&gt;")]
-        [InlineData(ParameterTypeKbn.VariableDataPrinting, VariableKbn.NORMAL, "10", "<VariableTemplateType>1</VariableTemplateType><VariableDataPrinting><DataFormat>1</DataFormat><TemplateName>T1</TemplateName>", "&lt;DataFilePath&gt;/v/data.csv&lt;/DataFilePath&gt;")]
-        [InlineData(ParameterTypeKbn.VariableDataPrinting, VariableKbn.COM_DATA_TEMPLATE_COLOR_CHANGE, "10", "<VariableDataPrinting><JobId>J4</JobId><DataFilePath>/v/data.csv</DataFilePath><DelFolder>1</DelFolder><VariableData><DataFormat>1</DataFormat>", "&lt;VariableTemplate&gt;T1&lt;/VariableTemplate&gt;")]
+        [InlineData(ParameterTypeKbn.VariableTemplate, VariableKbn.NORMAL, "10", "<VariableTemplateType>1</VariableTemplateType><VariableDataPrinting><DataFormat>1</DataFormat><TemplateName>T1</TemplateName>", "&lt;DataFilePath&gt;/v/data.csv&lt;/DataFilePath&gt;")]
+        [InlineData(ParameterTypeKbn.VariableTemplate, VariableKbn.VariableDataPrinting, "10", "<VariableDataPrinting><JobId>J4</JobId><DataFilePath>/v/data.csv</DataFilePath><DelFolder>1</DelFolder><VariableData><DataFormat>1</DataFormat>", "&lt;VariableTemplate&gt;T1&lt;/VariableTemplate&gt;")]
         [InlineData(ParameterTypeKbn.ColorMatching, VariableKbn.VariableDataPrinting, "11", "<DeviceName>P1</DeviceName><ColorMatching><FileName>cm.xml</FileName><DataFormat>1</DataFormat>", "&lt;ColorMatchingModel&gt;")]
-        [InlineData(ParameterTypeKbn.ColorMatching12Color, VariableKbn.VariableDataPrinting, "12", "<ColorSpace>18</ColorSpace><DeviceName>P1</DeviceName><InkSetCode>INK4</InkSetCode><SpecialSetCode>5</SpecialSetCode><ColorChart><FileName>chart.xml</FileName>", "&lt;ColorChartModel&gt;")]
-        [InlineData(ParameterTypeKbn.OPTI_SCOUT_CUT_CONDITION, VariableKbn.VariableDataPrinting, "14", "<OptiScoutCutCondition><FileName>PRE</FileName><DataFormat>1</DataFormat>", "&lt;PresetName&gt;PRE&lt;/PresetName&gt;")]
-        [InlineData(ParameterTypeKbn.MULTIPLE_MEDIA_SIZE, VariableKbn.VariableDataPrinting, "15", "<MultipleMediaSizeParam><JobId>J5</JobId><DataFormat>1</DataFormat>", "&lt;MultipleMediaSizeModel&gt;&lt;JobId&gt;J5&lt;/JobId&gt;")]
+        [InlineData(ParameterTypeKbn.ColorChart, VariableKbn.VariableDataPrinting, "12", "<ColorSpace>18</ColorSpace><DeviceName>P1</DeviceName><InkSetCode>INK4</InkSetCode><SpecialSetCode>5</SpecialSetCode><ColorChart><FileName>chart.xml</FileName>", "&lt;ColorChartModel&gt;")]
+        [InlineData(ParameterTypeKbn.OptiScoutCutCondition, VariableKbn.VariableDataPrinting, "14", "<OptiScoutCutCondition><FileName>PRE</FileName><DataFormat>1</DataFormat>", "&lt;PresetName&gt;PRE&lt;/PresetName&gt;")]
+        [InlineData(ParameterTypeKbn.MultipleMediaSizePrintList, VariableKbn.VariableDataPrinting, "15", "<MultipleMediaSizeParam><JobId>J5</JobId><DataFormat>1</DataFormat>", "&lt;MultipleMediaSizeModel&gt;&lt;JobId&gt;J5&lt;/JobId&gt;")]
         public void SaveJobConditionSendsEachKindAndReturnsTheReplysError(ParameterTypeKbn kind, VariableKbn variable, string wireId, params string[] expected)
         {
             using var unit = new UnitHarness();
@@ -146,12 +146,12 @@ namespace msgUiControl.Tests
         [InlineData("SaveJobCondition", ParameterTypeKbn.Jig, "<Data></Data>")]
         [InlineData("SaveJobCondition", ParameterTypeKbn.ColorAdjust, "<Data />")]
         [InlineData("SaveJobCondition", ParameterTypeKbn.ColorCollectionOrder, "")]
-        [InlineData("SaveJobCondition", ParameterTypeKbn.ColorCollectionXmlToElm, "<Data></Data>")]
-        [InlineData("SaveJobCondition", ParameterTypeKbn.ColorCollectionXmlToDvc, "<Data />")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.ColorCollection, "<Data></Data>")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.ColorCollectionAdjust, "<Data />")]
         [InlineData("SaveJobCondition", ParameterTypeKbn.VariableTemplate, "")]
         [InlineData("SaveJobCondition", ParameterTypeKbn.ColorMatching, "<Data></Data>")]
         [InlineData("SaveJobCondition", ParameterTypeKbn.OptiScoutCutCondition, "<Data />")]
-        [InlineData("SaveJobCondition", ParameterTypeKbn.MultipleMediaPrintSize, "")]
+        [InlineData("SaveJobCondition", ParameterTypeKbn.MultipleMediaSizePrintList, "")]
         [InlineData("SpecifyExecOrder", ParameterTypeKbn.Job, "<Data></Data>")]
         [InlineData("UploadJobsToMWS", ParameterTypeKbn.Job, "<Data />")]
         public void AnOkReplyWithAnEmptyDataPartIsOkWithNoError(string builder, ParameterTypeKbn kind, string dataPart)
@@ -200,7 +200,7 @@ namespace msgUiControl.Tests
                 Tag("ColorReplaces", Tag("MsgTagColorReplaceModel", Tag("JobId", "J2") + Tag("DataFormat", "1") +
                     Tag("Value", "<![CDATA[<ColorReplaceModel><JobId>OTHER</JobId></ColorReplaceModel>]]>"))));
 
-            var reply = unit.Send(unit.Detail.CreateSendMsgModelSaveJobCondition(mng, ParameterTypeKbn.JobType));
+            var reply = unit.Send(unit.Detail.CreateSendMsgModelSaveJobCondition(mng, ParameterTypeKbn.Job));
 
             Assert.Equal(MessageResultKbn.OK, reply.Result);
             Assert.Null(reply.Error);
@@ -213,7 +213,7 @@ namespace msgUiControl.Tests
 
         [Theory]
         [InlineData(ParameterTypeKbn.ColorReplace, VariableKbn.NORMAL, false, true)]
-        [InlineData(ParameterTypeKbn.VariableDataPrinting, VariableKbn.Printing, true, true)]
+        [InlineData(ParameterTypeKbn.VariableTemplate, VariableKbn.VariableDataPrinting, true, true)]
         [InlineData(ParameterTypeKbn.ColorReplace, VariableKbn.NORMAL, false, false)]
         public void PerJobSavesReturnTheSentModelAndTheReplysJobsInlineOrFromFile(ParameterTypeKbn kind, VariableKbn variable, bool file, bool ok)
         {
@@ -255,7 +255,7 @@ namespace msgUiControl.Tests
             unit.Reply(kbn, Tag("UID", "U-CH") + Tag("ColorSpace", "21") + Tag("DeviceName", "P7"));
 
             var reply = unit.Send(delete ? unit.Detail.CreateSendMsgModelDeleteJob(mng, ParameterTypeKbn.ColorChart)
-                : unit.Detail.CreateSendMsgModelSaveJobCondition(mng, ParameterTypeKbn.ColorMatching12Color));
+                : unit.Detail.CreateSendMsgModelSaveJobCondition(mng, ParameterTypeKbn.ColorChart));
 
             Assert.Contains(expected, unit.LastData(kbn));
             Assert.Equal(delete ? colorSpace : 21, delete ? reply.Target.ColorChart.ColorSpace : reply.ColorSpace);

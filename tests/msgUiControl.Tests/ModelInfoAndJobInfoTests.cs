@@ -257,20 +257,20 @@ namespace msgUiControl.Tests
 
         [Theory]
         [InlineData(PT.Job, R + "1", "", D, "<Jobs><MsgTagJobModel>" + J + "</MsgTagJobModel></Jobs>")]
-        [InlineData(PT.User, R + "2", "", D, D + "<PrintAreas><MsgTagPrintAreaModel>" + F + "</MsgTagPrintAreaModel></PrintAreas>")]
-        [InlineData(PT.FactoryTemplate, R + "3", "", D, D + "<DeviceAdjusts><MsgTagDeviceAdjustModel>" + F + "</MsgTagDeviceAdjustModel></DeviceAdjusts>")]
-        [InlineData(PT.CutOrgAdjustLayout, R + "4", "", D, D + "<Jigs><MsgTagJigModel>" + F + "</MsgTagJigModel></Jigs>")]
-        [InlineData(PT.ScoutProfile, R + "5", S0, Ink, Ink + "<ProfileName>PR</ProfileName><ColorAdjusts><MsgTagColorAdjustModel>" + F + "</MsgTagColorAdjustModel></ColorAdjusts>")]
-        [InlineData(PT.TestPatternChart, R + "6", S0, Ink, S0)]
-        [InlineData(PT.OptiScoutCMYKPattern, R + "7", S0, Ink, Ink + "<ColorCollections><MsgTagColorCollectionModel>" + F + "</MsgTagColorCollectionModel></ColorCollections>")]
-        [InlineData(PT.InkHistory, R + "7", S0, "<DeviceName /><InkSetCode />" + S0,
+        [InlineData(PT.PrintArea, R + "2", "", D, D + "<PrintAreas><MsgTagPrintAreaModel>" + F + "</MsgTagPrintAreaModel></PrintAreas>")]
+        [InlineData(PT.DeviceAdjust, R + "3", "", D, D + "<DeviceAdjusts><MsgTagDeviceAdjustModel>" + F + "</MsgTagDeviceAdjustModel></DeviceAdjusts>")]
+        [InlineData(PT.Jig, R + "4", "", D, D + "<Jigs><MsgTagJigModel>" + F + "</MsgTagJigModel></Jigs>")]
+        [InlineData(PT.ColorAdjust, R + "5", S0, Ink, Ink + "<ProfileName>PR</ProfileName><ColorAdjusts><MsgTagColorAdjustModel>" + F + "</MsgTagColorAdjustModel></ColorAdjusts>")]
+        [InlineData(PT.ColorCollectionOrder, R + "6", S0, Ink, S0)]
+        [InlineData(PT.ColorCollection, R + "7", S0, Ink, Ink + "<ColorCollections><MsgTagColorCollectionModel>" + F + "</MsgTagColorCollectionModel></ColorCollections>")]
+        [InlineData(PT.ColorCollectionAdjust, R + "7", S0, "<DeviceName /><InkSetCode />" + S0,
             "<DeviceName /><InkSetCode />" + S0 + "<ColorCollections><MsgTagColorCollectionModel>" + F + "</MsgTagColorCollectionModel></ColorCollections>")]
-        [InlineData(PT.JobMemory, R + "9", "", D, "<ColorReplaces><MsgTagColorReplaceModel>" + J + "</MsgTagColorReplaceModel></ColorReplaces>")]
-        [InlineData(PT.TrimTemplate, R + "10", "", D, "<VariableDataPrintings><MsgTagVariableDataPrintingModell><JobId>J1</JobId></MsgTagVariableDataPrintingModell></VariableDataPrintings>")]
-        [InlineData(PT.PrintFile, R + "11", "", D, D + "<ColorMatchings><MsgTagColorMatchingModel>" + F + "</MsgTagColorMatchingModel></ColorMatchings>")]
-        [InlineData(PT.CorrectionTable, R + "13", "", D, D + "<DeviceProfiles><MsgTagCalibrationModel><DeviceProfileName>PN</DeviceProfileName></MsgTagCalibrationModel></DeviceProfiles>")]
-        [InlineData(PT.OptiScoutAllPattern, R + "14", "", "", "<OptiScoutCutConditions><MsgTagOptiScoutCutConditionModel>" + F + "</MsgTagOptiScoutCutConditionModel></OptiScoutCutConditions>")]
-        [InlineData(PT.Cutter, R + "15", "", D, "<MultipleMediaSizeParamModels><MsgTagMultipleMediaSizeParamModel>" + J + "</MsgTagMultipleMediaSizeParamModel></MultipleMediaSizeParamModels>")]
+        [InlineData(PT.ColorReplace, R + "9", "", D, "<ColorReplaces><MsgTagColorReplaceModel>" + J + "</MsgTagColorReplaceModel></ColorReplaces>")]
+        [InlineData(PT.VariableTemplate, R + "10", "", D, "<VariableDataPrintings><MsgTagVariableDataPrintingModell><JobId>J1</JobId></MsgTagVariableDataPrintingModell></VariableDataPrintings>")]
+        [InlineData(PT.ColorMatching, R + "11", "", D, D + "<ColorMatchings><MsgTagColorMatchingModel>" + F + "</MsgTagColorMatchingModel></ColorMatchings>")]
+        [InlineData(PT.CalibrationList, R + "13", "", D, D + "<DeviceProfiles><MsgTagCalibrationModel><DeviceProfileName>PN</DeviceProfileName></MsgTagCalibrationModel></DeviceProfiles>")]
+        [InlineData(PT.OptiScoutCutCondition, R + "14", "", "", "<OptiScoutCutConditions><MsgTagOptiScoutCutConditionModel>" + F + "</MsgTagOptiScoutCutConditionModel></OptiScoutCutConditions>")]
+        [InlineData(PT.MultipleMediaSizePrintList, R + "15", "", D, "<MultipleMediaSizeParamModels><MsgTagMultipleMediaSizeParamModel>" + J + "</MsgTagMultipleMediaSizeParamModel></MultipleMediaSizeParamModels>")]
         public void JobInfoOfEachKindGoesOutPerAcquisitionAndComesBackParsed(PT kind, string type, string all, string byInkName, string byFileName)
         {
             using var unit = new UnitHarness();
@@ -295,7 +295,7 @@ namespace msgUiControl.Tests
             string Dev(string device, params string[] entries) => W("ReceiveMsgGetColorMatchingDevicesModel", "<DeviceName>" + device + "</DeviceName>" + W("ColorMatchings", string.Concat(entries)));
             unit.Reply(MK.GetJobInfo, W("Devices", Dev("P2", Cm(false, "b1")) + Dev("P1", Cm(true, "a2"), Cm(false, "a1"))));
 
-            var r = unit.Send(unit.Detail.CreateSendMsgModelGetJobInfo(Mng(AcquisitionKbn.all), PT.PrintFile));
+            var r = unit.Send(unit.Detail.CreateSendMsgModelGetJobInfo(Mng(AcquisitionKbn.all), PT.ColorMatching));
 
             Assert.DoesNotContain("DeviceName", unit.LastData(MK.GetJobInfo));
             Assert.Equal(MessageResultKbn.OK, r.Result);
@@ -419,15 +419,15 @@ namespace msgUiControl.Tests
         }
 
         [Theory]
-        [InlineData(PT.OptiScoutCMYKPattern, "b")]
-        [InlineData(PT.InkHistory, "c,a,b")]
-        [InlineData(PT.TestPatternChart, "1,2,3")]
+        [InlineData(PT.ColorCollection, "b")]
+        [InlineData(PT.ColorCollectionAdjust, "c,a,b")]
+        [InlineData(PT.ColorCollectionOrder, "1,2,3")]
         public void ColourCollectionReadersKeepEveryEntryFilterTheirTypesAndSort(PT kind, string expected)
         {
             using var unit = new UnitHarness();
             string Col(string name, bool isDefault, int type) => W("MsgTagColorCollectionModel", It(unit, false,
                 W("ColorCollectionModel", "<IsDefault>" + (isDefault ? "true" : "false") + "</IsDefault><FileName>" + name + "</FileName><CollectionType>" + type + "</CollectionType>")));
-            unit.Reply(MK.GetJobInfo, kind == PT.TestPatternChart
+            unit.Reply(MK.GetJobInfo, kind == PT.ColorCollectionOrder
                 ? W("Devices/ReceiveMsgGetColorCollectionOrderDeviceModel/ColorCollectionOrders", W("MsgTagColorCollectionOrderModel", It(unit, false, Orders(3, 1)))
                     + W("MsgTagColorCollectionOrderModel", It(unit, false, Orders(2))))
                 : W("Devices/ReceiveMsgGetColorCollectionDeviceModel/ColorCollections", Col("b", false, 1) + Col("a", false, 2) + Col("c", true, 4)));

@@ -123,7 +123,7 @@ namespace msgUiControl.Tests
             using var unit = new UnitHarness();
             unit.Reply(MessageKbn.GetProcessingState, State(3));
             var send = unit.Detail.CreateSendMsgModelGetProcessingState(parent, "P1", "U1");
-            var target = new TargetParameterModel { ParameterType = ParameterTypeKbn.PREVIEW_SETTING, DeleteFileName = "chart.xml", ColorChart = new ColorChartModel { ColorSpace = 18 } };
+            var target = new TargetParameterModel { ParameterType = ParameterTypeKbn.ColorChart, DeleteFileName = "chart.xml", ColorChart = new ColorChartModel { ColorSpace = 18 } };
             send.DeleteJob = new SendMsgDeleteJobModel { Target = target };
             send.JobIds = new() { "J7" };
             send.BackupJob = new SendMsgBackupJobCnvModel { JobDelete = "1" };
