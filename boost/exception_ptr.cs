@@ -11,10 +11,10 @@ namespace boost
 		public unsafe static void Release(exception_ptr* self)
 		{
 			// Reads the 4-byte field at offset 4; zero means nothing attached.
-			uint controlBlock = (uint)((int)(*(int*)((ulong)self + 4uL)));
-			if (controlBlock != 0L)
+			uint controlBlock = *(uint*)((byte*)self + 4);
+			if (controlBlock != 0)
 			{
-				Module1.diq(controlBlock);
+				Module1.ReleaseControlBlock(controlBlock);
 			}
 		}
 	}

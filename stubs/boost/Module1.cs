@@ -1,6 +1,6 @@
 // Stand-in for the C++/CLI module's native part: the real module is compiled C++ and is not part of
-// this repository. It provides only diq(uint), which exception_ptr.Release calls to drop one
-// reference on the shared-pointer control block it hands over.
+// this repository. It provides only ReleaseControlBlock(uint), which exception_ptr.Release calls to
+// drop one reference on the shared-pointer control block it hands over.
 using System.Collections.Generic;
 
 namespace boost
@@ -13,7 +13,7 @@ namespace boost
 
         /// <summary>Releases one reference on the control block; the entry goes when none is left.</summary>
         /// <param name="controlBlock">control-block address</param>
-        internal static void diq(uint controlBlock)
+        internal static void ReleaseControlBlock(uint controlBlock)
         {
             lock (refCounts)
             {
