@@ -9,7 +9,7 @@ using static cmnUiBases.Const.MessageConst;
 
 namespace msgUiControl.Tests
 {
-    /// <summary>Issue 7: arrangement, composition, fixed information, profiles and special plates, end to end.</summary>
+    /// <summary>Arrangement, composition, fixed information, profiles and special plates, end to end.</summary>
     public class ArrangementAndFixedInfoTests
     {
         private static readonly (string Tag, string Type, string List)[] Lists =

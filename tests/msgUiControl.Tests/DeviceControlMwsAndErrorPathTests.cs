@@ -11,7 +11,7 @@ using R = cmnUiBases.Const.MessageConst.MessageResultKbn;
 
 namespace msgUiControl.Tests
 {
-    /// <summary>Issue 10: device control, print resume, MWS uploads, job grouping, the asynchronous send and the error paths.</summary>
+    /// <summary>Device control, print resume, MWS uploads, job grouping, the asynchronous send and the error paths.</summary>
     public class DeviceControlMwsAndErrorPathTests
     {
         private static ModelManagementModel Mng(params string[] jobs) => new ModelManagementModel

@@ -18,7 +18,7 @@ using Res = cmnUiBases.Const.MessageConst.MessageResultKbn;
 
 namespace msgUiControl.Tests
 {
-    /// <summary>Device registration, connection, status, hot-folder printers and job attributes (issue 5).</summary>
+    /// <summary>Device registration, connection, status, hot-folder printers and job attributes.</summary>
     public class DeviceRegistrationTests
     {
         private const string Err = "<Error><Id>E7</Id><ErrorCd>7</ErrorCd><Detail>busy</Detail></Error>";

@@ -12,7 +12,7 @@ using PT = cmnUiBases.Const.MessageConst.ParameterTypeKbn;
 
 namespace msgUiControl.Tests
 {
-    /// <summary>Issue 3: model and cutter information, job creation, progress and job information, end to end.</summary>
+    /// <summary>Model and cutter information, job creation, progress and job information, end to end.</summary>
     public class ModelInfoAndJobInfoTests
     {
         const string R = "<ResFormat>1</ResFormat><Value>", D = "<DeviceName>P1</DeviceName>", S0 = "<SpecialSetCode>0</SpecialSetCode>",
