@@ -251,7 +251,6 @@ namespace msgUiControl
             _sendMsgDispose = Marshal.GetDelegateForFunctionPointer<_SendMsgDispose>( funcAdr[4] );
 
             // The delegates are fixed for the object's lifetime; no later call rebinds them.
-            return;
         }
 
         /// <summary>
