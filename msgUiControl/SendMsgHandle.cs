@@ -137,22 +137,22 @@ namespace msgUiControl
                     if( recSize > 0 )
                     {
                         // 上記の受信データを格納できるサイズで宣言
-                        byte[] ary2 = new byte[recSize];
+                        byte[] recBuffer = new byte[recSize];
 
                         // 配列を固定
-                        GCHandle hndl = GCHandle.Alloc( ary2, GCHandleType.Pinned );
+                        GCHandle pinnedHandle = GCHandle.Alloc( recBuffer, GCHandleType.Pinned );
                         // ポインター型を取得
-                        IntPtr ptr = hndl.AddrOfPinnedObject();
+                        IntPtr ptr = pinnedHandle.AddrOfPinnedObject();
 
                         // 受信メッセージをコピーする
                         _ = CopyReceiveMsg( ptr, recSize );
 
                         // 配列固定を解除
-                        hndl.Free();
+                        pinnedHandle.Free();
 
                         // Decoded from the full recSize bytes, so the reply text is exactly as
                         // long as the size the native send reported.
-                        recMsg = Encoding.UTF8.GetString( ary2 );
+                        recMsg = Encoding.UTF8.GetString( recBuffer );
                     }
                 }
             }
