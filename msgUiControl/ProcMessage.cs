@@ -995,29 +995,29 @@ namespace msgUiControl
             // string, so its inner XML reaches the per-message parsers untouched instead of being
             // bound to the model. The data between the start and end tags is removed, leaving only
             // the two tags for the XML converter.
-            int stTagPoint = msgSource.IndexOf(MessageConst.TAG_DATA_ST);
-            int edTagCnt = -1;
-            string revStTag = string.Empty;
-            if (stTagPoint > -1)
+            int dataStart = msgSource.IndexOf(MessageConst.TAG_DATA_ST);
+            int dataLength = -1;
+            string dataPart = string.Empty;
+            if (dataStart > -1)
             {
-                stTagPoint += MessageConst.TAG_DATA_ST.Length;
+                dataStart += MessageConst.TAG_DATA_ST.Length;
                 // The length is measured from the end of the start tag to the first end tag. If
                 // the end tag is missing or comes before the start tag, the length is negative and
                 // the data is left in place.
-                edTagCnt = msgSource.IndexOf(MessageConst.TAG_DATA_ED) - stTagPoint;
-                if (edTagCnt > -1)
+                dataLength = msgSource.IndexOf(MessageConst.TAG_DATA_ED) - dataStart;
+                if (dataLength > -1)
                 {
-                    revStTag = msgSource.Substring(stTagPoint, edTagCnt);
-                    msgSource = msgSource.Remove(stTagPoint, edTagCnt);
+                    dataPart = msgSource.Substring(dataStart, dataLength);
+                    msgSource = msgSource.Remove(dataStart, dataLength);
                 }
             }
 
             msgModel = xmlCls.GetXmlDataToModel<MessageModel>(msgSource);
             // Data is only rebuilt when something was cut out. An empty data section leaves Data
             // as whatever the converter produced from the bare tags.
-            if (!string.IsNullOrEmpty(revStTag))
+            if (!string.IsNullOrEmpty(dataPart))
             {
-                msgModel.Data = string.Format("{0}{1}{2}", MessageConst.TAG_DATA_ST, revStTag, MessageConst.TAG_DATA_ED);
+                msgModel.Data = string.Format("{0}{1}{2}", MessageConst.TAG_DATA_ST, dataPart, MessageConst.TAG_DATA_ED);
             }
 
             // A header means a normal reply, even when the header's Result is NG. With no header
