@@ -808,7 +808,6 @@ namespace msgUiControl
         {
             string resMsg = string.Empty;
             StartInfoModel startInfo = procMsgDetail.StartInfo;
-            SolutionInfoModel solutionInfo = procMsgDetail.SolutionInfo;
             MessageModel sendMsgModel = new MessageModel();
 
             MsgHeaderModel msgHeadModel = new MsgHeaderModel
@@ -828,7 +827,7 @@ namespace msgUiControl
                     UnitId = startInfo.UnitCtrl.UnitPartsNo
                 },
                 // アプリケーションＩＤ
-                AppId = solutionInfo.ProductCode,
+                AppId = procMsgDetail.SolutionInfo.ProductCode,
                 // 処理プロセスＩＤ
                 ProcId = procId,
                 // 処理結果（正常）
