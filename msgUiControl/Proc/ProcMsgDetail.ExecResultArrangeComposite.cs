@@ -512,8 +512,7 @@ namespace msgUiControl.Proc
             sendModel.JobIds = new List<string>();
             // Release of a merge always targets exactly one job, the merged one named in the
             // arguments, regardless of how many jobs are selected.
-            var arg = mngModel.MsgArgInfo.DeComposite;
-            sendModel.JobIds.Add(arg.DeCompositeJob);     //#5681 Redmine Modify
+            sendModel.JobIds.Add(mngModel.MsgArgInfo.DeComposite.DeCompositeJob);     //#5681 Redmine Modify
 
             return sendModel;
         }
