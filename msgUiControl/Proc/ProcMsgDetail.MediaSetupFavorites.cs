@@ -722,8 +722,6 @@ namespace msgUiControl.Proc
             // 送信ﾃﾞｰﾀの作成
             SendMsgDelFavoriteInfoCnvModel cnvSendParam = new SendMsgDelFavoriteInfoCnvModel();
 
-            JobIniConvertCls jobCls = new JobIniConvertCls();
-
             cnvSendParam.DeviceName = sendModel.DelFavoriteInfo.Favorite.DeviceName;
             cnvSendParam.FavoriteName = sendModel.DelFavoriteInfo.Favorite.FavoriteName;
 
