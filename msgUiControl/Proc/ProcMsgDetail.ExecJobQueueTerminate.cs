@@ -24,10 +24,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（カット単体）のXmlString</returns>
         public string CreateDataTagExecCutOnly(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecCutOnlyModel cnvModel = sendModel.CutOnly;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.CutOnly);
             // "<Message><@Data><SendMsgExecCutOnly>"～"</SendMsgExecCutOnly></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 
@@ -129,10 +127,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（Rip後印刷）のXmlString</returns>
         public string CreateDataTagExecPrintAfterRip(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecPrintAfterRipModel cnvModel = sendModel.PrintAfterRip;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.PrintAfterRip);
             // "<Message><@Data><SendMsgExecPrintAfterRip>"～"</SendMsgExecPrintAfterRip></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 
@@ -234,10 +230,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（Rip及び印刷）のXmlString</returns>
         public string CreateDataTagExecRipAndPrint(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecRipAndPrintModel cnvModel = sendModel.RipAndPrint;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.RipAndPrint);
             // "<Message><@Data><SendMsgExecRipAndPrint>"～"</SendMsgExecRipAndPrint></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 
@@ -335,10 +329,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（Rip後カット及び印刷）のXmlString</returns>
         public string CreateDataTagExecCutAfterRipPrint(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecCutAfterRipPrintModel cnvModel = sendModel.CutAfterRipPrint;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.CutAfterRipPrint);
             // "<Message><@Data><SendMsgExecCutAfterRipPrint>"～"</SendMsgExecCutAfterRipPrint></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 
@@ -435,10 +427,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（印刷後カット）のXmlString</returns>
         public string CreateDataTagExecCutAfterPrint(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecCutAfterPrintModel cnvModel = sendModel.CutAfterPrint;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.CutAfterPrint);
             // "<Message><@Data><SendMsgExecCutAfterPrint>"～"</SendMsgExecCutAfterPrint></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 

@@ -386,11 +386,8 @@ namespace msgUiControl.Proc
         /// <returns></returns>
         public String CreateDataTagExecRipOnly(SendMessageModel sendModel)
         {
-            // 変換モデル
-            SendMsgExecRipOnlyCnvModel ExecModel = sendModel.RipOnly;
-
             // モデル→XMLの変換実施
-            string SendMag = this.xmlCls.CreateModelToXmlString<SendMsgExecRipOnlyCnvModel>(ExecModel, false);
+            string SendMag = this.xmlCls.CreateModelToXmlString<SendMsgExecRipOnlyCnvModel>(sendModel.RipOnly, false);
             // The string returned is the result of SubstringDataTag, not the full serialised
             // document.
             SendMag = this.xmlCls.SubstringDataTag(SendMag);
@@ -491,11 +488,8 @@ namespace msgUiControl.Proc
         /// <returns></returns>
         public String CreateDataTagExecPrintOnly(SendMessageModel sendModel)
         {
-            // 変換モデル
-            SendMsgExecPrintOnlyModel ExecModel = sendModel.PrintOnly;
-
             // モデル→XMLの変換実施
-            string SendMag = this.xmlCls.CreateModelToXmlString<SendMsgExecPrintOnlyModel>(ExecModel, false);
+            string SendMag = this.xmlCls.CreateModelToXmlString<SendMsgExecPrintOnlyModel>(sendModel.PrintOnly, false);
             // As with rip-only, only the SubstringDataTag result is sent.
             SendMag = this.xmlCls.SubstringDataTag(SendMag);
 
