@@ -196,7 +196,7 @@ namespace msgUiControl.Proc
         private void SetReceiveModelCalibration(ReceiveMessageModel retModel, MessageModel msgModel)
         {
             ReceiveMsgGetCalibrationCnvModel outModel = xmlCls.GetXmlDataToModel<ReceiveMsgGetCalibrationCnvModel>(msgModel.Data);
-            List<MsgTagCalibrationInfoModel> retWorkColorInfos = new List<MsgTagCalibrationInfoModel>();
+            List<MsgTagCalibrationInfoModel> calibrationInfos = new List<MsgTagCalibrationInfoModel>();
             // Nothing is set when the result fails or the list is empty. Error is not copied here,
             // so the caller sees a null CalibrationDataInfo in both cases.
             if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK
@@ -205,14 +205,14 @@ namespace msgUiControl.Proc
                 // The tags are copied as-is. The same references are shared, not cloned.
                 foreach (MsgTagCalibrationInfoModel calibrationInfo in outModel.CalibrationDeviceDatas)
                 {
-                    retWorkColorInfos.Add(calibrationInfo);
+                    calibrationInfos.Add(calibrationInfo);
                 }
 
                 // 該当デバイスの色変換設定情報
-                if (retWorkColorInfos.IsNotEmpty())
+                if (calibrationInfos.IsNotEmpty())
                 {
                     CalibrationDataModel retWorkCalib = new CalibrationDataModel();
-                    foreach (MsgTagCalibrationInfoModel calibrationInfo in retWorkColorInfos)
+                    foreach (MsgTagCalibrationInfoModel calibrationInfo in calibrationInfos)
                     {
                         CalibrationDeviceModel workDevice = new CalibrationDeviceModel();
                         foreach (MsgTagCalibrationDeviceProfileModel profileInfo in calibrationInfo.CalibrationDeviceProfiles)
@@ -387,12 +387,12 @@ namespace msgUiControl.Proc
         public String CreateDataTagExecRipOnly(SendMessageModel sendModel)
         {
             // モデル→XMLの変換実施
-            string SendMag = this.xmlCls.CreateModelToXmlString<SendMsgExecRipOnlyCnvModel>(sendModel.RipOnly, false);
+            string sendMsg = this.xmlCls.CreateModelToXmlString<SendMsgExecRipOnlyCnvModel>(sendModel.RipOnly, false);
             // The string returned is the result of SubstringDataTag, not the full serialised
             // document.
-            SendMag = this.xmlCls.SubstringDataTag(SendMag);
+            sendMsg = this.xmlCls.SubstringDataTag(sendMsg);
 
-            return SendMag;
+            return sendMsg;
         }
 
         /// <summary>
@@ -489,11 +489,11 @@ namespace msgUiControl.Proc
         public String CreateDataTagExecPrintOnly(SendMessageModel sendModel)
         {
             // モデル→XMLの変換実施
-            string SendMag = this.xmlCls.CreateModelToXmlString<SendMsgExecPrintOnlyModel>(sendModel.PrintOnly, false);
+            string sendMsg = this.xmlCls.CreateModelToXmlString<SendMsgExecPrintOnlyModel>(sendModel.PrintOnly, false);
             // As with rip-only, only the SubstringDataTag result is sent.
-            SendMag = this.xmlCls.SubstringDataTag(SendMag);
+            sendMsg = this.xmlCls.SubstringDataTag(sendMsg);
 
-            return SendMag;
+            return sendMsg;
         }
 
         /// <summary>
