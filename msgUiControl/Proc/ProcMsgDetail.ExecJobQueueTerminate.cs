@@ -51,9 +51,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute, because this reply only reports jobs that
                     // were run. Item1 is the unique id from the reply and Item3 lists its child
@@ -155,9 +155,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute. Each unique id in the reply becomes one
                     // tuple holding its child job ids in the order received, so one tuple per
@@ -257,9 +257,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute, pairing each unique id from the reply with
                     // its child job ids in the order received. Duplicate ids in the reply are kept
@@ -356,9 +356,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute. Item1 is the reply's unique id and Item3
                     // holds its child job ids in reply order.
@@ -454,9 +454,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute. Each unique id in the reply maps to one
                     // tuple holding its child job ids in the order received.
