@@ -24,10 +24,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（カット単体）のXmlString</returns>
         public string CreateDataTagExecCutOnly(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecCutOnlyModel cnvModel = sendModel.CutOnly;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.CutOnly);
             // "<Message><@Data><SendMsgExecCutOnly>"～"</SendMsgExecCutOnly></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 
@@ -53,9 +51,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute, because this reply only reports jobs that
                     // were run. Item1 is the unique id from the reply and Item3 lists its child
@@ -129,10 +127,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（Rip後印刷）のXmlString</returns>
         public string CreateDataTagExecPrintAfterRip(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecPrintAfterRipModel cnvModel = sendModel.PrintAfterRip;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.PrintAfterRip);
             // "<Message><@Data><SendMsgExecPrintAfterRip>"～"</SendMsgExecPrintAfterRip></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 
@@ -159,9 +155,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute. Each unique id in the reply becomes one
                     // tuple holding its child job ids in the order received, so one tuple per
@@ -234,10 +230,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（Rip及び印刷）のXmlString</returns>
         public string CreateDataTagExecRipAndPrint(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecRipAndPrintModel cnvModel = sendModel.RipAndPrint;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.RipAndPrint);
             // "<Message><@Data><SendMsgExecRipAndPrint>"～"</SendMsgExecRipAndPrint></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 
@@ -263,9 +257,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute, pairing each unique id from the reply with
                     // its child job ids in the order received. Duplicate ids in the reply are kept
@@ -335,10 +329,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（Rip後カット及び印刷）のXmlString</returns>
         public string CreateDataTagExecCutAfterRipPrint(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecCutAfterRipPrintModel cnvModel = sendModel.CutAfterRipPrint;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.CutAfterRipPrint);
             // "<Message><@Data><SendMsgExecCutAfterRipPrint>"～"</SendMsgExecCutAfterRipPrint></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 
@@ -364,9 +356,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute. Item1 is the reply's unique id and Item3
                     // holds its child job ids in reply order.
@@ -435,10 +427,8 @@ namespace msgUiControl.Proc
         /// <returns>データ電文(@Data)の実行（印刷後カット）のXmlString</returns>
         public string CreateDataTagExecCutAfterPrint(SendMessageModel sendModel)
         {
-            // モデルを変換
-            SendMsgExecCutAfterPrintModel cnvModel = sendModel.CutAfterPrint;
             // モデルをXml文字列に変換し、重複したnull値を置き換える
-            string ret = xmlCls.CreateModelToXmlString(cnvModel);
+            string ret = xmlCls.CreateModelToXmlString(sendModel.CutAfterPrint);
             // "<Message><@Data><SendMsgExecCutAfterPrint>"～"</SendMsgExecCutAfterPrint></@Data></Message>"の間の文字列を取得
             ret = xmlCls.SubstringDataTag(ret);
 
@@ -464,9 +454,9 @@ namespace msgUiControl.Proc
                 foreach (var job in cnvModel.UniqueJobIds)
                 {
                     var jobIds = new List<string>();
-                    foreach (MsgTagJobModel jobId in job.Jobs)
+                    foreach (MsgTagJobModel childJob in job.Jobs)
                     {
-                        jobIds.Add(jobId.JobId);
+                        jobIds.Add(childJob.JobId);
                     }
                     // Every tuple is flagged Execute. Each unique id in the reply maps to one
                     // tuple holding its child job ids in the order received.
