@@ -540,7 +540,7 @@ namespace msgUiControl.Proc {
             tagModel.FileNames = argInfo.FileNames;
             tagModel.ResFormat = startInfo.UnitUi.MsgDataFormat;
             //分光色の場合、分光IF専用パラメータが必要
-            if (tagModel.ColorSpace == 18) {
+            if (tagModel.ColorSpace == ColorSpaceKbn.CS_Mcs) {
                 tagModel.DeviceName = mngModel.DeviceRegisterInfo.DeviceName;
                 tagModel.InkSetCode = mngModel.DeviceRegisterInfo.InkSets[0].SetCode;
                 tagModel.SpecialSetCode = mngModel.DeviceRegisterInfo.InkSets[0].SpecialColorSets[0].SetCode;

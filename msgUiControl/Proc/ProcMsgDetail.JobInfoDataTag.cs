@@ -607,7 +607,7 @@ namespace msgUiControl.Proc
                         cnvData.ParameterType.Value = data.ParameterType.GetKbnId();
 
                         // yプレーン形式の場合のみ（固定）
-                        if (cnvData.ColorSpace == 18)
+                        if (cnvData.ColorSpace == ColorSpaceKbn.CS_Mcs)
                         {
                             cnvData.DeviceName = data.DeviceName;
                             cnvData.InkSetCode = data.InkSetCode;
