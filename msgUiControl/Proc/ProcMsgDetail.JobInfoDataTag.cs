@@ -327,17 +327,17 @@ namespace msgUiControl.Proc
                                 cnvData.InkSetCode = data.InkSetCode;
                                 cnvData.SpecialSetCode = data.SpecialSetCode;
 
-                                List<MsgTagColorCollectionModel> colorOrders = new List<MsgTagColorCollectionModel>();
+                                List<MsgTagColorCollectionModel> colorCollections = new List<MsgTagColorCollectionModel>();
 
                                 foreach (string fileName in data.FileNames)
                                 {
-                                    MsgTagColorCollectionModel colorOrder = new MsgTagColorCollectionModel()
+                                    MsgTagColorCollectionModel colorCollection = new MsgTagColorCollectionModel()
                                     {
                                         FileName = fileName,
                                     };
-                                    colorOrders.Add(colorOrder);
+                                    colorCollections.Add(colorCollection);
                                 }
-                                cnvData.ColorCollections = colorOrders;
+                                cnvData.ColorCollections = colorCollections;
                                 break;
 
                             // 判定なし（省略可能の場合）
@@ -383,17 +383,17 @@ namespace msgUiControl.Proc
                                 cnvData.InkSetCode = string.Empty;
                                 cnvData.SpecialSetCode = 0;
 
-                                List<MsgTagColorCollectionModel> colorOrders = new List<MsgTagColorCollectionModel>();
+                                List<MsgTagColorCollectionModel> colorCollections = new List<MsgTagColorCollectionModel>();
 
                                 foreach (string fileName in data.FileNames)
                                 {
-                                    MsgTagColorCollectionModel colorOrder = new MsgTagColorCollectionModel()
+                                    MsgTagColorCollectionModel colorCollection = new MsgTagColorCollectionModel()
                                     {
                                         FileName = fileName,
                                     };
-                                    colorOrders.Add(colorOrder);
+                                    colorCollections.Add(colorCollection);
                                 }
-                                cnvData.ColorCollections = colorOrders;
+                                cnvData.ColorCollections = colorCollections;
                                 break;
 
                             // 判定なし（省略可能の場合）
@@ -426,20 +426,20 @@ namespace msgUiControl.Proc
 
                             // ジョブID
                             case MessageConst.AcquisitionKbn.by_filename:
-                                List<MsgTagColorReplaceModel> jobIds = new List<MsgTagColorReplaceModel>();
+                                List<MsgTagColorReplaceModel> colorReplaces = new List<MsgTagColorReplaceModel>();
 
                                 // Each job ID becomes a colour replacement entry in the order
                                 // given. Colour replacement has no file-name filter, so FileNames
                                 // falls to default.
                                 foreach (string jobId in data.JobIds)
                                 {
-                                    MsgTagColorReplaceModel jobs =new MsgTagColorReplaceModel()
+                                    MsgTagColorReplaceModel colorReplace =new MsgTagColorReplaceModel()
                                     {
                                         JobId = jobId,
                                     };
-                                    jobIds.Add(jobs);
+                                    colorReplaces.Add(colorReplace);
                                 }
-                                cnvData.ColorReplaces = jobIds;
+                                cnvData.ColorReplaces = colorReplaces;
                                 break;
 
                             // 判定なし（省略可能の場合）
@@ -499,34 +499,34 @@ namespace msgUiControl.Proc
                                 // constructor leaves, and the else branch runs.
                                 if (cnvData.VariableTemplateType.IsNotEmpty())
                                 {
-                                    List<MsgTagVariableTemplateModel> Variables = new List<MsgTagVariableTemplateModel>();
+                                    List<MsgTagVariableTemplateModel> variableTemplates = new List<MsgTagVariableTemplateModel>();
 
                                     foreach (string fileName in data.FileNames)
                                     {
-                                        MsgTagVariableTemplateModel jobIds = new MsgTagVariableTemplateModel()
+                                        MsgTagVariableTemplateModel variableTemplate = new MsgTagVariableTemplateModel()
                                         {
                                             TemplateName = fileName,
                                         };
-                                        Variables.Add(jobIds);
+                                        variableTemplates.Add(variableTemplate);
                                     }
-                                    cnvData.VariableTemplates = Variables;
+                                    cnvData.VariableTemplates = variableTemplates;
                                 }
                                 else
                                 {
-                                    List<MsgTagVariableDataPrintingModell> VariableDatas = new List<MsgTagVariableDataPrintingModell>();
+                                    List<MsgTagVariableDataPrintingModell> variableDataPrintings = new List<MsgTagVariableDataPrintingModell>();
 
                                     // Although the acquisition is FileNames, the
                                     // variable-data-printing path reads data.JobIds.
                                     // data.FileNames is not read in this branch.
                                     foreach (string jobId in data.JobIds)
                                     {
-                                        MsgTagVariableDataPrintingModell jobs = new MsgTagVariableDataPrintingModell()
+                                        MsgTagVariableDataPrintingModell variableDataPrinting = new MsgTagVariableDataPrintingModell()
                                         {
                                             JobId = jobId,
                                         };
-                                        VariableDatas.Add(jobs);
+                                        variableDataPrintings.Add(variableDataPrinting);
                                     }
-                                    sendvData.VariableDataPrintings = VariableDatas;
+                                    sendvData.VariableDataPrintings = variableDataPrintings;
                                 }
                                 break;
 
@@ -703,17 +703,17 @@ namespace msgUiControl.Proc
                         {
                             // ファイル名
                             case MessageConst.AcquisitionKbn.by_filename:
-                                List<MsgTagOptiScoutCutConditionModel> with = new List<MsgTagOptiScoutCutConditionModel>();
+                                List<MsgTagOptiScoutCutConditionModel> cutConditions = new List<MsgTagOptiScoutCutConditionModel>();
 
                                 foreach (string fileName in data.FileNames)
                                 {
-                                    MsgTagOptiScoutCutConditionModel Cut = new MsgTagOptiScoutCutConditionModel()
+                                    MsgTagOptiScoutCutConditionModel cutCondition = new MsgTagOptiScoutCutConditionModel()
                                     {
                                         FileName = fileName,
                                     };
-                                    with.Add(Cut);
+                                    cutConditions.Add(cutCondition);
                                 }
-                                cnvData.OptiScoutCutConditions = with;
+                                cnvData.OptiScoutCutConditions = cutConditions;
                                 break;
 
                             // 判定なし（省略可能の場合）
