@@ -435,8 +435,7 @@ namespace msgUiControl.Proc
                 var modelCutterInfoVersion = recvM.CutterModelInfo.ModelInfoVersion;
                 if(recvM.CutterModelInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
-                    // The new instance is always overwritten before use.
-                    var cdTag = new MsgTagCdataBase();
+                    MsgTagCdataBase cdTag;
                     // An empty sizeId reads the device-level cutter tags, while a non-empty one
                     // reads the size-specific CutArea and CutTool.
                     if(string.IsNullOrEmpty(sizeId))
