@@ -314,7 +314,7 @@ namespace msgUiControl.Proc
                             var colorReplaceActions = modelInfoVersion.Internal.ColorReplaceActions;
                             if(colorReplaceActions is not null && colorReplaceActions.Count > 0)
                             {
-                                var cra = new List<ColorReplaceActionModel>();
+                                var colorReplaceActionModels = new List<ColorReplaceActionModel>();
                                 foreach(var colorReplaceAction in colorReplaceActions)
                                 {
                                     // Each item's CDATA is parsed separately. A null result is
@@ -329,15 +329,15 @@ namespace msgUiControl.Proc
                                         m.InkSetCode = colorReplaceAction.InkSetCode;
                                         m.SpecialSetCode = colorReplaceAction.SpecialSetCode;
                                     }
-                                    cra.Add(m);
+                                    colorReplaceActionModels.Add(m);
                                 }
-                                retModel.ColorReplaceActions = cra;
+                                retModel.ColorReplaceActions = colorReplaceActionModels;
                             }
 
                             var jobComposites = modelInfoVersion.Internal.JobComposites;
                             if(jobComposites is not null && jobComposites.Count > 0)
                             {
-                                var jcms = new List<JobCompositeParamModel>();
+                                var jobCompositeModels = new List<JobCompositeParamModel>();
                                 foreach(var jobComposite in jobComposites)
                                 {
                                     // This follows the same per-item rules as the color replace
@@ -350,9 +350,9 @@ namespace msgUiControl.Proc
                                         m.InkSetCode = jobComposite.InkSetCode;
                                         m.SpecialSetCode = jobComposite.SpecialSetCode;
                                     }
-                                    jcms.Add(m);
+                                    jobCompositeModels.Add(m);
                                 }
-                                retModel.JobComposites = jcms;
+                                retModel.JobComposites = jobCompositeModels;
                             }
                         }
                     }
