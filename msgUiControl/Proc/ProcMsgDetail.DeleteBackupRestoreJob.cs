@@ -174,7 +174,7 @@ namespace msgUiControl.Proc
                     sendDelColChartModel.ParameterType.Value = targetParam.ParameterType.GetKbnId();
                     sendDelColChartModel.ColorSpace = targetParam.ColorChart.ColorSpace;
 
-                    if(targetParam.ColorChart.ColorSpace != 18)
+                    if(targetParam.ColorChart.ColorSpace != ColorSpaceKbn.CS_Mcs)
                     {
                         sendDelColChartModel.DeviceName = "";
                     }
@@ -487,10 +487,9 @@ namespace msgUiControl.Proc
         /// <returns>Data Tag</returns>   
         public string CreateDataTagRestoreJob(SendMessageModel sendModel)
         {
-            SendMsgRestoreJobCnvModel sendRestoreJob = sendModel.RestoreJob;
             // The restore model is serialized as built in CreateSendMsgModelRestoreJob, with no
             // job list added.
-            string dataTag = xmlCls.CreateModelToXmlString(sendRestoreJob);
+            string dataTag = xmlCls.CreateModelToXmlString(sendModel.RestoreJob);
             dataTag = xmlCls.SubstringDataTag(dataTag);
 
             return dataTag;
