@@ -171,13 +171,12 @@ namespace msgUiControl.Proc
 			model.MessageKbn = MessageKbn.SaveJobCondition;
 			model.SaveJob = new SendMsgSaveJobConditionModel() { Target = target };
 
-			var saveMsg = model;
 			// For ColorCollectionAdjust the request carries no device name. This matches the
 			// data tag, which also sends an empty device name for this kind.
 			if (paramKbn == ParameterTypeKbn.ColorCollectionAdjust){
-				saveMsg.DeviceName = "";
+				model.DeviceName = "";
 			}
-			return saveMsg;
+			return model;
 
 		}
 
