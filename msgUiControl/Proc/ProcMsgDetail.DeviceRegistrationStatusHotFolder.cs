@@ -48,13 +48,13 @@ namespace msgUiControl.Proc {
         /// <param name="sendModel">送信情報モデル</param>
         /// <returns>XMLデータタグ</returns>
         public string CreateDataTagDeleteDeviceRegisterInfo(SendMessageModel sendModel) {
-            SendMsgDeleteDeviceRegisterInfoCnvModel saveCnvModel = new SendMsgDeleteDeviceRegisterInfoCnvModel {
+            SendMsgDeleteDeviceRegisterInfoCnvModel deleteCnvModel = new SendMsgDeleteDeviceRegisterInfoCnvModel {
                 DeviceName = sendModel.DeviceName,
              };
 
             // Each data tag builder serializes with the same false flag and then cuts the result
             // down to the data tag, so the output is the data part only, not a full XML document.
-            string xml = xmlCls.CreateModelToXmlString(saveCnvModel, false);
+            string xml = xmlCls.CreateModelToXmlString(deleteCnvModel, false);
             xml = xmlCls.SubstringDataTag(xml);
 
             return xml;
@@ -168,9 +168,7 @@ namespace msgUiControl.Proc {
             ReceiveMessageModel result = new ReceiveMessageModel();
             ReceiveMsgSaveDeviceRegisterInfoCnvModel cnvModel = xmlCls.GetXmlDataToModel<ReceiveMsgSaveDeviceRegisterInfoCnvModel>(msgModel.Data);
 
-            // This local list shadows the cache field; the cache is always reached through this.
-            // below, so renaming either one needs care.
-            List<DeviceRegisterInfoModel> deviceRegisterInfos = new List<DeviceRegisterInfoModel>();
+            List<DeviceRegisterInfoModel> savedInfos = new List<DeviceRegisterInfoModel>();
             // The device information is read only on a success header; on failure the list stays
             // empty rather than null, so callers can iterate it without a null check.
             if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK) {
@@ -178,13 +176,13 @@ namespace msgUiControl.Proc {
                     // XML data is parsed directly from the value; any other data format is read
                     // through the file-based reader.
                     if(cnvModel.DeviceRegisterInfo.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata) {
-                        deviceRegisterInfos.Add(xmlCls.GetXmlDataToModel<DeviceRegisterInfoModel>(cnvModel.DeviceRegisterInfo.Value));
+                        savedInfos.Add(xmlCls.GetXmlDataToModel<DeviceRegisterInfoModel>(cnvModel.DeviceRegisterInfo.Value));
                     } else {
-                        deviceRegisterInfos.Add(xmlCls.GetReadFileXmlDataToModel<DeviceRegisterInfoModel>(cnvModel.DeviceRegisterInfo.Value));
+                        savedInfos.Add(xmlCls.GetReadFileXmlDataToModel<DeviceRegisterInfoModel>(cnvModel.DeviceRegisterInfo.Value));
                     }
                 }
             }
-            result.DeviceRegisterInfos = deviceRegisterInfos;
+            result.DeviceRegisterInfos = savedInfos;
 
             // The cache is updated only when the result is success, and it is created on first use
             // so a save can populate it before any other call has filled it.
@@ -196,7 +194,7 @@ namespace msgUiControl.Proc {
                 // Replace-or-add keyed by device name: an existing entry with the same name is
                 // removed first, so the cache holds at most one entry per name from this path, and
                 // the new entry moves to the end of the list.
-                foreach (DeviceRegisterInfoModel add in deviceRegisterInfos) {
+                foreach (DeviceRegisterInfoModel add in savedInfos) {
                     DeviceRegisterInfoModel update = this.deviceRegisterInfos.Find(m => m.DeviceName == add.DeviceName);
                     if (update != null) {
                         this.deviceRegisterInfos.Remove(update);
@@ -388,12 +386,12 @@ namespace msgUiControl.Proc {
         public string CreateDataTagCreateHotFolderPrinter(SendMessageModel sendModel) {
             // The data is rebuilt from the send model instead of serializing the stored object
             // itself.
-            SendMsgCreateHotFolderPrinterCnvModel saveCnvModel = new SendMsgCreateHotFolderPrinterCnvModel {
+            SendMsgCreateHotFolderPrinterCnvModel createCnvModel = new SendMsgCreateHotFolderPrinterCnvModel {
                 FavoriteName = sendModel.CreateHotFolder.FavoriteName,
                 DeviceName = sendModel.CreateHotFolder.DeviceName,
             };
 
-            string xml = xmlCls.CreateModelToXmlString(saveCnvModel, false);
+            string xml = xmlCls.CreateModelToXmlString(createCnvModel, false);
             xml = xmlCls.SubstringDataTag(xml);
 
             return xml;
