@@ -262,8 +262,7 @@ namespace msgUiControl.Proc {
             // Both lists start empty and are replaced only on a success header with connection
             // data present, so on failure the caller gets empty lists rather than null.
             if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK && cnvModel.ConnectionDeviceInfo != null) {
-                ConnectionDeviceInfoModel readDeviceInfo = new ConnectionDeviceInfoModel();
-                readDeviceInfo = xmlCls.GetXmlDataToModel<ConnectionDeviceInfoModel>(cnvModel.ConnectionDeviceInfo.Value);
+                ConnectionDeviceInfoModel readDeviceInfo = xmlCls.GetXmlDataToModel<ConnectionDeviceInfoModel>(cnvModel.ConnectionDeviceInfo.Value);
                 connectionDeviceInfos = readDeviceInfo.Devices;
                 connectionCutDeviceInfos = readDeviceInfo.CutDevices;
             }
