@@ -169,14 +169,14 @@ namespace msgUiControl.Proc
 					else
 					{
 						//Variable印刷連動での印刷データ情報保存
-						ReceiveMsgSaveVariablePrintingCnvModel saveVariableTemplate
+						ReceiveMsgSaveVariablePrintingCnvModel saveVariablePrinting
 							= xmlCls.GetXmlDataToModel<ReceiveMsgSaveVariablePrintingCnvModel>(msgModel.Data);
 						// As with color replace, the sent data info goes back wrapped in a
 						// one-element list.
 						receiveMessageModel.VariableDataInfos = new List<VariableDataInfoModel>{ sendModel.SaveJob.Target.VariableDataInfo };
-						receiveMessageModel.Error = saveVariableTemplate.Error;
+						receiveMessageModel.Error = saveVariablePrinting.Error;
 						//送信メッセージの指定ジョブについてジョブ色置き換え情報を取得
-						SetReceiveModelJobs(receiveMessageModel, saveVariableTemplate.Jobs, msgModel.Header.ResultKbn);
+						SetReceiveModelJobs(receiveMessageModel, saveVariablePrinting.Jobs, msgModel.Header.ResultKbn);
 					}
 					break;
 
