@@ -26,7 +26,7 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgGetEnvironmentCnvModel receiveMsgSaveEnvModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgGetEnvironmentCnvModel>(msgModel.Data);
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Cdata means Value already holds the environment XML as text; otherwise Value is
                 // a file path whose XML must be read from disk.
@@ -100,7 +100,7 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgSaveEnvironmentCnvModel receiveMsgSaveEnvModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgSaveEnvironmentCnvModel>(msgModel.Data);
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // The server reply carries no settings, so on success the cached environment
                 // becomes the model that was sent; on failure the cache keeps its old value.
@@ -242,7 +242,7 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgGetLimitCnvModel receiveMsgLimitModel = xmlCls.GetXmlDataToModel<ReceiveMsgGetLimitCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // 受信すると見木書換えた文字列があるのでそのままキャストする
                 retModel.Limit = this.xmlCls.GetXmlDataToModel<LimitPropModel>((string)receiveMsgLimitModel.Limit.Value);
@@ -297,7 +297,7 @@ namespace msgUiControl.Proc
             ReceiveMsgSaveWorkFolderCnvModel receiveMsgSaveWorkFolderModel =
                         this.xmlCls.GetXmlDataToModel<ReceiveMsgSaveWorkFolderCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 ReceiveMsgProcessingInfoModel retProcessModel = new ReceiveMsgProcessingInfoModel()
                 {
@@ -356,7 +356,7 @@ namespace msgUiControl.Proc
             ReceiveMsgCreateHotFolderJobCnvModel receiveMsgGetCreateHotMsgModel =
                         this.xmlCls.GetXmlDataToModel<ReceiveMsgCreateHotFolderJobCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // 空で送られてきたばあいは値をセットしない
                 retModel.UniqueJobId = receiveMsgGetCreateHotMsgModel.UniqueJobId.Key;
@@ -513,7 +513,7 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgCreatePdfCnvModel receiveMsgCreatePdfModel = xmlCls.GetXmlDataToModel<ReceiveMsgCreatePdfCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // PDFファイルパス
                 retModel.PdfPath = receiveMsgCreatePdfModel.PdfPath;
@@ -576,7 +576,7 @@ namespace msgUiControl.Proc
             ReceiveMsgCheckJobExecutionCnvModel receiveMsgJobExecutionModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgCheckJobExecutionCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Each reply entry becomes a tuple of unique job ID, parsed execute flag and its
                 // job IDs, kept in reply order.
