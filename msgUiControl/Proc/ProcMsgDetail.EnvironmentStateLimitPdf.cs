@@ -32,13 +32,13 @@ namespace msgUiControl.Proc
                 // a file path whose XML must be read from disk.
                 if (receiveMsgSaveEnvModel.Environment.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
-                    // 受信すると見木書換えた文字列があるのでそのままキャストする
-                    retModel.Environment = this.xmlCls.GetXmlDataToModel<EnvironmentModel>((string)receiveMsgSaveEnvModel.Environment.Value);
+                    // 受信すると見木書換えた文字列があるのでそのままデシリアライズする
+                    retModel.Environment = this.xmlCls.GetXmlDataToModel<EnvironmentModel>(receiveMsgSaveEnvModel.Environment.Value);
                 }
                 else
                 {
                     // 受信値がファイルパスであるため、受信xmlを読み込みデシリアライズする
-                    retModel.Environment = this.xmlCls.GetReadFileXmlDataToModel<EnvironmentModel>((string)receiveMsgSaveEnvModel.Environment.Value);
+                    retModel.Environment = this.xmlCls.GetReadFileXmlDataToModel<EnvironmentModel>(receiveMsgSaveEnvModel.Environment.Value);
                 }
                 // The cached environment is replaced only on success, so a failed reply leaves the
                 // last good settings in place.
@@ -244,8 +244,8 @@ namespace msgUiControl.Proc
 
             if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
-                // 受信すると見木書換えた文字列があるのでそのままキャストする
-                retModel.Limit = this.xmlCls.GetXmlDataToModel<LimitPropModel>((string)receiveMsgLimitModel.Limit.Value);
+                // 受信すると見木書換えた文字列があるのでそのままデシリアライズする
+                retModel.Limit = this.xmlCls.GetXmlDataToModel<LimitPropModel>(receiveMsgLimitModel.Limit.Value);
             }
             else
             {
