@@ -24,21 +24,21 @@ namespace msgUiControl.Proc
             // 受信メッセージモデル
             ReceiveMessageModel retModel = new ReceiveMessageModel();
             // 受信用デシリアライズ
-            ReceiveMsgGetEnvironmentCnvModel receiveMsgSaveEnvModel =
+            ReceiveMsgGetEnvironmentCnvModel receiveMsgGetEnvModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgGetEnvironmentCnvModel>(msgModel.Data);
             if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Cdata means Value already holds the environment XML as text; otherwise Value is
                 // a file path whose XML must be read from disk.
-                if (receiveMsgSaveEnvModel.Environment.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
+                if (receiveMsgGetEnvModel.Environment.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
                     // 受信すると見木書換えた文字列があるのでそのままデシリアライズする
-                    retModel.Environment = this.xmlCls.GetXmlDataToModel<EnvironmentModel>(receiveMsgSaveEnvModel.Environment.Value);
+                    retModel.Environment = this.xmlCls.GetXmlDataToModel<EnvironmentModel>(receiveMsgGetEnvModel.Environment.Value);
                 }
                 else
                 {
                     // 受信値がファイルパスであるため、受信xmlを読み込みデシリアライズする
-                    retModel.Environment = this.xmlCls.GetReadFileXmlDataToModel<EnvironmentModel>(receiveMsgSaveEnvModel.Environment.Value);
+                    retModel.Environment = this.xmlCls.GetReadFileXmlDataToModel<EnvironmentModel>(receiveMsgGetEnvModel.Environment.Value);
                 }
                 // The cached environment is replaced only on success, so a failed reply leaves the
                 // last good settings in place.
@@ -46,7 +46,7 @@ namespace msgUiControl.Proc
             }
             else
             {
-                retModel.Error = receiveMsgSaveEnvModel.Error;
+                retModel.Error = receiveMsgGetEnvModel.Error;
             }
             return retModel;
         }
