@@ -166,15 +166,15 @@ namespace msgUiControl.Proc
             ReceiveMessageModel retModel = new ReceiveMessageModel();
             ReceiveMsgProcessingInfoModel retProcessInfoModel = new ReceiveMsgProcessingInfoModel();
 
-            ReceiveMsgGetProcessingStateCnvModel receiveMsgJobExecutionModel =
+            ReceiveMsgGetProcessingStateCnvModel receiveMsgProcessingStateModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgGetProcessingStateCnvModel>(msgModel.Data);
 
-            retProcessInfoModel.UID = receiveMsgJobExecutionModel.UID;
+            retProcessInfoModel.UID = receiveMsgProcessingStateModel.UID;
             // An unknown processing-state value is read as Processing rather than rejected, so the
             // caller keeps polling instead of treating the job as finished or failed.
-            if (System.Enum.IsDefined(typeof(MessageConst.ProcessingStateKbn),receiveMsgJobExecutionModel.ProcessingState))
+            if (System.Enum.IsDefined(typeof(MessageConst.ProcessingStateKbn),receiveMsgProcessingStateModel.ProcessingState))
             {
-                retProcessInfoModel.ProcessingState = (MessageConst.ProcessingStateKbn)receiveMsgJobExecutionModel.ProcessingState;
+                retProcessInfoModel.ProcessingState = (MessageConst.ProcessingStateKbn)receiveMsgProcessingStateModel.ProcessingState;
             }
             else
             {
@@ -183,18 +183,18 @@ namespace msgUiControl.Proc
 
             // Arrangement and grouping results outside their enums fall back to None, so an
             // unrecognised code is treated as no result.
-            if (System.Enum.IsDefined(typeof(ArrangementConst.ArrangementResultKbn), receiveMsgJobExecutionModel.ArrangementResult))
+            if (System.Enum.IsDefined(typeof(ArrangementConst.ArrangementResultKbn), receiveMsgProcessingStateModel.ArrangementResult))
             {
-                retModel.ArrangementResult = (ArrangementConst.ArrangementResultKbn)receiveMsgJobExecutionModel.ArrangementResult;
+                retModel.ArrangementResult = (ArrangementConst.ArrangementResultKbn)receiveMsgProcessingStateModel.ArrangementResult;
             }
             else
             {
                 retModel.ArrangementResult = ArrangementConst.ArrangementResultKbn.None;
             }
 
-            if (System.Enum.IsDefined(typeof(JobGroupingConst.GroupingResultKbn), receiveMsgJobExecutionModel.GroupingResult))
+            if (System.Enum.IsDefined(typeof(JobGroupingConst.GroupingResultKbn), receiveMsgProcessingStateModel.GroupingResult))
             {
-                retModel.GroupingResult = (JobGroupingConst.GroupingResultKbn)receiveMsgJobExecutionModel.GroupingResult;
+                retModel.GroupingResult = (JobGroupingConst.GroupingResultKbn)receiveMsgProcessingStateModel.GroupingResult;
             }
             else
             {
@@ -202,9 +202,9 @@ namespace msgUiControl.Proc
             }
 
             // Jobs may be absent or empty; ReceiveJobIds then stays as the model created it.
-            if (receiveMsgJobExecutionModel.Jobs.IsNotEmpty())
+            if (receiveMsgProcessingStateModel.Jobs.IsNotEmpty())
             {
-                foreach (var job in receiveMsgJobExecutionModel.Jobs)
+                foreach (var job in receiveMsgProcessingStateModel.Jobs)
                 {
                     retModel.ReceiveJobIds.Add(job.JobId);
                 }
@@ -212,7 +212,7 @@ namespace msgUiControl.Proc
             retModel.ProcessingInfo = retProcessInfoModel;
             // Unlike the other replies, this one copies both the state and the error regardless of
             // the header result, so the caller must check Error itself.
-            retModel.Error = receiveMsgJobExecutionModel.Error;
+            retModel.Error = receiveMsgProcessingStateModel.Error;
 
             return retModel;
         }
