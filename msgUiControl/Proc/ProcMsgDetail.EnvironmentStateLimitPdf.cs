@@ -338,10 +338,8 @@ namespace msgUiControl.Proc
         /// <param name="sendModel"></param>
         public string CreateDataTagCreateHotFolderJob(SendMessageModel sendModel)
         {
-            SendingMsgCreateHotFolderJobCnvModel createHotFolderJobModel = sendModel.CreateHotFolderJobModel;
-
             // メッセージのDataタグに格納する文字列を作成
-            string retStr = this.xmlCls.CreateModelToXmlString(createHotFolderJobModel);
+            string retStr = this.xmlCls.CreateModelToXmlString(sendModel.CreateHotFolderJobModel);
             retStr = this.xmlCls.SubstringDataTag(retStr);
             return retStr;
         }
