@@ -24,21 +24,21 @@ namespace msgUiControl.Proc
             // 受信メッセージモデル
             ReceiveMessageModel retModel = new ReceiveMessageModel();
             // 受信用デシリアライズ
-            ReceiveMsgGetEnvironmentCnvModel receiveMsgSaveEnvModel =
+            ReceiveMsgGetEnvironmentCnvModel receiveMsgGetEnvModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgGetEnvironmentCnvModel>(msgModel.Data);
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Cdata means Value already holds the environment XML as text; otherwise Value is
                 // a file path whose XML must be read from disk.
-                if (receiveMsgSaveEnvModel.Environment.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
+                if (receiveMsgGetEnvModel.Environment.DataFormatKbn == MessageConst.MessageDataFormatKbn.Cdata)
                 {
-                    // 受信すると見木書換えた文字列があるのでそのままキャストする
-                    retModel.Environment = this.xmlCls.GetXmlDataToModel<EnvironmentModel>((string)receiveMsgSaveEnvModel.Environment.Value);
+                    // 受信すると見木書換えた文字列があるのでそのままデシリアライズする
+                    retModel.Environment = this.xmlCls.GetXmlDataToModel<EnvironmentModel>(receiveMsgGetEnvModel.Environment.Value);
                 }
                 else
                 {
                     // 受信値がファイルパスであるため、受信xmlを読み込みデシリアライズする
-                    retModel.Environment = this.xmlCls.GetReadFileXmlDataToModel<EnvironmentModel>((string)receiveMsgSaveEnvModel.Environment.Value);
+                    retModel.Environment = this.xmlCls.GetReadFileXmlDataToModel<EnvironmentModel>(receiveMsgGetEnvModel.Environment.Value);
                 }
                 // The cached environment is replaced only on success, so a failed reply leaves the
                 // last good settings in place.
@@ -46,7 +46,7 @@ namespace msgUiControl.Proc
             }
             else
             {
-                retModel.Error = receiveMsgSaveEnvModel.Error;
+                retModel.Error = receiveMsgGetEnvModel.Error;
             }
             return retModel;
         }
@@ -100,7 +100,7 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgSaveEnvironmentCnvModel receiveMsgSaveEnvModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgSaveEnvironmentCnvModel>(msgModel.Data);
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // The server reply carries no settings, so on success the cached environment
                 // becomes the model that was sent; on failure the cache keeps its old value.
@@ -166,15 +166,15 @@ namespace msgUiControl.Proc
             ReceiveMessageModel retModel = new ReceiveMessageModel();
             ReceiveMsgProcessingInfoModel retProcessInfoModel = new ReceiveMsgProcessingInfoModel();
 
-            ReceiveMsgGetProcessingStateCnvModel receiveMsgJobExecutionModel =
+            ReceiveMsgGetProcessingStateCnvModel receiveMsgProcessingStateModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgGetProcessingStateCnvModel>(msgModel.Data);
 
-            retProcessInfoModel.UID = receiveMsgJobExecutionModel.UID;
+            retProcessInfoModel.UID = receiveMsgProcessingStateModel.UID;
             // An unknown processing-state value is read as Processing rather than rejected, so the
             // caller keeps polling instead of treating the job as finished or failed.
-            if (System.Enum.IsDefined(typeof(MessageConst.ProcessingStateKbn),receiveMsgJobExecutionModel.ProcessingState))
+            if (System.Enum.IsDefined(typeof(MessageConst.ProcessingStateKbn),receiveMsgProcessingStateModel.ProcessingState))
             {
-                retProcessInfoModel.ProcessingState = (MessageConst.ProcessingStateKbn)receiveMsgJobExecutionModel.ProcessingState;
+                retProcessInfoModel.ProcessingState = (MessageConst.ProcessingStateKbn)receiveMsgProcessingStateModel.ProcessingState;
             }
             else
             {
@@ -183,18 +183,18 @@ namespace msgUiControl.Proc
 
             // Arrangement and grouping results outside their enums fall back to None, so an
             // unrecognised code is treated as no result.
-            if (System.Enum.IsDefined(typeof(ArrangementConst.ArrangementResultKbn), receiveMsgJobExecutionModel.ArrangementResult))
+            if (System.Enum.IsDefined(typeof(ArrangementConst.ArrangementResultKbn), receiveMsgProcessingStateModel.ArrangementResult))
             {
-                retModel.ArrangementResult = (ArrangementConst.ArrangementResultKbn)receiveMsgJobExecutionModel.ArrangementResult;
+                retModel.ArrangementResult = (ArrangementConst.ArrangementResultKbn)receiveMsgProcessingStateModel.ArrangementResult;
             }
             else
             {
                 retModel.ArrangementResult = ArrangementConst.ArrangementResultKbn.None;
             }
 
-            if (System.Enum.IsDefined(typeof(JobGroupingConst.GroupingResultKbn), receiveMsgJobExecutionModel.GroupingResult))
+            if (System.Enum.IsDefined(typeof(JobGroupingConst.GroupingResultKbn), receiveMsgProcessingStateModel.GroupingResult))
             {
-                retModel.GroupingResult = (JobGroupingConst.GroupingResultKbn)receiveMsgJobExecutionModel.GroupingResult;
+                retModel.GroupingResult = (JobGroupingConst.GroupingResultKbn)receiveMsgProcessingStateModel.GroupingResult;
             }
             else
             {
@@ -202,9 +202,9 @@ namespace msgUiControl.Proc
             }
 
             // Jobs may be absent or empty; ReceiveJobIds then stays as the model created it.
-            if (receiveMsgJobExecutionModel.Jobs.IsNotEmpty())
+            if (receiveMsgProcessingStateModel.Jobs.IsNotEmpty())
             {
-                foreach (var job in receiveMsgJobExecutionModel.Jobs)
+                foreach (var job in receiveMsgProcessingStateModel.Jobs)
                 {
                     retModel.ReceiveJobIds.Add(job.JobId);
                 }
@@ -212,7 +212,7 @@ namespace msgUiControl.Proc
             retModel.ProcessingInfo = retProcessInfoModel;
             // Unlike the other replies, this one copies both the state and the error regardless of
             // the header result, so the caller must check Error itself.
-            retModel.Error = receiveMsgJobExecutionModel.Error;
+            retModel.Error = receiveMsgProcessingStateModel.Error;
 
             return retModel;
         }
@@ -242,10 +242,10 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgGetLimitCnvModel receiveMsgLimitModel = xmlCls.GetXmlDataToModel<ReceiveMsgGetLimitCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
-                // 受信すると見木書換えた文字列があるのでそのままキャストする
-                retModel.Limit = this.xmlCls.GetXmlDataToModel<LimitPropModel>((string)receiveMsgLimitModel.Limit.Value);
+                // 受信すると見木書換えた文字列があるのでそのままデシリアライズする
+                retModel.Limit = this.xmlCls.GetXmlDataToModel<LimitPropModel>(receiveMsgLimitModel.Limit.Value);
             }
             else
             {
@@ -297,7 +297,7 @@ namespace msgUiControl.Proc
             ReceiveMsgSaveWorkFolderCnvModel receiveMsgSaveWorkFolderModel =
                         this.xmlCls.GetXmlDataToModel<ReceiveMsgSaveWorkFolderCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 ReceiveMsgProcessingInfoModel retProcessModel = new ReceiveMsgProcessingInfoModel()
                 {
@@ -338,10 +338,8 @@ namespace msgUiControl.Proc
         /// <param name="sendModel"></param>
         public string CreateDataTagCreateHotFolderJob(SendMessageModel sendModel)
         {
-            SendingMsgCreateHotFolderJobCnvModel createHotFolderJobModel = sendModel.CreateHotFolderJobModel;
-
             // メッセージのDataタグに格納する文字列を作成
-            string retStr = this.xmlCls.CreateModelToXmlString(createHotFolderJobModel);
+            string retStr = this.xmlCls.CreateModelToXmlString(sendModel.CreateHotFolderJobModel);
             retStr = this.xmlCls.SubstringDataTag(retStr);
             return retStr;
         }
@@ -356,7 +354,7 @@ namespace msgUiControl.Proc
             ReceiveMsgCreateHotFolderJobCnvModel receiveMsgGetCreateHotMsgModel =
                         this.xmlCls.GetXmlDataToModel<ReceiveMsgCreateHotFolderJobCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // 空で送られてきたばあいは値をセットしない
                 retModel.UniqueJobId = receiveMsgGetCreateHotMsgModel.UniqueJobId.Key;
@@ -513,7 +511,7 @@ namespace msgUiControl.Proc
             // 受信用デシリアライズ
             ReceiveMsgCreatePdfCnvModel receiveMsgCreatePdfModel = xmlCls.GetXmlDataToModel<ReceiveMsgCreatePdfCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // PDFファイルパス
                 retModel.PdfPath = receiveMsgCreatePdfModel.PdfPath;
@@ -576,7 +574,7 @@ namespace msgUiControl.Proc
             ReceiveMsgCheckJobExecutionCnvModel receiveMsgJobExecutionModel =
                 xmlCls.GetXmlDataToModel<ReceiveMsgCheckJobExecutionCnvModel>(msgModel.Data);
 
-            if (msgModel.Header.ResultKbn == (MessageConst.MessageResultKbn)MessageConst.MessageResultKbn.OK)
+            if (msgModel.Header.ResultKbn == MessageConst.MessageResultKbn.OK)
             {
                 // Each reply entry becomes a tuple of unique job ID, parsed execute flag and its
                 // job IDs, kept in reply order.
