@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.InteropServices.ComTypes;
 using cmnDataClassBases.Cls;
 using cmnDataClassBases.Extension;
 using cmnUiBases.Const;
