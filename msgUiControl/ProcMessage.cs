@@ -334,7 +334,7 @@ namespace msgUiControl
             // 送信値を作成
 
             msgResponse = string.Empty;
-            MessageModel sendMsgData = new MessageModel();
+            MessageModel receiveMsgData = new MessageModel();
             MessageConst.MsgFormat msgType = MessageConst.MsgFormat.SuccessResponse;
             // The header's ProcId is the message ID for the kind being sent, and the reply parsers
             // are chosen from the same kind.
@@ -355,7 +355,7 @@ namespace msgUiControl
             DateTime endTime = DateTime.Now;
 
             // 受信値を解析
-            msgType = AnalizeMessage(msgResponse, ref sendMsgData);
+            msgType = AnalizeMessage(msgResponse, ref receiveMsgData);
 
             ReceiveMessageModel receiveMsgModel = new ReceiveMessageModel();
             try
@@ -371,220 +371,220 @@ namespace msgUiControl
                         {
                             /// モデル情報取得
                             case MessageConst.MessageKbn.GetModelInfo:
-                                receiveMsgModel = procMsgDetail.GetParamModelInfo(sendMsgData, sendModel.ModelInfo.InternalCode);
+                                receiveMsgModel = procMsgDetail.GetParamModelInfo(receiveMsgData, sendModel.ModelInfo.InternalCode);
                                 break;
                             /// カッターモデル情報取得
                             case MessageConst.MessageKbn.GetCutterModelInfo:
-                                receiveMsgModel = procMsgDetail.GetParamCutterModelInfo(sendMsgData, sendModel.ModelInfo.SizeId);
+                                receiveMsgModel = procMsgDetail.GetParamCutterModelInfo(receiveMsgData, sendModel.ModelInfo.SizeId);
                                 break;
                             /// CreateJob
                             case MessageConst.MessageKbn.CreateJobFile:
                             case MessageConst.MessageKbn.CreateJobFix:
                             case MessageConst.MessageKbn.CreateJobData:
                             case MessageConst.MessageKbn.CreateJobJdf:
-                                receiveMsgModel = procMsgDetail.GetParamCreateJob(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamCreateJob(receiveMsgData);
                                 break;
                             /// 進捗
                             case MessageConst.MessageKbn.GetProgress:
-                                receiveMsgModel = procMsgDetail.GetParamGetProgress(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetProgress(receiveMsgData);
                                 break;
                             /// ジョブ情報取得
                             case MessageConst.MessageKbn.GetJobInfo:
-                                receiveMsgModel = procMsgDetail.GetParamGetJobInfo(sendMsgData, sendModel.GetJobInfo);
+                                receiveMsgModel = procMsgDetail.GetParamGetJobInfo(receiveMsgData, sendModel.GetJobInfo);
                                 break;
                             /// ジョブ配置
                             case MessageConst.MessageKbn.JobArrange:
-                                receiveMsgModel = procMsgDetail.GetParamJobArrange(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamJobArrange(receiveMsgData);
                                 break;
                             /// ジョブ配置　解除
                             case MessageConst.MessageKbn.ReleaseJobArrange:
-                                receiveMsgModel = procMsgDetail.GetParamReleaseJobArrange(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamReleaseJobArrange(receiveMsgData);
                                 break;
                             /// RIP 実行（RIPのみ）
                             case MessageConst.MessageKbn.ExecRipOnly:
-                                receiveMsgModel = procMsgDetail.GetParamExecRipOnly(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamExecRipOnly(receiveMsgData);
                                 break;
                             /// RIP 実行（印刷のみ）
                             case MessageConst.MessageKbn.ExecPrintOnly:
-                                receiveMsgModel = procMsgDetail.GetParamExecPrintOnly(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamExecPrintOnly(receiveMsgData);
                                 break;
                             /// RIP 実行（カットのみ）
                             case MessageConst.MessageKbn.ExecCutOnly:
-                                receiveMsgModel = procMsgDetail.GetParamExecCutOnly(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamExecCutOnly(receiveMsgData);
                                 break;
                             /// RIP 実行(RIP＋印刷)
                             case MessageConst.MessageKbn.ExecRipAndPrint:
-                                receiveMsgModel = procMsgDetail.GetParamExecRipAndPrint(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamExecRipAndPrint(receiveMsgData);
                                 break;
                             /// RIP 実行（RIP後印刷）
                             case MessageConst.MessageKbn.ExecPrintAfterRip:
-                                receiveMsgModel = procMsgDetail.GetParamExecPrintAfterRip(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamExecPrintAfterRip(receiveMsgData);
                                 break;
                             /// RIP 実行（RIP＋印刷後カット）
                             case MessageConst.MessageKbn.ExecCutAfterRipPrint:
-                                receiveMsgModel = procMsgDetail.GetParamExecCutAfterRipPrint(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamExecCutAfterRipPrint(receiveMsgData);
                                 break;
                             /// RIP 実行（印刷後カット）
                             case MessageConst.MessageKbn.ExecCutAfterPrint:
-                                receiveMsgModel = procMsgDetail.GetParamExecCutAfterPrint(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamExecCutAfterPrint(receiveMsgData);
                                 break;
 
                             /// ジョブキュー停止
                             case MessageConst.MessageKbn.StopJobQueue:
-                                receiveMsgModel = procMsgDetail.GetParamStopJobQueue(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamStopJobQueue(receiveMsgData);
                                 break;
                             /// ジョブキュー再開
                             case MessageConst.MessageKbn.StartJobQueue:
-                                receiveMsgModel = procMsgDetail.GetParamStartJobQueue(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamStartJobQueue(receiveMsgData);
                                 break;
                             /// ジョブキューキャンセル
                             case MessageConst.MessageKbn.CancelJobQueue:
-                                receiveMsgModel = procMsgDetail.GetParamCancelJobQueue(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamCancelJobQueue(receiveMsgData);
                                 break;
 
                             /// 終了要求
                             case MessageConst.MessageKbn.Terminate:
-                                receiveMsgModel = procMsgDetail.GetParamTerminate(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamTerminate(receiveMsgData);
                                 break;
                             /// 強制終了要求
                             case MessageConst.MessageKbn.ForcedTerminate:
-                                receiveMsgModel = procMsgDetail.GetParamForcedTerminate(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamForcedTerminate(receiveMsgData);
                                 break;
 
                             /// 接続機器情報取得
                             case MessageConst.MessageKbn.GetConnectionDeviceInfo:
-                                receiveMsgModel = procMsgDetail.GetParamConnectionDeviceInfo(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamConnectionDeviceInfo(receiveMsgData);
                                 break;
 
                             /// デバイスの状態情報を取得。
                             case MessageConst.MessageKbn.GetDeviceStatus:
-                                receiveMsgModel = procMsgDetail.GetParamGetDeviceStatus(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetDeviceStatus(receiveMsgData);
                                 break;
                             /// デバイスレジスト情報保存処理
                             case MessageConst.MessageKbn.SaveDeviceRegisterInfo:
                                 /// デバイスレジスト情報保存処理（カッター）
                             case MessageConst.MessageKbn.SaveCutterDeviceRegisterInfo:
-                                receiveMsgModel = procMsgDetail.GetParamSaveDeviceRegisterInfo(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamSaveDeviceRegisterInfo(receiveMsgData);
                                 break;
                             /// デバイスレジスト情報削除処理
                             case MessageConst.MessageKbn.DeleteDeviceRegisterInfo:
-                                receiveMsgModel = procMsgDetail.GetParamDeleteDeviceRegisterInfo(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamDeleteDeviceRegisterInfo(receiveMsgData);
                                 break;
                             /// ホットフォルダプリンター作成
                             case MessageConst.MessageKbn.CreateHotFolderPrinter:
-                                receiveMsgModel = procMsgDetail.GetParamCreateHotFolderPrinter(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamCreateHotFolderPrinter(receiveMsgData);
                                 break;
                             /// ジョブ属性変更
                             case MessageConst.MessageKbn.JobAttributeChange:
-                                receiveMsgModel = procMsgDetail.GetParamJobAttributeChange(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamJobAttributeChange(receiveMsgData);
                                 break;
                             /// ジョブ条件保存
                             case MessageConst.MessageKbn.SaveJobCondition:
-                                receiveMsgModel = procMsgDetail.GetParamSaveJobCondition(sendMsgData, sendModel);
+                                receiveMsgModel = procMsgDetail.GetParamSaveJobCondition(receiveMsgData, sendModel);
                                 break;
                             /// ジョブキュー削除
                             case MessageConst.MessageKbn.DeleteJobQueue:
-                                receiveMsgModel = procMsgDetail.GetParamDeleteJobQueue(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamDeleteJobQueue(receiveMsgData);
                                 break;
                             /// 実行順(指定)
                             case MessageConst.MessageKbn.SpecifyExecOrder:
-                                receiveMsgModel = procMsgDetail.GetParamSpecifyExecOrder(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamSpecifyExecOrder(receiveMsgData);
                                 receiveMsgModel.UsingDevice = sendModel.UsingDevice;
                                 break;
                             /// ジョブ複製
                             case MessageConst.MessageKbn.CopyJob:
-                                receiveMsgModel = procMsgDetail.GetParamCopyJob(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamCopyJob(receiveMsgData);
                                 break;
                             /// ジョブ削除
                             case MessageConst.MessageKbn.DeleteJob:
-                                receiveMsgModel = procMsgDetail.GetParamDeleteJob(sendMsgData, sendModel);
+                                receiveMsgModel = procMsgDetail.GetParamDeleteJob(receiveMsgData, sendModel);
                                 break;
                             /// ジョブバックアップ
                             case MessageConst.MessageKbn.BackupJob:
-                                receiveMsgModel = procMsgDetail.GetParamBackupJob(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamBackupJob(receiveMsgData);
                                 break;
                             /// ジョブリストア
                             case MessageConst.MessageKbn.RestoreJob:
-                                receiveMsgModel = procMsgDetail.GetParamRestoreJob(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamRestoreJob(receiveMsgData);
                                 break;
                             /// 受信ファイル削除
                             case MessageConst.MessageKbn.DeleteRip:
-                                receiveMsgModel = procMsgDetail.GetParamDeleteRip(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamDeleteRip(receiveMsgData);
                                 break;
 
                             /// 実行結果取得
                             case MessageConst.MessageKbn.GetExecResult:
-                                receiveMsgModel = procMsgDetail.GetParamGetExecResult(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetExecResult(receiveMsgData);
                                 break;
 
                             /// デバイスレジスト情報取得
                             case MessageConst.MessageKbn.GetDeviceRegisterInfo:
-                                receiveMsgModel = procMsgDetail.GetParamDeviceRegisterInfos(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamDeviceRegisterInfos(receiveMsgData);
                                 break;
 
                             /// 固定情報バージョン取得
                             case MessageConst.MessageKbn.GetFixedInfoVersion:
-                                receiveMsgModel = procMsgDetail.GetParamGetFixedInfoVersion(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetFixedInfoVersion(receiveMsgData);
                                 break;
 
                             /// 固定情報取得
                             case MessageConst.MessageKbn.GetFixedInfo:
-                                receiveMsgModel = procMsgDetail.GetParamFixedInfo(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamFixedInfo(receiveMsgData);
                                 break;
 
                             /// デバイスプロファイル情報を取得
                             case MessageConst.MessageKbn.GetDeviceProfile:
-                                receiveMsgModel = procMsgDetail.GetParamDeviceProfile(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamDeviceProfile(receiveMsgData);
                                 break;
 
                             /// デバイス別ホットフォルダ削除
                             case MessageConst.MessageKbn.DelHotFolder:
-                                receiveMsgModel = procMsgDetail.GetParamDelHotFolder(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamDelHotFolder(receiveMsgData);
                                 break;
 
                             /// インプットプロファイル情報を取得
                             case MessageConst.MessageKbn.GetInputProfile:
-                                receiveMsgModel = procMsgDetail.GetParamInputProfile(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamInputProfile(receiveMsgData);
                                 break;
 
                             /// 特殊プレート作成
                             case MessageConst.MessageKbn.CreateSpecialPlate:
-                                receiveMsgModel = procMsgDetail.GetParamCreateSpecialPlate(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamCreateSpecialPlate(receiveMsgData);
                                 break;
 
                             /// ジョブ合成
                             case MessageConst.MessageKbn.JobComposite:
-                                receiveMsgModel = procMsgDetail.GetParamJobComposite(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamJobComposite(receiveMsgData);
                                 break;
 
                             /// ジョブ合成　解除
                             case MessageConst.MessageKbn.ReleaseJobComposite:
-                                receiveMsgModel = procMsgDetail.GetParamReleaseJobComposite(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamReleaseJobComposite(receiveMsgData);
                                 break;
 
                             /// メディア名取得
                             case MessageConst.MessageKbn.GetMediaName:
-                                receiveMsgModel = procMsgDetail.GetParamGetMediaName(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetMediaName(receiveMsgData);
                                 break;
 
                             /// デバイスセットアップ情報取得
                             case MessageConst.MessageKbn.GetDeviceSetup:
-                                receiveMsgModel = procMsgDetail.GetParamGetDeviceSetup(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetDeviceSetup(receiveMsgData);
                                 break;
 
                             /// デバイスセットアップ情報保存
                             case MessageConst.MessageKbn.SaveDeviceSetup:
-                                receiveMsgModel = procMsgDetail.GetParamSaveDeviceSetup(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamSaveDeviceSetup(receiveMsgData);
                                 break;
 
                             /// 備考固定情報取得
                             case MessageConst.MessageKbn.GetRemarksFixedInfo:
-                                receiveMsgModel = procMsgDetail.GetParamRemarksFixedInfo(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamRemarksFixedInfo(receiveMsgData);
                                 break;
 
                             /// お気に入り情報取得
                             case MessageConst.MessageKbn.GetFavoriteInfo:
-                                receiveMsgModel = procMsgDetail.GetParamGetFavoriteInfo(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetFavoriteInfo(receiveMsgData);
                                 // UsingDevice is carried over from the request for these kinds.
                                 // Other kinds keep the value from their parser.
                                 receiveMsgModel.UsingDevice = sendModel.UsingDevice;
@@ -592,7 +592,7 @@ namespace msgUiControl
 
                             /// お気に入り情報保存
                             case MessageConst.MessageKbn.SaveFavoriteInfo:
-                                receiveMsgModel = procMsgDetail.GetParamSaveFavoriteInfo(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamSaveFavoriteInfo(receiveMsgData);
                                 if (receiveMsgModel.Favorites == null)
                                 {
                                     receiveMsgModel.Favorites = new System.Collections.Generic.List<cmnDataClassBases.Model.FavoriteModel>();
@@ -602,82 +602,82 @@ namespace msgUiControl
 
                             /// お気に入り情報削除
                             case MessageConst.MessageKbn.DelFavoriteInfo:
-                                receiveMsgModel = procMsgDetail.GetParamDelFavoriteInfo(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamDelFavoriteInfo(receiveMsgData);
                                 break;
 
                             /// 環境設定情報取得
                             case MessageConst.MessageKbn.GetEnvironment:
-                                receiveMsgModel = procMsgDetail.GetParamGetEnvironment(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetEnvironment(receiveMsgData);
                                 break;
                             /// 環境設定情報保存 
                             case MessageConst.MessageKbn.SaveEnvironment:
-                                receiveMsgModel = procMsgDetail.GetParamSaveEnvironment(sendMsgData, sendModel);
+                                receiveMsgModel = procMsgDetail.GetParamSaveEnvironment(receiveMsgData, sendModel);
                                 break;
                             /// 処理状態取得
                             case MessageConst.MessageKbn.GetProcessingState:
-                                receiveMsgModel = procMsgDetail.GetParamGetProcessingState(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetProcessingState(receiveMsgData);
                                 break;
 
                             /// 制限値情報取得
                             case MessageConst.MessageKbn.GetLimit:
-                                receiveMsgModel = procMsgDetail.GetParamGetLimit(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamGetLimit(receiveMsgData);
                                 break;
                             /// 入力フォルダ指定を保存
                             case MessageConst.MessageKbn.SaveWorkFolder:
-                                receiveMsgModel = procMsgDetail.GetSaveWorkFolder(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetSaveWorkFolder(receiveMsgData);
                                 receiveMsgModel.UsingDevice = sendModel.UsingDevice;
                                 break;
                             /// ホットフォルダジョブ投入を実施
                             case MessageConst.MessageKbn.CreateHotFolderJob:
-                                receiveMsgModel = procMsgDetail.GetCreateHotFolderJob(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetCreateHotFolderJob(receiveMsgData);
                                 break;
                             /// ジョブ実行可否を判断する。
                             case MessageConst.MessageKbn.CheckJobExecution:
-                                receiveMsgModel = procMsgDetail.GetCheckJobExecution(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetCheckJobExecution(receiveMsgData);
                                 break;
                             /// プリント用データ、カット用データ、仕上げ指示データの生成を行う。
                             case MessageConst.MessageKbn.CreatePdf:
-                                receiveMsgModel = procMsgDetail.GetCreatePdf(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetCreatePdf(receiveMsgData);
                                 break;
                             /// デバイス制御状況を要求する。
                             case MessageConst.MessageKbn.RequestDeviceControl:
-                                receiveMsgModel = procMsgDetail.GetRequestDeviceControl(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetRequestDeviceControl(receiveMsgData);
                                 break;
                             /// 印刷再開処理を行う。
                             case MessageConst.MessageKbn.PrintJobResume:
-                                receiveMsgModel = procMsgDetail.GetPrintJobResume(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetPrintJobResume(receiveMsgData);
                                 break;
 
                             /// Uplod jobs to Visual WIP
                             case MessageConst.MessageKbn.UploadJobsToMWS:
-                                receiveMsgModel = procMsgDetail.GetParamUploadJobsToMWS(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamUploadJobsToMWS(receiveMsgData);
                                 break;
 
                             /// Upload devices to Visual WIP
                             case MessageConst.MessageKbn.UploadDevicesToMWS:
-                                receiveMsgModel = procMsgDetail.GetParamUploadDevicesToMWS(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamUploadDevicesToMWS(receiveMsgData);
                                 break;
 
                             /// Job Grouping
                             case MessageConst.MessageKbn.JobGrouping:
-                                receiveMsgModel = procMsgDetail.GetParamJobGrouping(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamJobGrouping(receiveMsgData);
                                 break;
                             case MessageConst.MessageKbn.ReleaseJobGrouping:
-                                receiveMsgModel = procMsgDetail.GetParamReleaseJobGrouping(sendMsgData);
+                                receiveMsgModel = procMsgDetail.GetParamReleaseJobGrouping(receiveMsgData);
                                 break;
                         }
 
                         // 処理プロセスＩＤを設定
-                        receiveMsgModel.ProcId = sendMsgData.Header.ProcId;
-                        receiveMsgModel.Result = MessageConst.GetMsgResultKbn(sendMsgData.Header.Result);
+                        receiveMsgModel.ProcId = receiveMsgData.Header.ProcId;
+                        receiveMsgModel.Result = MessageConst.GetMsgResultKbn(receiveMsgData.Header.Result);
                         break;
 
                     case MessageConst.MsgFormat.ErrorResponse:
                         receiveMsgModel.Result = MessageConst.MessageResultKbn.NG;
                         receiveMsgModel.Error = new MsgErrorModel
                         {
-                            Id = sendMsgData.Error.Id,
-                            Detail = sendMsgData.Error.Detail
+                            Id = receiveMsgData.Error.Id,
+                            Detail = receiveMsgData.Error.Detail
                         };
                         break;
                     case MessageConst.MsgFormat.Error:
@@ -698,7 +698,7 @@ namespace msgUiControl
                 {
                     Id = string.Empty,
                     Detail = $"\n\tReceive Data Format Error : {sendModel.MessageKbn.ToString()}" +
-                            $"\n\tMessege:{(sendMsgData.Data == null ? "No received data" : sendMsgData.Data)}"
+                            $"\n\tMessege:{(receiveMsgData.Data == null ? "No received data" : receiveMsgData.Data)}"
                 };
             }
 
