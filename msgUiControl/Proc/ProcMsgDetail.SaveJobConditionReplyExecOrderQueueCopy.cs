@@ -425,97 +425,97 @@ namespace msgUiControl.Proc
             MsgArgDeleteParam param = mngModel.MsgArgInfo.DeleteParam;
             // The delete target is built as a TargetParameterModel. Each parameter type fills only
             // the fields that its delete needs. A type not listed gets only ParameterType.
-            TargetParameterModel sendModel = new TargetParameterModel();
-            sendModel.ParameterType = paramKbn;
+            TargetParameterModel target = new TargetParameterModel();
+            target.ParameterType = paramKbn;
             switch (paramKbn)
             {
                 case ParameterTypeKbn.Job:
                     {
                         // Jobs are deleted by their ID list alone, with no file name.
-                        sendModel.DeleteJobIds = param.DeleteJobIds;
+                        target.DeleteJobIds = param.DeleteJobIds;
                         break;
                     }
                 case ParameterTypeKbn.PrintArea:
                     {
                         // Print area, jig and cut condition are deleted by file name within the
                         // job being edited.
-                        sendModel.DeleteFileName = param.DeleteFileName;
-                        sendModel.JobId = param.EditingJobId;
+                        target.DeleteFileName = param.DeleteFileName;
+                        target.JobId = param.EditingJobId;
                         break;
                     }
                 case ParameterTypeKbn.Jig:
                     {
-                        sendModel.DeleteFileName = param.DeleteFileName;
-                        sendModel.JobId = param.EditingJobId;
+                        target.DeleteFileName = param.DeleteFileName;
+                        target.JobId = param.EditingJobId;
                         break;
                     }
                 case ParameterTypeKbn.DeviceAdjust:
                     {
-                        sendModel.DeleteFileName = param.DeleteFileName;
+                        target.DeleteFileName = param.DeleteFileName;
                         // Device adjust and color matching send both the file name and the job
                         // IDs.
-                        sendModel.DeleteJobIds = param.DeleteJobIds;
+                        target.DeleteJobIds = param.DeleteJobIds;
                         break;
                     }
                 case ParameterTypeKbn.ColorAdjust:
                     {
                         // Color adjust is identified by ink set, special set and profile, as well
                         // as by file name and job IDs.
-                        sendModel.InkSetCode = param.InkSetCode;
-                        sendModel.SpecialSetCode = param.SpecialSetCode;
-                        sendModel.ProfileName = param.ProfileName;
-                        sendModel.DeleteFileName = param.DeleteFileName;
-                        sendModel.DeleteJobIds = param.DeleteJobIds;
+                        target.InkSetCode = param.InkSetCode;
+                        target.SpecialSetCode = param.SpecialSetCode;
+                        target.ProfileName = param.ProfileName;
+                        target.DeleteFileName = param.DeleteFileName;
+                        target.DeleteJobIds = param.DeleteJobIds;
                         break;
                     }
                 case ParameterTypeKbn.ColorCollection:
                     {
-                        sendModel.InkSetCode = param.InkSetCode;
-                        sendModel.SpecialSetCode = param.SpecialSetCode;
-                        sendModel.DeleteFileName = param.DeleteFileName;
-                        sendModel.ColorCollection = param.ColorCollection;
+                        target.InkSetCode = param.InkSetCode;
+                        target.SpecialSetCode = param.SpecialSetCode;
+                        target.DeleteFileName = param.DeleteFileName;
+                        target.ColorCollection = param.ColorCollection;
                         break;
                     }
 				case ParameterTypeKbn.ColorCollectionAdjust:
 					{
 						//インクセットコード、調色順設定番号はNULLで送信
 						//(デバイスはインクセットコード、調色順設定番号がNULLだった場合はインクセットを変更しない)
-						sendModel.InkSetCode = "";
+						target.InkSetCode = "";
 						// The empty ink set code and the zero set number stand in for null. The
 						// comment above describes the device as leaving the ink set unchanged when
 						// these arrive as null.
-						sendModel.SpecialSetCode = 0;
-						sendModel.DeleteFileName = param.DeleteFileName;
+						target.SpecialSetCode = 0;
+						target.DeleteFileName = param.DeleteFileName;
 						break;
 					}
 				case ParameterTypeKbn.ColorMatching:
                     {
-                        sendModel.DeleteFileName = param.DeleteFileName;
-                        sendModel.DeleteJobIds = param.DeleteJobIds;
+                        target.DeleteFileName = param.DeleteFileName;
+                        target.DeleteJobIds = param.DeleteJobIds;
                         break;
                     }
                 case ParameterTypeKbn.ColorChart:
                     {
                         // Color chart deletes carry the ink set codes and the chart, next to the
                         // file name.
-                        sendModel.InkSetCode = param.InkSetCode;
-                        sendModel.SpecialSetCode = param.SpecialSetCode;
-                        sendModel.DeleteFileName = param.DeleteFileName;
-                        sendModel.ColorChart = param.ColorChart;
+                        target.InkSetCode = param.InkSetCode;
+                        target.SpecialSetCode = param.SpecialSetCode;
+                        target.DeleteFileName = param.DeleteFileName;
+                        target.ColorChart = param.ColorChart;
                         break;
                     }
                 case ParameterTypeKbn.OptiScoutCutCondition:
                     {
-                        sendModel.DeleteFileName = param.DeleteFileName;
-                        sendModel.JobId = param.EditingJobId ;
+                        target.DeleteFileName = param.DeleteFileName;
+                        target.JobId = param.EditingJobId ;
                         break;
                     }
                 case ParameterTypeKbn.VariableTemplate:
                     {
-                        sendModel.DeleteFileName = param.DeleteFileName;
+                        target.DeleteFileName = param.DeleteFileName;
                         // The template type tells the device which kind of variable template the
                         // file belongs to.
-                        sendModel.VariableTemplateType = param.VariableTemplateType;
+                        target.VariableTemplateType = param.VariableTemplateType;
                         break;
                     }
             }
@@ -528,7 +528,7 @@ namespace msgUiControl.Proc
             deleteJob.MessageKbn = MessageKbn.DeleteJob;
             deleteJob.DeleteJob = new SendMsgDeleteJobModel
             {
-                Target = sendModel
+                Target = target
             };
             return deleteJob;
         }
